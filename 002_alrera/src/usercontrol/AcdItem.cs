@@ -1,0 +1,18 @@
+using alrera.eboxuser;
+using alrera.instrument.driver;
+using System.Windows.Forms;
+
+namespace alrera.usercontrol
+{
+    public delegate void AcdItemClickEvent(AcdItem item, MouseEventArgs e);
+
+    /// <summary>
+    /// Declared in a separate namespace, so it is a distinct type from the instrument AcdItemState.
+    /// </summary>
+    public enum AcdItemState
+    {
+        Normal,
+        Selected,
+        Hover,
+    }
+}

@@ -1,0 +1,7 @@
+namespace eboxcore.route.hard
+{
+    public interface IHard
+    {
+        void BuildRoute(MapBuilder<SubNode> mapBuilder, LogicLine logic);
+    }
+}

@@ -1,0 +1,29 @@
+namespace eboxdraw.draw
+{
+    /// <summary>
+    /// Polyline whose points are "x,y" strings.
+    /// </summary>
+    public class Line
+    {
+        public string[] Points
+        {
+            get;
+            set;
+        }
+
+        /// <summary>
+        /// Defaults: width 2, blue.
+        /// </summary>
+        public float Stroke
+        {
+            get;
+            set;
+        }=2;
+
+        public string StrokeColor
+        {
+            get;
+            set;
+        }= "#0000FF";
+    }
+}
