@@ -6,7 +6,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using eboxcore.util;
-using eboxcore.model.DM;
+using static eboxcore.model.DM;
 using eboxsocket.tcp;
 using alrera.protocol;
 

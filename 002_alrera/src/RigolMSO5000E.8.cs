@@ -8,7 +8,7 @@ using alrera.protocol;
 using System.Threading;
 using eboxsocket.tcp;
 using eboxcore.util;
-using eboxcore.model.DM;
+using static eboxcore.model.DM;
 using System.Threading.Tasks;
 using eboxcore;
 using eboxsocket;

@@ -1,6 +1,6 @@
 using alrera.protocol;
 using eboxcore.model;
-using eboxcore.model.DM;
+using static eboxcore.model.DM;
 using eboxcore.util;
 using eboxsocket.tcp;
 using System;

@@ -14,7 +14,7 @@ using LBSoft.IndustrialCtrls;
 using LBSoft.IndustrialCtrls.DataFiles;
 using LBSoft.IndustrialCtrls.Bars;
 using eboxcore.util;
-using eboxcore.model.DM;
+using static eboxcore.model.DM;
 using eboxsocket.util;
 using eboxsocket.tcp;
 using eboxdraw.service;

@@ -194,9 +194,9 @@ namespace eboxsocket.tcp
                 return TCPMessage.ReqMessage(to, api, JsonUtil.toJson(data, false), needResponse);
         }
 
-        public static TCPMessage ReqMessageEbox(int to, short api, byte[] data, bool needResponse = true)
+        public static TCPMessage ReqMessageEbox(int to, short api, byte[] data, bool isBack = true)
         {
-            return new TCPMessage(UUIDUtil.Guid19(), (byte)(needResponse ? 16 : 17), Convert.ToInt32(DM.User.Id), to, api, data.Length, data);
+            return new TCPMessage(UUIDUtil.Guid19(), (byte)(isBack ? 16 : 17), Convert.ToInt32(DM.User.Id), to, api, data.Length, data);
         }
 
         public static TCPMessage ReqMessageEbox(int to, short api, string data, bool needResponse = true)

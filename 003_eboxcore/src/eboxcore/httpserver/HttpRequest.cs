@@ -87,6 +87,7 @@ namespace eboxcore.httpserver
             try
             {
                 byte[] buffer = new byte[SIZE];
+                _Client.Poll(4000000, SelectMode.SelectRead);
                 int size = _Client.Available;
                 int readSize = 0;
                 int total = 0;

@@ -73,6 +73,7 @@ namespace eboxcore.httpserver
 
             // 监听建立连接
             _Thread = new Thread(ThreadHandler);
+            _Thread.IsBackground = true;
             _Thread.Start();
             Thread thread = new Thread(threadStart);
             thread.IsBackground = true;

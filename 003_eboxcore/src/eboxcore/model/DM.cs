@@ -4,8 +4,6 @@ using eboxcore.message;
 using log4net;
 using System.Drawing;
 using eboxcore.util;
-using eboxcore.route.stand;
-using eboxcore.route;
 
 
 namespace eboxcore.model
@@ -39,7 +37,13 @@ namespace eboxcore.model
     {
         Remote = 0,
         Local = 1,
-        Single = 2
+        Single = 2,
+        ONLINE = Remote,
+        SERVICE = Remote,
+        OFFLINE = Local,
+        Offline = Local,
+        STANDALONE = Single,
+        Admin_Debug = 3
     }
 
     /// <summary>
@@ -50,6 +54,14 @@ namespace eboxcore.model
         INFO = 0,
         WARN = 1,
         ERROR = 2,
+        NORMAL = INFO,
+        Info = INFO,
+        MSG_NOR = INFO,
+        Ok = INFO,
+        SUCCESS = INFO,
+        Warn = WARN,
+        Warning = WARN,
+        Error = ERROR,
     }
 
     /// <summary>
@@ -93,4 +105,69 @@ namespace eboxcore.model
     public delegate void ReceiveDSImageDataHandler(IMessage message);
 
 
+
+    /// <summary>
+    /// 全局数据模型
+    /// </summary>
+    public static class DM
+    {
+        public static string TheoryPath;
+        public static string InstrumentConfigPath;
+        public static string TempPath;
+        public static string LibaryPath;
+        public static string UserPath;
+
+        public static EboxUser User;
+        public static EboxInfo Ebox;
+        public static LoginState LoginState;
+        public static IMessageContext MessageContext;
+
+        /// <summary>
+        /// true: 允许刷新
+        /// </summary>
+        public static bool IsPauseRefresh = true;
+        public static bool IsStopRefresh = true;
+        public static int TimerCount = 0;
+
+        public static GetEBoxDataHandler ReceiveEBoxDataEvent;
+        public static ReceiveDSWaveDataHandler ReceiveDSWaveDataEvent;
+        public static ReceiveDSImageDataHandler ReceiveDSImageDataEvent;
+        public static ReceiveDGParaDataHandler ReceiveDGParaDataEvent;
+        public static ReceiveDGImageDataHandler ReceiveDGImageDataEvent;
+        public static SendStateHandler SendStateEvent;
+        public static PubMessageHandler PubMessageEvent;
+        public static PubPopMessageHandler PubPopMessageEvent;
+        public static PickProjectHandler PickProjectEvent;
+        public static ReAllocateLogicLineHandler ReAllocateLogicLineEvent;
+
+        private static ProjectInfo project;
+
+        /// <summary>
+        /// 当前实验，设置时发布工程选择
+        /// </summary>
+        public static ProjectInfo Project
+        {
+            get { return project; }
+            set
+            {
+                project = value;
+                PickProjectEvent?.Invoke(value);
+            }
+        }
+
+        public static void SendState(bool send)
+        {
+            SendStateEvent?.Invoke(send);
+        }
+
+        public static void PubMessage(string message, MessageState state = MessageState.NORMAL)
+        {
+            PubMessageEvent?.Invoke(message, state);
+        }
+
+        public static void PubPopMessage(string message)
+        {
+            PubPopMessageEvent?.Invoke(message);
+        }
+    }
 }

@@ -7,8 +7,8 @@ using System.Text;
 namespace eboxcore.util
 {
     /// <summary>
-    /// Reads and writes keys in an INI file through the Win32 profile-string calls. Most members
-    /// use the "Config" section.
+    /// Reads and writes keys in an INI file (managed code, in place of the Win32 profile-string
+    /// calls). Most members use the "Config" section.
     /// </summary>
     public class ConfigUtil
     {
@@ -16,41 +16,121 @@ namespace eboxcore.util
         /// The path is taken from the working directory once, when the type is first used. A later
         /// change of directory does not move it.
         /// </summary>
-        static string fileName = Environment.CurrentDirectory + "\\config.ini";
+        static string fileName = Path.Combine(Environment.CurrentDirectory, "config.ini");
         static string strSection = "Config";
 
-        #region DLLImport
+        #region INI
         /// <summary>
-        /// 写INI文件
+        /// 写INI文件（托管实现，替代kernel32）：没有的节或键被追加，值为null时删除该键
         /// </summary>
         /// <param name="section">节</param>
         /// <param name="key">键</param>
         /// <param name="val">值</param>
         /// <param name="filePath">路径</param>
         /// <returns></returns>
-        [DllImport("kernel32")]
-        private static extern long WritePrivateProfileString(string section, string key, string val, string filePath);
-        /// <summary>
-        /// 读取Ini文件  
-        /// </summary>  
-        /// <param name="section">节</param>  
-        /// <param name="key">键</param>  
-        /// <param name="def">值</param>  
-        /// <param name="retVal">stringBuilder对象</param>  
-        /// <param name="size">字节大小</param>  
-        /// <param name="filePath">路径</param>  
-        /// <returns></returns>  
-        [DllImport("kernel32")]
-        private static extern long GetPrivateProfileString(string section, string key, string def, StringBuilder retVal, int size, string filePath);
+        private static long WritePrivateProfileString(string section, string key, string val, string filePath)
+        {
+            lock (strSection)
+            {
+                List<string> lines = new List<string>(File.ReadAllLines(filePath, Encoding.UTF8));
+                string current = null;
+                int sectionEnd = -1;
+                for (int i = 0; i < lines.Count; i++)
+                {
+                    string line = lines[i].Trim();
+                    if (line.StartsWith("[") && line.EndsWith("]"))
+                    {
+                        current = line.Substring(1, line.Length - 2).Trim();
+                        continue;
+                    }
+                    if (!string.Equals(current, section, StringComparison.OrdinalIgnoreCase)) continue;
+                    sectionEnd = i + 1;
+                    int eq = line.IndexOf('=');
+                    if (eq > 0 && string.Equals(line.Substring(0, eq).Trim(), key, StringComparison.OrdinalIgnoreCase))
+                    {
+                        if (val == null) lines.RemoveAt(i);
+                        else lines[i] = key + "=" + val;
+                        File.WriteAllLines(filePath, lines.ToArray(), new UTF8Encoding(false));
+                        return 1;
+                    }
+                }
+                if (val == null) return 1;
+                if (sectionEnd < 0)
+                {
+                    int head = lines.FindIndex(l => string.Equals(l.Trim(), "[" + section + "]", StringComparison.OrdinalIgnoreCase));
+                    if (head < 0)
+                    {
+                        lines.Add("[" + section + "]");
+                        sectionEnd = lines.Count;
+                    }
+                    else sectionEnd = head + 1;
+                }
+                lines.Insert(sectionEnd, key + "=" + val);
+                File.WriteAllLines(filePath, lines.ToArray(), new UTF8Encoding(false));
+                return 1;
+            }
+        }
 
         /// <summary>
-        /// This byte-buffer overload is used by GetKeys, where the result holds several
-        /// zero-separated names.
+        /// 读取Ini文件（托管实现，替代kernel32）
         /// </summary>
-        [DllImport("kernel32")]
-        private static extern int GetPrivateProfileString(string section, string key, string def, byte[] retVal, int size, string filePath);
+        /// <param name="section">节</param>
+        /// <param name="key">键</param>
+        /// <param name="def">值</param>
+        /// <param name="retVal">stringBuilder对象</param>
+        /// <param name="size">字节大小</param>
+        /// <param name="filePath">路径</param>
+        /// <returns></returns>
+        private static long GetPrivateProfileString(string section, string key, string def, StringBuilder retVal, int size, string filePath)
+        {
+            string value = def;
+            foreach (var pair in ReadSection(section, filePath))
+            {
+                if (string.Equals(pair.Key, key, StringComparison.OrdinalIgnoreCase))
+                {
+                    value = pair.Value;
+                    break;
+                }
+            }
+            if (value.Length > size - 1) value = value.Substring(0, size - 1);
+            retVal.Clear().Append(value);
+            return value.Length;
+        }
 
+        /// <summary>
+        /// key为null时，返回节下所有键名，每个以0结尾
+        /// </summary>
+        private static int GetPrivateProfileString(string section, string key, string def, byte[] retVal, int size, string filePath)
+        {
+            List<byte> names = new List<byte>();
+            foreach (var pair in ReadSection(section, filePath))
+            {
+                names.AddRange(Encoding.UTF8.GetBytes(pair.Key));
+                names.Add(0);
+            }
+            int len = Math.Min(names.Count, size);
+            names.CopyTo(0, retVal, 0, len);
+            return len;
+        }
 
+        private static List<KeyValuePair<string, string>> ReadSection(string section, string filePath)
+        {
+            List<KeyValuePair<string, string>> pairs = new List<KeyValuePair<string, string>>();
+            if (!File.Exists(filePath)) return pairs;
+            string current = null;
+            foreach (string raw in File.ReadAllLines(filePath, Encoding.UTF8))
+            {
+                string line = raw.Trim();
+                if (line.StartsWith("[") && line.EndsWith("]"))
+                    current = line.Substring(1, line.Length - 2).Trim();
+                else if (string.Equals(current, section, StringComparison.OrdinalIgnoreCase) && line.IndexOf('=') > 0 && !line.StartsWith(";"))
+                {
+                    int eq = line.IndexOf('=');
+                    pairs.Add(new KeyValuePair<string, string>(line.Substring(0, eq).Trim(), line.Substring(eq + 1).Trim()));
+                }
+            }
+            return pairs;
+        }
         #endregion
 
         /// <summary>

@@ -11,7 +11,7 @@ namespace eboxcore.util
     /// </summary>
     public class DBUtil
     {
-        private static String STR_CONNECTION = "Data Source=" + Environment.CurrentDirectory + @"\sys.db;Version=3;";
+        private static String STR_CONNECTION = "Data Source=" + System.IO.Path.Combine(Environment.CurrentDirectory, "sys.db") + ";Version=3;";
 
         private static DBUtil db;
         private DBUtil()

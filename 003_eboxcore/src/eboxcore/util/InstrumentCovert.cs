@@ -1,5 +1,5 @@
 using eboxcore.model;
-using eboxcore.model.EquipControl;
+using static eboxcore.model.EquipControl;
 using log4net;
 using System;
 using System.Collections.Generic;
@@ -1037,6 +1037,29 @@ namespace eboxcore.util
             {
                 return "MeasError";
             }
+        }
+
+        /// <summary>
+        /// 测量值转整数，成功返回"ok"
+        /// </summary>
+        public static string MeasDataToCheckInt(string strData, out int Data)
+        {
+            Data = 0;
+            double value;
+            if (MeasDataToDouble(strData, out value))
+            {
+                Data = Convert.ToInt32(value);
+                return "ok";
+            }
+            return "MeasError";
+        }
+
+        /// <summary>
+        /// 测量值转数值字符串，成功返回"ok"
+        /// </summary>
+        public static string MeasDataToCheckString(string strData, out string Data)
+        {
+            return MeasDataToDoubleString(true, strData, out Data) ? "ok" : "MeasError";
         }
 
         #endregion

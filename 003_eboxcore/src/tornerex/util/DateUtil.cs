@@ -1,7 +1,7 @@
 using System;
 
 
-namespace tornerex.util
+namespace eboxcore.util
 {
 	public class DateUtil
 	{

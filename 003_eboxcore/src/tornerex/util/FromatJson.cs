@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace tornerex.util
+namespace eboxcore.util
 {
 	[Serializable]
 	public class CmdManagerFormat

@@ -3,7 +3,7 @@ using Ionic.Zip;
 
 
 
-namespace tornerex.util
+namespace eboxcore.util
 {
 
 	public class IOUtil

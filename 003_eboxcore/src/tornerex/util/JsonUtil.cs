@@ -4,7 +4,7 @@ using System;
 using Newtonsoft.Json.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
-namespace tornerex.util
+namespace eboxcore.util
 {
 	public class JsonUtil
 	{

@@ -1,4 +1,4 @@
-namespace tornerex.util
+namespace eboxcore.util
 {
 	public class StrCmdManager
 	{

@@ -4,7 +4,7 @@ using System.Linq.Expressions;
 using System.Reflection;
 
 
-namespace tornerex.util
+namespace eboxcore.util
 {
 	public static class TransExpV2<TIn, TOut>
 	{

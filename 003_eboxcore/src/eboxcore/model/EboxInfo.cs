@@ -1,0 +1,10 @@
+namespace eboxcore.model
+{
+    /// <summary>
+    /// 当前使用的E-Box
+    /// </summary>
+    public class EboxInfo
+    {
+        public string Id { get; set; }
+    }
+}

@@ -1,0 +1,21 @@
+namespace eboxsocket.tcp
+{
+    /// <summary>
+    /// 服务器(系统)端的地址与api
+    /// </summary>
+    public class RequesetApi
+    {
+        public static int ToSystem = 0;
+        public static short UserReconnect = 205;
+    }
+
+    /// <summary>
+    /// 仪器请求的api
+    /// </summary>
+    public class SocketConst
+    {
+        public const short MSG_METHOD_INSTRUMENT_PROPERTY = 510;
+        public const short MSG_METHOD_INSTRUMENT_CMD = 511;
+        public const short MSG_METHOD_INSTRUMENT_WRITE_READ = 512;
+    }
+}
