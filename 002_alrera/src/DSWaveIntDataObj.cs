@@ -5,7 +5,6 @@ using System.Text;
 using eboxcore.util;
 using System.Windows.Forms;
 using System.Security.Cryptography;
-using eboxcore.dataobj.user.port;
 namespace alrera
 {
     /// <summary>

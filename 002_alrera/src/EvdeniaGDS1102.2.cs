@@ -1,4 +1,3 @@
-using eboxcore.Common;
 using eboxcore.model;
 using eboxcore.util;
 using System;
@@ -6,8 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using eboxcore.Cache;
-using eboxcore.Model;
 namespace alrera
 {
     public partial class EvdeniaGDS1102 : Form

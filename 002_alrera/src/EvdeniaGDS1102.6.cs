@@ -1,14 +1,8 @@
 using System;
 using System.Windows.Forms;
-using eboxcore.usbinstrument.inner;
 using eboxcore.util;
-using eboxcore.socket.server;
-using eboxcore.usbinstrument;
-using eboxcore.usb.inner;
-using eboxcore.dbaccessor;
 using System.Threading.Tasks;
 using eboxcore;
-using eboxcore.controller.instrument;
 using LBSoft.IndustrialCtrls.Knobs;
 
 namespace alrera

@@ -11,16 +11,9 @@ using eboxcore.model;
 using eboxcore.util;
 using eboxsocket.tcp;
 
-using alrera.forms;
-using alrera.configHelper;
-using alrera.configHelper.equipDial;
 using alrera.protocol;
-using alrera.matlabApi;
-using alrera.ctrl;
 
 using eboxinstrument;
-using eboxinstrument.util;
-using eboxinstrument.model;
 
 namespace alrera
 {

@@ -7,7 +7,6 @@ using System.IO;
 using System.Windows.Forms;
 using eboxcore;
 using eboxcore.util;
-using GdsParaRead;
 using alrera.protocol;
 using eboxsocket.tcp;
 using eboxcore.model; 

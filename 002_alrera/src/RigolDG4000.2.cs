@@ -1,5 +1,4 @@
 using eboxcore.model;
-using eboxcore.service;
 using System;
 using System.Linq;
 using System.IO.Ports;

@@ -8,13 +8,10 @@ using eboxcore.util;
 using eboxcore.model;
 using eboxcore.message;
 using alrera.protocol;
-using eboxcore.protocol;
 using eboxsocket.tcp;
 using NavigationBar;
 using eboxdraw;
 using System.IO;
-using eboxcore.view;
-using CaptureCard.capturecard;
 
 namespace alrera
 {

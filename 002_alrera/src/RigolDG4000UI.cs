@@ -1,4 +1,3 @@
-using alrera.socket;
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -6,7 +5,6 @@ using System.Drawing;
 using eboxsocket.tcp;
 using LBSoft.IndustrialCtrls.Buttons;
 using eboxcore.util;
-using alrera.protocol.instrument;
 namespace alrera {
     public partial class RigolDG4000 : Form {
         #region MainView

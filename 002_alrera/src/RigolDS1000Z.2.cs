@@ -1,10 +1,8 @@
 using System;
 using System.Windows.Forms;
 using eboxcore.message;
-using eboxcore.message.json;
 using eboxcore.util;
 using eboxcore.model;
-using eboxcore.instrument;
 using eboxsocket.tcp;
 using System.Collections.Generic;
 using System.Linq;

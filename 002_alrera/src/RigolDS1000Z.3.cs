@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using LBSoft.IndustrialCtrls.Knobs;
 using System.Windows.Forms;
-using seldeto.commonclass;
 
 
 namespace alrera

@@ -11,7 +11,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using eboxcore.protocol.Instrument;
 using alrera.protocol;
 
 namespace alrera

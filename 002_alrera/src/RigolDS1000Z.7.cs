@@ -1,11 +1,9 @@
-using eboxcore.device;
 using eboxcore.model;
 using eboxcore.util;
 using System;
 using System.Windows.Forms;
 using System.Linq;
 using System.Text.RegularExpressions;
-using eboxcore.device.oscilloscope;
 using System.Threading.Tasks;
 
 namespace alrera

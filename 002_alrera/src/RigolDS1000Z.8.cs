@@ -14,15 +14,11 @@ using System.Drawing.Imaging;
 
 using alrera.protocol;
 
-using eboxcore.prompt;
 using System.Net.Sockets;
 
 using System.Security.Cryptography;
-using eboxcore.model.cache;
 using eboxusb;
 
-using eboxcore.deploy;
-using eboxinstrument.verify;
 
 namespace alrera
 {

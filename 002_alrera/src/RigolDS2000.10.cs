@@ -6,19 +6,13 @@ using System.IO;
 using System.Web;
 
 
-using alrera.WindowClass;
 using System.Data;
 using System.Resources;
-using seldeto._0._3._5.DisplayClass;
-using alrera.customshape;
 using eboxcore.model;
 using eboxcore.util;
 using eboxsocket.tcp;
 using alrera.protocol;
-using alrera.widget;
-using seldeto._0._3._5;
 using eboxcore;
-using EboxDraw;
 
 namespace alrera
 {

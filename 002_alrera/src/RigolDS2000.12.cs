@@ -1,5 +1,3 @@
-using ICSharpCode.SharpZipLib.Zip;
-using LBSoft.IndustrialCtrls.Annunciators;
 using LBSoft.IndustrialCtrls.Knobs;
 using System;
 using System.Collections.Generic;

@@ -7,15 +7,9 @@ using System.Runtime.CompilerServices;
 using System.Runtime.Versioning;
 using System.Security.Permissions;
 using System.Windows.Forms;
-using eboxcapturecard;
 using eboxcore;
 using eboxdraw;
-using eboxextern.usb;
-using eboxextern.usb.RigolDS2000;
-using eboxinstrument.Rigol;
 using eboxsocket;
-using eboxusb.RigolDS2000;
-using tyDSO;
 using Microsoft.VisualBasic.CompilerServices;
 using Microsoft.VisualBasic.PowerPacks;
 namespace alrera

@@ -1,8 +1,3 @@
-using QuavaFen.eboxcore;
-using QuavaFen.eboxcore.Instrument.Model;
-using QuavaFen.eboxcore.Model;
-using QuavaFen.eboxsocket;
-using DS2000Q_M_UserManualForEnglish_V2_0;
 using LBSoft.IndustrialCtrls.Knobs;
 using System;
 using System.Collections.Generic;

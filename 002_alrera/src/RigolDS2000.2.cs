@@ -4,17 +4,13 @@ using System.ComponentModel;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using eboxcore.instrument;
-using eboxcore.driver;
 using eboxsocket.tcp;
 using eboxcore.model;
-using eboxcore.config;
 using LBSoft.IndustrialCtrls.Knobs;
 using eboxcore.message;
 using eboxcore.util;
 using System.Linq;
 using System.Windows;
-using eboxcore.instrument.dserver.interfaces;
 
 namespace alrera
 {

@@ -3,14 +3,11 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using eboxrender.handler;
-using Graph;
 using eboxsocket;
 using eboxsocket.tcp;
 using eboxcore.model;
 using alrera.protocol;
 using eboxcore.util;
-using eboxcore.constant;
 
 namespace alrera
 {

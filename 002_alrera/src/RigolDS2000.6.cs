@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using eboxcore.socket;
 using eboxcore.model;
 using LBSoft.IndustrialCtrls.Knobs;
 using eboxsocket.tcp;

@@ -8,15 +8,7 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 
 
-using DravoTec;
-using DravoTec.Draw;
-using DravoTec.Data;
-using DravoTec.Win;
 
-using DravoTecSocket;
-using DravoTecUSB;
-using DravoTecInstrument;
-using DravoTecCaptureCard;
 #endregion
 namespace alrera
 {

@@ -6,10 +6,6 @@ using System.Text.RegularExpressions;
 using eboxcore.util;
 using eboxcore.model;
 using eboxusb;
-using capturecard.model;
-using eboxsocket.socket;
-using eboxsocket.interfaces;
-using eboxinstrument.model;
 using System.Threading.Tasks;
 using alrera.model;
 

@@ -6,14 +6,10 @@ using System.Drawing;
 using System.Threading.Tasks;
 using System.Threading;
 using LBSoft.IndustrialCtrls.Knobs;
-using LBSoft.IndustrialCtrls.Leds;
 using eboxcore.model;
 using eboxcore.util;
 using alrera.protocol;
-using alrera.util;
-using alrera.toolkit;
 using eboxsocket.tcp;
-using eboxdraw.Draw3D;
 
 
 namespace alrera

@@ -8,8 +8,6 @@ using System.Timers;
 using eboxcore.util;
 using eboxsocket.tcp;
 using eboxcore.model;
-using eboxsocket.websocket;
-using eboxcilent_v1._6.components;
 using LBSoft.IndustrialCtrls.Buttons;
 
 

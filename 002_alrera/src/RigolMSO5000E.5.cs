@@ -9,11 +9,9 @@ using eboxdraw;
 using capturecard;
 using eboxinstrument;
 
-using TinyChan;
 using Timer = System.Windows.Forms.Timer;
 using System.Web;
 using LBSoft.IndustrialCtrls.Knobs;
-using LBSoft.IndustrialCtrls.Dials;
 using LBSoft.IndustrialCtrls.Buttons;
 
 namespace alrera

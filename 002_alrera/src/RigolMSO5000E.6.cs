@@ -4,14 +4,11 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Threading.Tasks;
 using eboxcore.util;
-using eboxcore.instrument;
 using eboxcore.model;
 using eboxsocket.tcp;
 using Measure = eboxcore.instrument.Measure;
-using seldeto.controls;
 using eboxsocket;
 using alrera.protocol;
-using alrera.port;
 using LBSoft.IndustrialCtrls.Knobs;
 
 namespace alrera

@@ -12,9 +12,7 @@ using static eboxcore.model.DM;
 using System.Threading.Tasks;
 using eboxcore;
 using eboxsocket;
-using eboxcore.model.PM;
 using eboxcore.model;
-using eboxsocket.message;
 
 namespace alrera
 {

@@ -7,18 +7,12 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using eboxsocket.tcp;
-using packet.client.protocol;
-using packet.client.entity;
-using packet.client.protocol.handler;
 using eboxcore.model;
 using eboxcore.util;
 using alrera.protocol;
 using System.Drawing.Imaging;
-using eboxcore.messagequene;
-using packet.client.utils;
 using System.IO.Ports;
 using eboxusb;
-using alrera.driver.DS1074Z;
 
 namespace alrera
 {

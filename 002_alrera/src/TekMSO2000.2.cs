@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using eboxcore.model;
 using eboxsocket.tcp;
 using eboxcore.util;
-using eboxcore.model.ins;
-using eboxdraw.controls;
 using eboxcore.message;
 using alrera.protocol;
 

@@ -7,7 +7,6 @@ using System.Drawing.Drawing2D;
 using System.Threading.Tasks;
 
 using eboxinstrument;
-using eboxcore.json;
 using eboxcore.util;
 using eboxcore.model;
 using eboxdraw;

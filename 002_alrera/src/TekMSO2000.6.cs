@@ -7,31 +7,10 @@ using System.Linq;
 using eboxcore;
 
 using eboxcore.util;
-using eboxcore.settings;
-using eboxcore.usbhid;
-using eboxcore.serial;
-using eboxcore.process;
-using eboxcore.log;
-using eboxcore.calibrate;
-using eboxcore.convert;
-using eboxcore.IO;
-using eboxcore.socket;
-using eboxcore.controls;
-using eboxcore.datasource;
 
-using eboxcore.drawwaveformExtend;
-using eboxcore.INSTR;
-using eboxcore.util.filter;
-using eboxcore.exceptions;
 
-using eboxInstrument.INSTR;
 
-using eboxcore.screen;
-using eboxcore.datatype.wavedata;
-using eboxcore.util.formwork;
-using DS1000Z;
 
-using UsbPlusCom;
 
 namespace alrera
 {

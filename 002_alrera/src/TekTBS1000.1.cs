@@ -2,17 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using eboxcapturecard;
 using alrera.instrument;
-using eboxcore.log;
 using eboxcore.util;
 using eboxusb;
-using eboxusb.usbeboxdataque;
 using System.Data.SqlTypes;
-using eboxcore.ctrl;
-using eboxcore.status;
-using eboxsocket.network;
-using eboxsocket.socket.pcsocket;
 
 namespace alrera
 {

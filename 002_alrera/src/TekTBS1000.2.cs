@@ -3,10 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using eboxcore;
 using eboxsocket;
-using eboxsocket.clientsocket;
 using System.Linq;
-using eboxrealtimedraw;
-using eboxflowcode;
 using LBSoft.IndustrialCtrls.Knobs;
 using System.Data.OleDb;
 

@@ -2,8 +2,6 @@ namespace alrera
 {
     using eboxcore.util;
     using LBSoft.IndustrialCtrls.Knobs;
-    using LBSoft.IndustrialCtrls.Meters;
-    using LBSoft.IndustrialCtrls.Switches;
     using System;
     using System.Linq;
     using System.Windows.Forms;

@@ -4,27 +4,12 @@ using System.Threading;
 using System.Linq;
 using System.Windows.Forms;
 using LBSoft.IndustrialCtrls.Knobs;
-using LBSoft.IndustrialCtrls.Scopes;
-using LBSoft.IndustrialCtrls.Styles;
-using LBSoft.IndustrialCtrls.Leds;
-using LBSoft.IndustrialCtrls.Meters;
-using LBSoft.IndustrialCtrls.Panels;
-using LBSoft.IndustrialCtrls.Switches;
 using LBSoft.IndustrialCtrls;
-using LBSoft.IndustrialCtrls.DataFiles;
-using LBSoft.IndustrialCtrls.Bars;
 using eboxcore.util;
 using static eboxcore.model.DM;
 using eboxsocket.util;
 using eboxsocket.tcp;
-using eboxdraw.service;
-using alrera.tektds1000;
 using alrera.protocol;
-using capture;
-using eboxcore.util.header;
-using eboxinstrument.scpi;
-using eboxcore.constants;
-using LBSoft.IndustrialCtrls.DataListBoxes;
 
 namespace alrera
 {

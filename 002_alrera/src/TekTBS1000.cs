@@ -7,7 +7,6 @@ using System.Xml.Serialization;
 
 using eboxsocket;
 using eboxcore;
-using alrera.dso;
 using alrera.instrument;
 
 

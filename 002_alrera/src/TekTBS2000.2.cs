@@ -5,11 +5,8 @@ using System.Net.Sockets;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Threading.Tasks;
-using eboxcore.db.accessor;
 using eboxcore.model;
 using eboxcore.util;
-using alrera.DB;
-using alrera.db.accessor;
 namespace alrera
 {
     public partial class TekTBS2000 : Form

@@ -1,14 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using eboxcore.instrument;
-using eboxcore.instrument.TekTBS2000;
 using eboxcore.util;
 using LBSoft.IndustrialCtrls.Knobs;
 using eboxsocket;
 using System.Threading.Tasks;
 using System.Text.RegularExpressions;
-using eboxclient;
 using eboxcore.model;
 using System.Drawing.Drawing2D;
 

@@ -3,13 +3,11 @@ using System.Windows.Forms;
 using LBSoft.IndustrialCtrls.Knobs;
 using eboxsocket.tcp;
 using eboxcore.model;
-using eboxcore.mvc.control;
 using alrera.protocol;
 using eboxcore.util;
 using System.Drawing;
 using System.Linq;
 using System.Collections.Generic;
-using alrera.Instrumnet;
 
 namespace alrera
 {

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using eboxsocket;
-using eboxsocket.TCPServer;
-using eboxdraw.drawcurve;
 using eboxcore.util;
 namespace alrera
 {

@@ -1,4 +1,3 @@
-using alrera.instrument.driver;
 using System.Windows.Forms;
 
 namespace alrera.instrument

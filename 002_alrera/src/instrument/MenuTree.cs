@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
-using alrera.plot2D;
 using eboxsocket;
-using eboxcore.socket;
 
-using eboxcore.device;
 using eboxcore.model;
 using eboxcore.util;
 using eboxcore;

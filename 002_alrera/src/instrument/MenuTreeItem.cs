@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
-using alrera.Core;
-using alrera.instrument.driver;
 
 namespace alrera.instrument
 {

@@ -1,5 +1,3 @@
-using alrera.eboxuser;
-using alrera.instrument.driver;
 using System.Windows.Forms;
 
 namespace alrera.usercontrol

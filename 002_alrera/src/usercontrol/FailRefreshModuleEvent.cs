@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using alrera.Core;
-using alrera.help;
 
 namespace alrera.usercontrol
 {

@@ -1,9 +1,6 @@
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using alrera.instrument;
-using alrera.Core;
-using alrera.welcome;
-using alrera.musical;
 
 namespace alrera.userui
 {

@@ -1,4 +1,3 @@
-using eboxcore.store;
 
 namespace eboxcore.route
 {

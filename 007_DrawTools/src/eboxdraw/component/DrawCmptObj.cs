@@ -2,7 +2,6 @@ using System.Drawing.Design;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms.Design;
 using Elnoren.Json;
-using eboxdraw.Draw;
 
 namespace eboxdraw.component
 {

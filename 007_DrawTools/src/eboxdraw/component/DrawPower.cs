@@ -6,9 +6,7 @@ using System.Drawing.Design;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms.Design;
 using Elnoren.Json;
-using eboxdraw.Draw;
 using Ebox.Tool;
-using Ebox.Control;
 
 namespace eboxdraw.component
 {

@@ -3,8 +3,6 @@ using System.Linq;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.ComponentModel;
-using eboxdraw.serializehelper;
-using eboxdraw.controls;
 using Ebox.Tool;
 using Elnoren.Json;
 namespace eboxdraw.component

@@ -1,8 +1,6 @@
 using System;
 using System.Drawing.Drawing2D;
 using System.Drawing;
-using eboxdraw.serializehelper;
-using eboxdraw.controls;
 using System.Security.Permissions;
 using Ebox.Tool;
 namespace eboxdraw.component

@@ -10,7 +10,7 @@ using Elnoren.Json;
 using Elnoren.Tool;
 using System.Drawing.Design;
 
-namespace jaltavel.component
+namespace eboxdraw.component
 {
     /// <summary>
     /// Capacitor symbol made of two four-point polylines, a left lead with its plate and a right

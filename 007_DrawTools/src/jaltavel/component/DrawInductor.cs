@@ -7,7 +7,7 @@ using System.Drawing.Drawing2D;
 using System.Collections.Generic;
 using System.ComponentModel;
 
-namespace jaltavel.component
+namespace eboxdraw.component
 {
     /// <summary>
     /// Inductor symbol: a lead from inductorP[0] to inductorP[1], a row of half-circle arcs, and a

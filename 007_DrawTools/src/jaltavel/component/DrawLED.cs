@@ -6,7 +6,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 
-namespace jaltavel.component
+namespace eboxdraw.component
 {
     /// <summary>
     /// Diode symbol: diodeLeft is a lead plus a triangle drawn as one polyline, and diodeRight is

@@ -8,7 +8,7 @@ using Elnoren.Tool;
 using Elnoren.Json;
 using Elnoren.Draw;
 
-namespace jaltavel.component
+namespace eboxdraw.component
 {
     class DrawPMOS : DrawObj
     {

@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using Elnoren.Tool;
 using Elnoren.Json;
 
-namespace jaltavel.component
+namespace eboxdraw.component
 {
     class DrawPencil : DrawObj
     {
