@@ -43,8 +43,8 @@ namespace DrawTools
         public override void OnMouseMove(DrawArea drawArea, MouseEventArgs e)
         {
             drawArea.Cursor = Cursor;
-            // This runs on every move with or without a button held, and throws if no curve is in
-            // progress.
+            // The end follows the pointer while a curve is in progress.
+            if (bezier == null) return;
             bezier.endPoint = (PointF)e.Location;
             if (e.Button == MouseButtons.Left)
             {
@@ -58,9 +58,7 @@ namespace DrawTools
         {
 
 
-            // bezier is dereferenced before its null check, so a mouse-up with no curve in
-            // progress throws here.
-            if (drawArea.CurrentPoint != new PointF(0f, 0f))
+            if (bezier != null && drawArea.CurrentPoint != new PointF(0f, 0f))
                 bezier.endPoint = drawArea.CurrentPoint;
             if (bezier != null)
             {

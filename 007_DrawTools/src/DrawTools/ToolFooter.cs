@@ -36,14 +36,14 @@ namespace DrawTools
 
             // The new pin's number is the list count plus one, so it is set before the cap check.
             foot.Index = footList.Count + 1;
-            // At sixteen pins a warning is shown and the pin is not added, but foot stays set and
-            // mouse-up still adds it to footList.
+            // At sixteen pins a warning is shown and the pin is dropped, so mouse-up adds nothing.
             if (footList.Count < 16)
             {
                 this.AddNewObject(drawArea, foot);
             }
             else
             {
+                foot = null;
                 MessageBox.Show("引脚已达上限！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }

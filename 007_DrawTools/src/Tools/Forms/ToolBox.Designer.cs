@@ -93,7 +93,7 @@ namespace Tools.Forms {
             // 
             // imageList1
             // 
-            this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+            for (int i = 0; i < 22; i++) this.imageList1.Images.Add(new System.Drawing.Bitmap(32, 32));
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList1.Images.SetKeyName(0, "Path_selection_tool_32px_1185786_easyicon.net.png");
             this.imageList1.Images.SetKeyName(1, "Line_32px_1185777_easyicon.net.png");
@@ -200,7 +200,7 @@ namespace Tools.Forms {
             // 
             this.radioButton_footer.Appearance = System.Windows.Forms.Appearance.Button;
             this.radioButton_footer.AutoSize = true;
-            this.radioButton_footer.ImageKey = "redFoot.png";
+            this.radioButton_footer.ImageIndex = 7;
             this.radioButton_footer.ImageList = this.imageList1;
             this.radioButton_footer.Location = new System.Drawing.Point(47, 135);
             this.radioButton_footer.Name = "radioButton_footer";
@@ -373,7 +373,6 @@ namespace Tools.Forms {
             this.ClientSize = new System.Drawing.Size(92, 486);
             this.Controls.Add(this.flowLayoutPanel1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "ToolBox";
             this.Padding = new System.Windows.Forms.Padding(0, 0, 3, 3);
             this.Text = "工具栏";

@@ -406,9 +406,7 @@ namespace eboxdraw.component
             JsonRect rect = new JsonRect();
             float xmin = DrawUtil.xMin;
             float ymin = DrawUtil.yMin;
-            // The location is divided by scale only, while width and height are also divided by
-            // Zoom.
-            rect.location = (textLocation.X - xmin) / scale.Width + "," + (textLocation.Y - ymin) / scale.Height;
+            rect.location = (textLocation.X - xmin) / scale.Width / Zoom + "," + (textLocation.Y - ymin) / scale.Height / Zoom;
             rect.width = textRecWidth/scale.Width/Zoom;
             rect.height = textRecHeight/scale.Height/Zoom;
             return rect;

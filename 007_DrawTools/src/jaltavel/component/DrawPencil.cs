@@ -9,6 +9,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Elnoren.Tool;
 using Elnoren.Json;
+using eboxcore.util;
 
 namespace eboxdraw.component
 {

@@ -1,0 +1,41 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+
+
+namespace Ebox.Tool
+{
+    /// <summary>
+    /// Wraps user32 calls for global hotkeys.
+    /// </summary>
+    public class HotKey
+    {
+        /// <summary>
+        /// Returns false when the key combination or id cannot be registered; the error is
+        /// available through SetLastError.
+        /// </summary>
+        [DllImport("user32.dll", SetLastError = true)]
+        public static extern bool RegisterHotKey(
+        IntPtr hWnd,                //要定义热键的窗口的句柄
+        int id,                     //定义热键ID（不能与其它ID重复）           
+        KeyModifiers fsModifiers,   //标识热键是否在按Alt、Ctrl、Shift、Windows等键时才会生效
+        Keys vk                     //定义热键的内容
+        );
+
+        [DllImport("user32.dll", SetLastError = true)]
+        public static extern bool UnregisterHotKey(
+                IntPtr hWnd,                //要取消热键的窗口的句柄
+            int id                      //要取消热键的ID
+        );
+
+        //定义了辅助键的名称（将数字转变为字符以便于记忆，也可去除此枚举而直接使用数值）
+        [Flags()]
+        public enum KeyModifiers
+        {
+            None = 0,
+            Alt = 1,
+            Ctrl = 2,
+            Shift = 4
+         }
+    }
+}
