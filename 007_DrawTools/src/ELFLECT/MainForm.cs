@@ -126,6 +126,7 @@ namespace ELFLECT
             DrawCmpt cmpt = CmptFactory.CreateCmptByJson(json);
             NewDrawing();
             ToolCmpt.json = json;
+            cmpt.Location = 4 * DrawArea.unit + "," + 4 * DrawArea.unit;
             cmpt.OffsetX = cmpt.OffsetY = 4 * DrawArea.unit;
             DrawArea.GraphicsList.Add(cmpt);
             Info = new CmptInfo { Name = cmpt.Name, Type = cmpt.Type, Group = cmpt.Group, Value = cmpt.Value, Unit = cmpt.Unit };
