@@ -154,8 +154,8 @@ namespace eboxinstrument
                 if (list[i].ToUpper().Contains("RIGOL"))
                 {
                     string[] retStr = list[i].Split('_');
-                    // MS0 and MS5E are classed as oscilloscopes along with DS models.
-                    if (retStr[1].ToUpper().Contains("DS") || retStr[1].ToUpper().Contains("MS0") || retStr[1].ToUpper().Contains("MS5E"))
+                    // MSO and MS5E are classed as oscilloscopes along with DS models.
+                    if (retStr[1].ToUpper().Contains("DS") || retStr[1].ToUpper().Contains("MSO") || retStr[1].ToUpper().Contains("MS5E"))
                     {
                         DSsession = retStr[0];
                         DSdescribe = retStr[1];
@@ -1598,7 +1598,7 @@ namespace eboxinstrument
             }
             else
             {
-                ret = FactoryInfo.GetFactoryInfo(strdata, idn) + idn;
+                ret = FactoryInfo.GetFactoryInfo(strdata, idn);
 
                 // The '_' separator is what GetMoreDescribe splits on.
                 SessionAndDescribe.Add(strdata + "_" + idn);//把对应的地址跟IDN 存储
