@@ -29,7 +29,7 @@ namespace alrera.instrument {
             // The file name is the menu name with ".csv" under the instrument config folder. The
             // same name must also be a column header in the file, because the row count is read
             // from that column.
-            string csvPath = DM.InstrumentConfigPath + "\\"+name+ ".csv";
+            string csvPath = System.IO.Path.Combine(DM.InstrumentConfigPath, name + ".csv");
             content = CsvHelper.AnalysisCsvByFile(csvPath);
             Dictionary<string, int> firstRows = CsvHelper.GetCsvFirstRowsByFile(csvPath);
 
@@ -444,7 +444,6 @@ namespace alrera.instrument {
 
                     item5.clickCmd = content["mPseudoCmd"][i] + plus;
                     item5.clickId = i.ToString();
-                    item5.SubAccourdion = "SubAccourdion";
                     item5.isDisplay = content["mIsDisplay"][i].ToLower();//隐藏属性
                     item5.isInputPara = content["mIsInputPara"][i].ToLower();//是否输入参数
                     if (content["mIsDisplay"][i].ToUpper().Equals("TRUE"))
@@ -468,7 +467,7 @@ namespace alrera.instrument {
 
             Dictionary<string, List<string>> content = new Dictionary<string, List<string>>();//csv数据
             // This is the same file and layout as the displayed loader.
-            string csvPath = DM.InstrumentConfigPath + "\\" + name + ".csv";
+            string csvPath = System.IO.Path.Combine(DM.InstrumentConfigPath, name + ".csv");
             content = CsvHelper.AnalysisCsvByFile(csvPath);
             Dictionary<string, int> firstRows = CsvHelper.GetCsvFirstRowsByFile(csvPath);
 
@@ -844,7 +843,6 @@ namespace alrera.instrument {
 
                     item5.clickCmd = content["mPseudoCmd"][i] + plus;
                     item5.clickId = i.ToString();
-                    item5.SubAccourdion = "SubAccourdion";
                     item5.isDisplay = content["mIsDisplay"][i].ToLower();//隐藏属性
                     item5.isInputPara = content["mIsInputPara"][i].ToLower();//是否输入参数
                     if (content["mIsDisplay"][i].ToUpper().Equals("FALSE"))

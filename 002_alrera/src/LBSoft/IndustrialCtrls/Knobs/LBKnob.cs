@@ -106,6 +106,7 @@ namespace LBSoft.IndustrialCtrls.Knobs
 
         protected override void OnPaint(PaintEventArgs e)
         {
+            base.OnPaint(e);
             Graphics g = e.Graphics;
             if (Renderer != null)
             {
