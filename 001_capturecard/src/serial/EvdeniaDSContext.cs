@@ -364,19 +364,17 @@ namespace capturecard.serial
         public int EvdeniaReadScreen(string factory, String portName, string cmdFunc, String cmd, out byte[] retValue)
         {
             retValue = new byte[] { };
-            // This tests the static devPortName that was last set by Search, not the portName
-            // parameter.
-            if (devPortName == "")
+            if (portName == "")
             {
                 return -1;
             }
             try
             {
 
-                if (!serialPort.IsOpen || serialPort.PortName != devPortName)
+                if (!serialPort.IsOpen || serialPort.PortName != portName)
                 {
                     serialPort.Close();
-                    serialPort = new SerialPort(devPortName, 115200, Parity.None, 8, StopBits.One);
+                    serialPort = new SerialPort(portName, 115200, Parity.None, 8, StopBits.One);
                     serialPort.Open();
                 }
                 int n = serialPort.BytesToRead;
@@ -410,9 +408,9 @@ namespace capturecard.serial
                     return -1;
                 }
                 int breakFlag = 0;
-                // The read continues until header plus data are in, or until 10 consecutive empty
-                // polls (about 200 ms of silence) have passed.
-                while (retList.Count < dataLen + 7)
+                // The read continues until header, data and terminator are in, or until 10
+                // consecutive empty polls (about 200 ms of silence) have passed.
+                while (retList.Count < dataLen + 7 + 1)
                 {
                     if (serialPort.BytesToRead == 0)
                     {
@@ -455,17 +453,17 @@ namespace capturecard.serial
             retPara = new byte[] { };
             byte[] retValue = new byte[] { };
             if (cmd == "") return new byte[] { };
-            if (devPortName == "")
+            if (portName == "")
             {
                 return new byte[] { };
             }
             try
             {
 
-                if (!serialPort.IsOpen || serialPort.PortName != devPortName)
+                if (!serialPort.IsOpen || serialPort.PortName != portName)
                 {
                     serialPort.Close();
-                    serialPort = new SerialPort(devPortName, 115200, Parity.None, 8, StopBits.One);
+                    serialPort = new SerialPort(portName, 115200, Parity.None, 8, StopBits.One);
                     serialPort.Open();
                 }
                 int n = serialPort.BytesToRead;
@@ -524,9 +522,9 @@ namespace capturecard.serial
 
                 if (EvdeniaGetWaveSize(temp, out paraLen, out dataLen))
                 {
-                    // The target counts paraLen plus dataLen, not the header digits or terminator,
-                    // so it can stop a few bytes before the full block has arrived.
-                    while (retList.Count < paraLen + dataLen)
+                    // The whole reply: the parameter text, '#', the width digit, the length
+                    // digits, the data and the terminator.
+                    while (retList.Count < paraLen + 2 + (retList[paraLen + 1] - 48) + dataLen + 1)
                     {
                         if (serialPort.BytesToRead == 0)
                         {

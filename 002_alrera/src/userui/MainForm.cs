@@ -294,11 +294,14 @@ namespace alrera.userui
                 var localContext = new LocalContext(usbContext, serialContext, new TCPApiHandler(), new LocalRequestHandler());
                 MessageContext.Instance.RegistLocalContext(localContext);
                 var evdeniaDSContext = EvdeniaDSContext.Instance;
-                // Both instrument contexts forward their responses into the shared MessageContext,
-                // which was registered just above.
+                // The card and instrument contexts forward their responses into the shared
+                // MessageContext, which was registered just above.
                 evdeniaDSContext.Response = resp => { MessageContext.Instance?.Response(resp); };
                 var evdeniaDGContext = EvdeniaDGContext.Instance;
                 evdeniaDGContext.Response = resp => { MessageContext.Instance?.Response(resp); };
+                serialContext.Response = resp => { MessageContext.Instance?.Response(resp); };
+                EvdeniaDMContext.Instance.Response = resp => { MessageContext.Instance?.Response(resp); };
+                EvdeniaDPContext.Instance.Response = resp => { MessageContext.Instance?.Response(resp); };
             }
 
             AtlasFactory.Instance.Init();
