@@ -6,3 +6,17 @@ CREATE TABLE IF NOT EXISTS tb_cmpt_module(id INTEGER PRIMARY KEY AUTOINCREMENT, 
 CREATE TABLE IF NOT EXISTS tb_cmpt_item(id INTEGER PRIMARY KEY AUTOINCREMENT, item_type INTEGER, item_name TEXT, theory_img TEXT, icon_img TEXT, item_foot TEXT, item_file TEXT);
 CREATE TABLE IF NOT EXISTS tb_cmpt_mt(id INTEGER PRIMARY KEY AUTOINCREMENT, item_id INTEGER, module_id INTEGER, display_name TEXT, proval TEXT, unit TEXT, foots TEXT, open_vcc INTEGER DEFAULT 0, open_vee INTEGER DEFAULT 0, open_gnd INTEGER DEFAULT 0);
 CREATE TABLE IF NOT EXISTS tb_cmpt_mid(id INTEGER PRIMARY KEY AUTOINCREMENT, module_id INTEGER, org_id INTEGER, hardware_id TEXT);
+-- [usb] Component seed: the modules whose hardware ids the E-Box stand-in (stubs/ebox) reports on a scan.
+-- hardware_id is the 8-byte id of a scan record read as a little-endian Int64 (family byte 01 first).
+INSERT INTO tb_cmpt_module(id,module_type,module_name,theory_img,icon_img,create_date) VALUES(1,1,'阻容模块','','','2026-12-15');
+INSERT INTO tb_cmpt_module(id,module_type,module_name,theory_img,icon_img,create_date) VALUES(2,2,'开关模块','','','2026-12-15');
+INSERT INTO tb_cmpt_item(id,item_type,item_name,theory_img,icon_img,item_foot,item_file) VALUES(1,1,'电阻','','','1,2','resistor.json');
+INSERT INTO tb_cmpt_item(id,item_type,item_name,theory_img,icon_img,item_foot,item_file) VALUES(2,1,'电容','','','1,2','cap.json');
+INSERT INTO tb_cmpt_item(id,item_type,item_name,theory_img,icon_img,item_foot,item_file) VALUES(3,2,'单刀开关','','','1,2','singleswitch.json');
+INSERT INTO tb_cmpt_item(id,item_type,item_name,theory_img,icon_img,item_foot,item_file) VALUES(4,2,'双刀开关','','','1,2,3','doubleswitch.json');
+INSERT INTO tb_cmpt_mt(id,item_id,module_id,display_name,proval,unit,foots,open_vcc,open_vee,open_gnd) VALUES(1,1,1,'R1','1k','Ω','1,2',0,0,0);
+INSERT INTO tb_cmpt_mt(id,item_id,module_id,display_name,proval,unit,foots,open_vcc,open_vee,open_gnd) VALUES(2,2,1,'C1','100n','F','3,4',0,0,0);
+INSERT INTO tb_cmpt_mt(id,item_id,module_id,display_name,proval,unit,foots,open_vcc,open_vee,open_gnd) VALUES(3,3,2,'S1','','','1,2',0,0,0);
+INSERT INTO tb_cmpt_mt(id,item_id,module_id,display_name,proval,unit,foots,open_vcc,open_vee,open_gnd) VALUES(4,4,2,'S2','','','3,4,5',0,0,0);
+INSERT INTO tb_cmpt_mid(id,module_id,org_id,hardware_id) VALUES(1,1,1,'-4107282860161826559');
+INSERT INTO tb_cmpt_mid(id,module_id,org_id,hardware_id) VALUES(2,2,1,'-7061644215716871679');
