@@ -298,7 +298,7 @@ class Instrument:
             return None
         if k in ('*OPC',):
             return '1' if query else None
-        if k in ('SYST:ERR', 'ALLE'):
+        if k in ('SYST:ERR', key('ALLEv')):
             return self.errors.pop(0) if self.errors else '0,"No error"'
         if k == 'DISP:DATA' and query or k == 'SCDP' or up.startswith('HARDCOPY START') or up.startswith('HARDC STAR'):
             bmp = self.screen()
