@@ -113,26 +113,42 @@ namespace ebox.tests.visa
             DM.MessageContext = new WaveSender();
             DM.ReceiveDSWaveDataEvent = m => { lock (frames) frames.Add(m); };
             InstrumentContext.Instance.SendCmd(Request("RIGOL", DS1000Z, "DS_VER_SCALe,CH1,2", "DS_VER_OFFSET,CH1,1"));
-            EquipControl.CurrDSAddress = DS1000Z;
-            EquipControl.CurrDSFactory = "RIGOL";
             EquipControl.CurrDSTime = 2;
             EquipControl.CurrDSCH1State = "1";
-            EquipControl.IsRefreshDS = "1";
-            try
-            {
-                for (int i = 0; i < 100 && frames.Count == 0; i++) Thread.Sleep(100);
-            }
-            finally
-            {
-                EquipControl.IsRefreshDS = "0";
-            }
-            Dictionary<string, byte[]> frame = MsgPackUtils.Deserialize<Dictionary<string, byte[]>>(((TCPMessage)frames[0]).Data);
+            Dictionary<string, byte[]> frame = NextFrame(frames, "RIGOL", DS1000Z);
             Assert.Equal("DS_WAVE_SOUR,CHAN1", Encoding.UTF8.GetString(frame["WaveCmd"]));
             Assert.Equal(DS1000Z, Encoding.UTF8.GetString(frame["Address"]));
             byte[] wave = frame["WaveCH1Data"];
             Assert.Equal(1200, wave.Length - 1);
             // no signal on CH1: 0 V at 1 V offset, 2 V/div, 25 counts a division above the centre 127
             Assert.All(wave.Take(1200), b => Assert.Equal(127 + 13, b));
+
+            // Tek: the curve block of the TBS1000 (signed bytes), its header stripped alike
+            Assert.Equal(2500, NextFrame(frames, "TEK", "USB0::0x0699::0x0368::C000007::INSTR")["WaveCH1Data"].Length - 1);
+        }
+
+        private static Dictionary<string, byte[]> NextFrame(List<IMessage> frames, string factory, string address)
+        {
+            Thread.Sleep(300); // a refresh pass still running ends first
+            EquipControl.CurrDSFactory = factory;
+            EquipControl.CurrDSAddress = address;
+            lock (frames) frames.Clear();
+            EquipControl.IsRefreshDS = "1";
+            try
+            {
+                for (int i = 0; i < 100; i++, Thread.Sleep(100))
+                    lock (frames)
+                        foreach (TCPMessage m in frames)
+                        {
+                            var frame = MsgPackUtils.Deserialize<Dictionary<string, byte[]>>(m.Data);
+                            if (Encoding.UTF8.GetString(frame["Address"]) == EquipControl.CurrDSAddress) return frame;
+                        }
+                throw new TimeoutException("no wave frame from " + EquipControl.CurrDSAddress);
+            }
+            finally
+            {
+                EquipControl.IsRefreshDS = "0";
+            }
         }
 
         private class WaveSender : IMessageContext
