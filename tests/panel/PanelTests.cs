@@ -28,20 +28,32 @@ namespace ebox.tests.panel
         [Fact]
         public void KnobWheelRaisesKnobChangeValueWithSteppedValueInsideRange()
         {
-            var knob = new LBKnob { MinValue = 0F, MaxValue = 5F, StepValue = 0.5F, Value = 4F };
-            var seen = new List<float>();
-            knob.KnobChangeValue += (s, e) => seen.Add(e.Value);
-            // As the consoles' wheel handlers do (TekTBS1000.5.cs): wheel down adds one step, up takes one.
-            knob.MouseWheel += (s, e) => knob.Value += e.Delta > 0 ? -knob.StepValue : knob.StepValue;
+            using (var form = new Form())
+            {
+                var knob = new LBKnob { MinValue = 0F, MaxValue = 5F, StepValue = 0.5F, Value = 4F };
+                var box = new TextBox();
+                form.Controls.Add(box);
+                form.Controls.Add(knob);
+                form.Show();
+                box.Focus();
+                // The wheel goes to the focused control: a hovered knob must take it.
+                Raise(knob, "OnMouseEnter", EventArgs.Empty);
+                Application.DoEvents();
+                Assert.True(knob.Focused);
 
-            for (int i = 0; i < 3; i++)
-                Raise(knob, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 5, 5, -120));
-            Assert.Equal(new[] { 4.5F, 5F }, seen);
-            Assert.Equal(5F, knob.Value);
+                var seen = new List<float>();
+                knob.KnobChangeValue += (s, e) => seen.Add(e.Value);
+                // As the consoles' wheel handlers do (TekTBS1000.5.cs): wheel down adds one step, up takes one.
+                knob.MouseWheel += (s, e) => knob.Value += e.Delta > 0 ? -knob.StepValue : knob.StepValue;
+                for (int i = 0; i < 3; i++)
+                    Raise(knob, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 5, 5, -120));
+                Assert.Equal(new[] { 4.5F, 5F }, seen);
+                Assert.Equal(5F, knob.Value);
 
-            seen.Clear();
-            knob.Value = -3F;
-            Assert.Equal(new[] { 0F }, seen);
+                seen.Clear();
+                knob.Value = -3F;
+                Assert.Equal(new[] { 0F }, seen);
+            }
         }
 
         [Fact]

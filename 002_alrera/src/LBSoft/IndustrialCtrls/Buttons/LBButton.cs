@@ -43,6 +43,8 @@ namespace LBSoft.IndustrialCtrls.Buttons
         {
             SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.OptimizedDoubleBuffer |
                 ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint | ControlStyles.ResizeRedraw, true);
+            // Every press of a front-panel key is a Click, also two quick ones.
+            SetStyle(ControlStyles.StandardDoubleClick, false);
             Size = new Size(50, 50);
             repeatTimer.Tick += RepeatTimer_Tick;
         }

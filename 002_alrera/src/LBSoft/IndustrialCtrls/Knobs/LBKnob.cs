@@ -94,6 +94,16 @@ namespace LBSoft.IndustrialCtrls.Knobs
         }
 
         /// <summary>
+        /// The wheel goes to the focused control, so the knob takes the focus while the pointer is
+        /// over it; the consoles' MouseWheel handlers then get the wheel of a hovered knob.
+        /// </summary>
+        protected override void OnMouseEnter(EventArgs e)
+        {
+            base.OnMouseEnter(e);
+            Focus();
+        }
+
+        /// <summary>
         /// The indicator sweeps 270 degrees clockwise, from lower left at MinValue to lower right at
         /// MaxValue.
         /// </summary>
