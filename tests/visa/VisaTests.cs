@@ -25,7 +25,8 @@ namespace ebox.tests.visa
             _ = TestEnv.Dir;
             string script = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../stubs/scpi/scpi_standin.py"));
             process = Process.Start(new ProcessStartInfo("python3", "\"" + script + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
-            while (process.StandardOutput.ReadLine() != "ready") { }
+            for (string line = ""; line != "ready"; line = process.StandardOutput.ReadLine())
+                if (line == null) throw new InvalidOperationException("the SCPI stand-in did not start (ports 5601-5610 in use?)");
             // The tables as MainForm sends them (api 502 / 503), from DM.InstrumentConfigPath
             DM.InstrumentConfigPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "instrument") + Path.DirectorySeparatorChar;
             Assert.Equal(new byte[1], InstrumentContext.Instance.GetComCmdManagerFormat(Table("instrument.csv")));
@@ -151,6 +152,7 @@ namespace ebox.tests.visa
             }
         }
 
+        /// <summary>What LocalContext does with an api-514 request (MsgWRType 5) until LocalContext joins the build.</summary>
         private class WaveSender : IMessageContext
         {
             public void Send(IMessage msg)
