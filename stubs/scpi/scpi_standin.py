@@ -359,7 +359,7 @@ class Instrument:
              'POS': sci(0.0), 'FREQ': sci(1000.0), 'VOLT': sci(5.0), 'PHAS': sci(0.0), 'FUNC': 'SIN', 'SHAP': 'SIN',
              'TRA': 'ON', 'VDIV': '1.00E+00V', 'OFST': '0.00E+00V', 'TDIV': '1.00E-03S', 'SWE': 'AUTO', 'MODE': 'EDGE',
              'SOUR': 'CHAN1' if self.kind == 'rigol_ds' else 'CH1', 'LEV': sci(0.0), 'LANG': 'SCH', 'AMPL': sci(1.0),
-             'DCYC': sci(50.0), 'SYMM': sci(50.0), 'STAT': 'OFF', 'OUTP': 'OFF', 'LOAD': 'HZ', 'SLOP': 'POS', 'OPER': 'ADD', 'MDEP': '12000', 'RECO': str(self.points or 2500)}
+             'DCYC': sci(50.0), 'SYMM': sci(50.0), 'STAT': 'OFF', 'OUTP': 'OFF', 'LOAD': 'HZ', 'SLOP': 'POS', 'OPER': 'OFF', 'MDEP': '12000', 'RECO': str(self.points or 2500)}
         if self.kind == 'tek_ds' and k.startswith('SEL:CH'):
             return '1' if k == 'SEL:CH1' else '0'
         if re.match(r'OUTP\d?$', k):
