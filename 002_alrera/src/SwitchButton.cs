@@ -17,8 +17,6 @@ namespace alrera
         {
             SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.OptimizedDoubleBuffer |
                 ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint | ControlStyles.ResizeRedraw, true);
-            // Two quick clicks are two toggles, not a double click.
-            SetStyle(ControlStyles.StandardDoubleClick, false);
             Size = new Size(120, 29);
         }
 
@@ -38,6 +36,15 @@ namespace alrera
         {
             Checked = !Checked;
             base.OnClick(e);
+        }
+
+        /// <summary>
+        /// Two quick clicks are two toggles.
+        /// </summary>
+        protected override void OnDoubleClick(EventArgs e)
+        {
+            base.OnDoubleClick(e);
+            OnClick(e);
         }
 
         protected override void OnPaint(PaintEventArgs e)

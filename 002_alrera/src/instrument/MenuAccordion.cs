@@ -37,7 +37,6 @@ namespace alrera.instrument
         {
             SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint |
                 ControlStyles.UserPaint | ControlStyles.ResizeRedraw, true);
-            SetStyle(ControlStyles.StandardDoubleClick, false);
             AutoScroll = true;
             BackColor = Color.White;
         }
@@ -94,6 +93,15 @@ namespace alrera.instrument
             item.State = AcdItemState.Selected;
             Invalidate();
             AcdItemClick?.Invoke(item, e);
+        }
+
+        /// <summary>
+        /// The second of two quick clicks is a click too.
+        /// </summary>
+        protected override void OnMouseDoubleClick(MouseEventArgs e)
+        {
+            base.OnMouseDoubleClick(e);
+            OnMouseClick(e);
         }
 
         protected override void OnMouseMove(MouseEventArgs e)

@@ -43,8 +43,6 @@ namespace LBSoft.IndustrialCtrls.Buttons
         {
             SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.OptimizedDoubleBuffer |
                 ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint | ControlStyles.ResizeRedraw, true);
-            // Every press of a front-panel key is a Click, also two quick ones.
-            SetStyle(ControlStyles.StandardDoubleClick, false);
             Size = new Size(50, 50);
             repeatTimer.Tick += RepeatTimer_Tick;
         }
@@ -88,6 +86,15 @@ namespace LBSoft.IndustrialCtrls.Buttons
             repeatTimer.Stop();
             State = ButtonState.Normal;
             base.OnMouseUp(e);
+        }
+
+        /// <summary>
+        /// Every press of a front-panel key is a Click, also the second of two quick ones.
+        /// </summary>
+        protected override void OnDoubleClick(EventArgs e)
+        {
+            base.OnDoubleClick(e);
+            OnClick(e);
         }
 
         private void RepeatTimer_Tick(object sender, EventArgs e)
