@@ -63,7 +63,8 @@ namespace ebox.tests.panel
             var read = new List<bool>();
             sw.Click += (s, e) => read.Add(sw.Checked);
             Raise(sw, "OnClick", EventArgs.Empty);
-            Raise(sw, "OnClick", EventArgs.Empty);
+            // Mono turns the second of two quick clicks into a DoubleClick only.
+            Raise(sw, "OnDoubleClick", EventArgs.Empty);
             Assert.Equal(new[] { true, false }, read);
         }
 
