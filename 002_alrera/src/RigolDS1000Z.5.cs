@@ -3,7 +3,6 @@ using System.Net.Sockets;
 using System.Timers;
 using System.Windows.Forms;
 using alrera;
-using eboxdraw;
 using LBSoft.IndustrialCtrls.Knobs;
 
 namespace alrera

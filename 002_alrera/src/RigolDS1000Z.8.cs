@@ -9,7 +9,6 @@ using eboxcore.util;
 using eboxcore.model;
 using eboxsocket;
 using eboxsocket.tcp;
-using eboxdraw;
 using System.Drawing.Imaging;
 
 using alrera.protocol;

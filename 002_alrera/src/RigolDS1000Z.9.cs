@@ -10,7 +10,6 @@ namespace alrera
         // Methods
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RigolDS1000Z));
 
             this.Hor_GroupBox = new GroupBox();
             this.HorOffsetTextBoxNew = new TextBox();
@@ -395,9 +394,7 @@ namespace alrera
             this.Hor_IbKnob.DrawRatio = 0.15f;
             this.Hor_IbKnob.IndicatorColor = Color.Red;
             this.Hor_IbKnob.IndicatorOffset = 10f;
-            this.Hor_IbKnob.KnobCenter = (PointF)resources.GetObject("Hor_IbKnob.KnobCenter");
             this.Hor_IbKnob.KnobColor = Color.FromArgb(0xff, 0xe0, 0xc0);
-            this.Hor_IbKnob.KnobRect = (RectangleF)resources.GetObject("Hor_IbKnob.KnobRect");
             this.Hor_IbKnob.Location = new Point(0x4e, 0x32);
             this.Hor_IbKnob.MaxValue = 5f;
             this.Hor_IbKnob.MinValue = 0f;
@@ -644,9 +641,7 @@ namespace alrera
             this.CH1VerlbKnob.DrawRatio = 0.15f;
             this.CH1VerlbKnob.IndicatorColor = Color.Red;
             this.CH1VerlbKnob.IndicatorOffset = 10f;
-            this.CH1VerlbKnob.KnobCenter = (PointF)resources.GetObject("CH1VerlbKnob.KnobCenter");
             this.CH1VerlbKnob.KnobColor = Color.FromArgb(0xff, 0xe0, 0xc0);
-            this.CH1VerlbKnob.KnobRect = (RectangleF)resources.GetObject("CH1VerlbKnob.KnobRect");
             this.CH1VerlbKnob.Location = new Point(0x84, 0xb0);
             this.CH1VerlbKnob.MaxValue = 5f;
             this.CH1VerlbKnob.MinValue = 0f;
@@ -880,9 +875,7 @@ namespace alrera
             this.CH2VerlbKnob.DrawRatio = 0.15f;
             this.CH2VerlbKnob.IndicatorColor = Color.Red;
             this.CH2VerlbKnob.IndicatorOffset = 10f;
-            this.CH2VerlbKnob.KnobCenter = (PointF)resources.GetObject("CH2VerlbKnob.KnobCenter");
             this.CH2VerlbKnob.KnobColor = Color.FromArgb(0xff, 0xe0, 0xc0);
-            this.CH2VerlbKnob.KnobRect = (RectangleF)resources.GetObject("CH2VerlbKnob.KnobRect");
             this.CH2VerlbKnob.Location = new Point(0x84, 0xb0);
             this.CH2VerlbKnob.MaxValue = 5f;
             this.CH2VerlbKnob.MinValue = 0f;
@@ -1080,9 +1073,7 @@ namespace alrera
             this.CH3VerlbKnob.DrawRatio = 0.15f;
             this.CH3VerlbKnob.IndicatorColor = Color.Red;
             this.CH3VerlbKnob.IndicatorOffset = 10f;
-            this.CH3VerlbKnob.KnobCenter = (PointF)resources.GetObject("CH3VerlbKnob.KnobCenter");
             this.CH3VerlbKnob.KnobColor = Color.FromArgb(0xff, 0xe0, 0xc0);
-            this.CH3VerlbKnob.KnobRect = (RectangleF)resources.GetObject("CH3VerlbKnob.KnobRect");
             this.CH3VerlbKnob.Location = new Point(0x84, 0xb0);
             this.CH3VerlbKnob.MaxValue = 5f;
             this.CH3VerlbKnob.MinValue = 0f;
@@ -1270,9 +1261,7 @@ namespace alrera
             this.CH4VerlbKnob.DrawRatio = 0.15f;
             this.CH4VerlbKnob.IndicatorColor = Color.Red;
             this.CH4VerlbKnob.IndicatorOffset = 10f;
-            this.CH4VerlbKnob.KnobCenter = (PointF)resources.GetObject("CH4VerlbKnob.KnobCenter");
             this.CH4VerlbKnob.KnobColor = Color.FromArgb(0xff, 0xe0, 0xc0);
-            this.CH4VerlbKnob.KnobRect = (RectangleF)resources.GetObject("CH4VerlbKnob.KnobRect");
             this.CH4VerlbKnob.Location = new Point(0x84, 0xb0);
             this.CH4VerlbKnob.MaxValue = 5f;
             this.CH4VerlbKnob.MinValue = 0f;
@@ -1535,9 +1524,7 @@ namespace alrera
             this.Trig_lbKnob.DrawRatio = 0.15f;
             this.Trig_lbKnob.IndicatorColor = Color.Red;
             this.Trig_lbKnob.IndicatorOffset = 10f;
-            this.Trig_lbKnob.KnobCenter = (PointF)resources.GetObject("Trig_lbKnob.KnobCenter");
             this.Trig_lbKnob.KnobColor = Color.FromArgb(0xff, 0xe0, 0xc0);
-            this.Trig_lbKnob.KnobRect = (RectangleF)resources.GetObject("Trig_lbKnob.KnobRect");
             this.Trig_lbKnob.Location = new Point(0x4f, 0x81);
             this.Trig_lbKnob.MaxValue = 5f;
             this.Trig_lbKnob.MinValue = 0f;
@@ -3416,9 +3403,7 @@ namespace alrera
             this.lCommonlbKnob.DrawRatio = 0.15f;
             this.lCommonlbKnob.IndicatorColor = Color.Red;
             this.lCommonlbKnob.IndicatorOffset = 10f;
-            this.lCommonlbKnob.KnobCenter = (PointF)resources.GetObject("lCommonlbKnob.KnobCenter");
             this.lCommonlbKnob.KnobColor = Color.FromArgb(0xff, 0xe0, 0xc0);
-            this.lCommonlbKnob.KnobRect = (RectangleF)resources.GetObject("lCommonlbKnob.KnobRect");
             this.lCommonlbKnob.Location = new Point(0x2c3, 0x26);
             this.lCommonlbKnob.MaxValue = 5f;
             this.lCommonlbKnob.MinValue = 0f;
@@ -3784,7 +3769,6 @@ namespace alrera
             this.Controls.Add(this.DSTouchScreen_Panel);
             this.Controls.Add(this.StatusControlStrip);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
-            this.Icon = (Icon)resources.GetObject("$this.Icon");
             this.MaximizeBox = false;
             this.MaximumSize = new Size(0x362, 0x23c);
             this.MinimumSize = new Size(600, 360);

@@ -13,63 +13,6 @@ namespace alrera
 {
     public partial class RigolDS1000Z : Form
     {
-        private DSCursor UI_DSCursor;                     //光标垂直处理部分
-        private UserForm DSTouchScreen;                         //数字存储示波器显示触摸屏
-        private System.Windows.Forms.GroupBox CursorDisValueGroupBox;   //数字存储示波器光标测量显示区域
-        private System.Windows.Forms.GroupBox CursorDisCtrlGroupBox;    //数字存储示波器光标位置控制显示区域
-        private System.Windows.Forms.Button DSScreen;                   //示波器截屏采集
-
-        private LBSoft.IndustrialCtrls.Knobs.LBKnob[] UI_tirgLevellbKnob;      //用于触发条件中触发电平的设置显示，X10通道1、通道2、通道3、通道4
-
-        private System.Windows.Forms.ComboBox[] UI_trigTypeComboBox;            //用于触发条件中触发类型的设置显示，X10通道1、通道2、通道3、通道4
-        private System.Windows.Forms.ComboBox[] UI_trigSourceComboBox;          //用于触发条件中触发信源的设置显示，X10通道1、通道2、通道3、通道4
-        private System.Windows.Forms.ComboBox[] UI_trigSlopeComboBox;           //用于触发条件中触发沿的设置显示，X10通道1、通道2、通道3、通道4
-        private System.Windows.Forms.ComboBox[] UI_trigSweepComboBox;           //用于触发条件中触发方式的设置显示，X10通道1、通道2、通道3、通道4
-        private System.Windows.Forms.TextBox[] UI_trigOffsetTextBox;            //用于触发条件中触发偏移的显示，X10通道1、通道2、通道3、通道4
-
-        private System.Windows.Forms.TextBox[] UI_freqTextBox;                  //用于测量中频率的标签显示，X10通道1、通道2、通道3、通道4
-        private System.Windows.Forms.TextBox[] UI_amplTextBox;                  //用于测量中幅值的标签显示，X10通道1、通道2、通道3、通道4
-        private System.Windows.Forms.TextBox[] UI_dutyTextBox;                  //用于测量中占空比的标签显示，X10通道1、通道2、通道3、通道4
-        private System.Windows.Forms.TextBox[] UI_pwidTextBox;                  //用于测量中正脉宽度的标签显示，X10通道1、通道2、通道3、通道4
-        private System.Windows.Forms.TextBox[] UI_nwidTextBox;                  //用于测量中负脉宽度的标签显示，X10通道1、通道2、通道3、通道4
-        private System.Windows.Forms.TextBox[] UI_riseTextBox;                  //用于测量中上升时间的标签显示，X10通道1、通道2、通道3、通道4
-        private System.Windows.Forms.TextBox[] UI_fallTextBox;                  //用于测量中下降时间的标签显示，X10通道1、通道2、通道3、通道4
-        private System.Windows.Forms.TextBox[] UI_vavgTextBox;                  //用于测量中电压平均的标签显示，X10通道1、通道2、通道3、通道4
-        private System.Windows.Forms.TextBox[] UI_maxTextBox;                   //用于测量中电压最大的标签显示，X10通道1、通道2、通道3、通道4
-        private System.Windows.Forms.TextBox[] UI_minTextBox;                   //用于测量中电压最小的标签显示，X10通道1、通道2、通道3、通道4
-        private System.Windows.Forms.TextBox[] UI_rmsTextBox;                   //用于测量中电压有效的标签显示，X10通道1、通道2、通道3、通道4
-        private System.Windows.Forms.TextBox[] UI_vppTextBox;                   //用于测量中电压峰峰的标签显示，X10通道1、通道2、通道3、通道4
-
-        private float[] CurrVerRollValue;                                 //存储当前的垂直位移值,XCHAN1、XCHAN2、XCHAN3、XCHAN4更新变量，滚轮变化时候的存储值，X10通道1、通道2、通道3、通道4
-        private string[] CurrTrigTypeComboBox;                            //存储当前的触发类型，XCHAN1、XCHAN2、XCHAN3、XCHAN4更新变量，组合框变化时候的存储值,X10通道1、通道2、通道3、通道4
-        private string[] CurrTrigSourceComboBox;                          //存储当前的触发信源，XCHAN1、XCHAN2、XCHAN3、XCHAN4更新变量，组合框变化时候的存储值,X10通道1、通道2、通道3、通道4
-        private string[] CurrTrigSlopeComboBox;                           //存储当前的触发沿，XCHAN1、XCHAN2、XCHAN3、XCHAN4更新变量，组合框变化时候的存储值,X10通道1、通道2、通道3、通道4
-        private string[] CurrTrigSweepComboBox;                           //存储当前的触发方式，XCHAN1、XCHAN2、XCHAN3、XCHAN4更新变量，组合框变化时候的存储值,X10通道1、通道2、通道3、通道4
-        private float[] CurrTrigRollValue;                                //存储当前的触发偏移，XCHAN1、XCHAN2、XCHAN3、XCHAN4更新变量，滚轮变化时候的存储值,X10通道1、通道2、通道3、通道4
-        private bool[] CurrStatefreqCheckBox;                             //存储当前测量条件中频率勾选项，XCHAN1、XCHAN2、XCHAN3、XCHAN4更新变量,X10通道1、通道2、通道3、通道4
-        private bool[] CurrStateamplCheckBox;                             //存储当前测量条件中幅值勾选项，XCHAN1、XCHAN2、XCHAN3、XCHAN4更新变量,X10通道1、通道2、通道3、通道4
-        private bool[] CurrStatedutyCheckBox;                             //存储当前测量条件中占空勾选项，XCHAN1、XCHAN2、XCHAN3、XCHAN4更新变量,X10通道1、通道2、通道3、通道4
-        private bool[] CurrStatepwidCheckBox;                             //存储当前测量条件中正脉宽度勾选项，XCHAN1、XCHAN2、XCHAN3、XCHAN4更新变量,X10通道1、通道2、通道3、通道4
-        private bool[] CurrStatenwidCheckBox;                             //存储当前测量条件中负脉宽度勾选项，XCHAN1、XCHAN2、XCHAN3、XCHAN4更新变量,X10通道1、通道2、通道3、通道4
-        private bool[] CurrStateriseCheckBox;                             //存储当前测量条件中上升时间勾选项，XCHAN1、XCHAN2、XCHAN3、XCHAN4更新变量,X10通道1、通道2、通道3、通道4
-        private bool[] CurrStatefallCheckBox;                             //存储当前测量条件中下降时间勾选项，XCHAN1、XCHAN2、XCHAN3、XCHAN4更新变量,X10通道1、通道2、通道3、通道4
-        private bool[] CurrStatevavgCheckBox;                             //存储当前测量条件中平均值勾选项，XCHAN1、XCHAN2、XCHAN3、XCHAN4更新变量,X10通道1、通道2、通道3、通道4
-        private bool[] CurrStatemaxCheckBox;                              //存储当前测量条件中最大值勾选项，XCHAN1、XCHAN2、XCHAN3、XCHAN4更新变量,X10通道1、通道2、通道3、通道4
-        private bool[] CurrStateminCheckBox;                              //存储当前测量条件中最小值勾选项，XCHAN1、XCHAN2、XCHAN3、XCHAN4更新变量,X10通道1、通道2、通道3、通道4
-        private bool[] CurrStatermsCheckBox;                              //存储当前测量条件中有效值勾选项，XCHAN1、XCHAN2、XCHAN3、XCHAN4更新变量,X10通道1、通道2、通道3、通道4
-        private bool[] CurrStatevppCheckBox;                              //存储当前测量条件中峰峰值勾选项，XCHAN1、XCHAN2、XCHAN3、XCHAN4更新变量,X10通道1、通道2、通道3、通道4
-
-        public List<float> trig_x5;                                     //触发电平零点参考值
-        public List<float> trig_y5;                                     //触发电平的显示
-
-        public long Trigrefreshtimestamp;                               //触发实时发送控制时间戳
-        public long DSScreenTimeStamp;                                  //信号读图按钮点击时间戳
-
-        private int EventStatusEnable;
-        private float TrigRefPosion;                                    //当前触发电平零点参考值
-        private double TrigRefScale;                                    //当前垂直分辨率
-
-        private DSScreenPara RigolDS1ZPara;                             //示波器参数
 
         #region 刷新测量数据
         /// <summary>

@@ -4,7 +4,6 @@ using System.Drawing.Imaging;
 using System.Linq;
 using System.Windows.Forms;
 using eboxcore.util;
-using eboxdraw;
 using eboxsocket;
 
 namespace alrera

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using eboxdraw;
 using eboxcore;
 
 namespace alrera
@@ -12,11 +11,10 @@ namespace alrera
     public partial class RigolDS2000 : Form
     {
         /// <summary>
-        /// Trig_lbKnob reads its geometry from form resources; its value runs 0 to 5 in 0.5 steps.
+        /// Trig_lbKnob computes its geometry from its size; its value runs 0 to 5 in 0.5 steps.
         /// </summary>
         private void InitializeComponentPart2()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RigolDS2000));
             this.UtilityButton.Click += new System.EventHandler(this.UtilityButton_Click);
             this.DisplayButton.BackColor = System.Drawing.Color.Transparent;
             this.DisplayButton.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
@@ -260,9 +258,7 @@ namespace alrera
             this.Trig_lbKnob.DrawRatio = 0.15F;
             this.Trig_lbKnob.IndicatorColor = System.Drawing.Color.Red;
             this.Trig_lbKnob.IndicatorOffset = 10F;
-            this.Trig_lbKnob.KnobCenter = ((System.Drawing.PointF)(resources.GetObject("Trig_lbKnob.KnobCenter")));
             this.Trig_lbKnob.KnobColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(224)))), ((int)(((byte)(192)))));
-            this.Trig_lbKnob.KnobRect = ((System.Drawing.RectangleF)(resources.GetObject("Trig_lbKnob.KnobRect")));
             this.Trig_lbKnob.Location = new System.Drawing.Point(79, 129);
             this.Trig_lbKnob.MaxValue = 5F;
             this.Trig_lbKnob.MinValue = 0F;

@@ -8,10 +8,7 @@ using System.Runtime.Versioning;
 using System.Security.Permissions;
 using System.Windows.Forms;
 using eboxcore;
-using eboxdraw;
 using eboxsocket;
-using Microsoft.VisualBasic.CompilerServices;
-using Microsoft.VisualBasic.PowerPacks;
 namespace alrera
 {
 	public partial class RigolDS2000 : Form

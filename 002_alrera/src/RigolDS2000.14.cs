@@ -11,12 +11,10 @@ namespace alrera
     public partial class RigolDS2000 : Form
     {
         /// <summary>
-        /// Expects every control here already created; knob geometry is read from RigolDS2000's
-        /// form resources.
+        /// Expects every control here already created; the knob computes its geometry from its size.
         /// </summary>
         private void InitializeComponentPart4()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RigolDS2000));
             this.MathSUB_Invert_comboBox.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.MathSUB_Invert_comboBox.FormattingEnabled = true;
             this.MathSUB_Invert_comboBox.Items.AddRange(new object[] {
@@ -1014,9 +1012,7 @@ namespace alrera
             this.lCommonlbKnob.DrawRatio = 0.15F;
             this.lCommonlbKnob.IndicatorColor = System.Drawing.Color.Red;
             this.lCommonlbKnob.IndicatorOffset = 10F;
-            this.lCommonlbKnob.KnobCenter = ((System.Drawing.PointF)(resources.GetObject("lCommonlbKnob.KnobCenter")));
             this.lCommonlbKnob.KnobColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(224)))), ((int)(((byte)(192)))));
-            this.lCommonlbKnob.KnobRect = ((System.Drawing.RectangleF)(resources.GetObject("lCommonlbKnob.KnobRect")));
             this.lCommonlbKnob.Location = new System.Drawing.Point(707, 38);
             this.lCommonlbKnob.MaxValue = 5F;
             this.lCommonlbKnob.MinValue = 0F;

@@ -1,4 +1,3 @@
-using eboxdraw;
 using System;
 using System.Collections.Generic;
 using System.Linq;

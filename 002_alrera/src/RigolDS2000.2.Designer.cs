@@ -7,7 +7,6 @@ namespace alrera
     {
         private void InitializeComponentPart5()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(alrera.RigolDS2000));
 
             this.label11.TabIndex = 145;
             this.label11.Text = "1/ΔX:";
@@ -255,7 +254,6 @@ namespace alrera
             this.Controls.Add(this.DSTouchScreen_Panel);
             this.Controls.Add(this.StatusControlStrip);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
             this.MaximumSize = new System.Drawing.Size(866, 572);
             this.MinimumSize = new System.Drawing.Size(600, 360);

@@ -6,7 +6,6 @@ using alrera;
 using eboxsocket;
 using eboxcore;
 using eboxusb;
-using eboxdraw;
 using LBSoft.IndustrialCtrls.Knobs;
 
 namespace alrera {

@@ -7,7 +7,6 @@ using eboxcore.util;
 using eboxcore.model;
 using eboxusb;
 using System.Threading.Tasks;
-using alrera.model;
 
 namespace alrera
 {

@@ -11,7 +11,6 @@ namespace alrera
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RigolDS2000));
             this.Hor_GroupBox = new System.Windows.Forms.GroupBox();
             this.HorOffsetTextBoxNew = new System.Windows.Forms.TextBox();
             this.label14 = new System.Windows.Forms.Label();
@@ -456,9 +455,7 @@ namespace alrera
             this.Hor_IbKnob.DrawRatio = 0.15F;
             this.Hor_IbKnob.IndicatorColor = System.Drawing.Color.Red;
             this.Hor_IbKnob.IndicatorOffset = 10F;
-            this.Hor_IbKnob.KnobCenter = ((System.Drawing.PointF)(resources.GetObject("Hor_IbKnob.KnobCenter")));
             this.Hor_IbKnob.KnobColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(224)))), ((int)(((byte)(192)))));
-            this.Hor_IbKnob.KnobRect = ((System.Drawing.RectangleF)(resources.GetObject("Hor_IbKnob.KnobRect")));
             this.Hor_IbKnob.Location = new System.Drawing.Point(78, 50);
             this.Hor_IbKnob.MaxValue = 5F;
             this.Hor_IbKnob.MinValue = 0F;
@@ -797,9 +794,7 @@ namespace alrera
             this.CH1VerlbKnob.DrawRatio = 0.15F;
             this.CH1VerlbKnob.IndicatorColor = System.Drawing.Color.Red;
             this.CH1VerlbKnob.IndicatorOffset = 10F;
-            this.CH1VerlbKnob.KnobCenter = ((System.Drawing.PointF)(resources.GetObject("CH1VerlbKnob.KnobCenter")));
             this.CH1VerlbKnob.KnobColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(224)))), ((int)(((byte)(192)))));
-            this.CH1VerlbKnob.KnobRect = ((System.Drawing.RectangleF)(resources.GetObject("CH1VerlbKnob.KnobRect")));
             this.CH1VerlbKnob.Location = new System.Drawing.Point(90, 177);
             this.CH1VerlbKnob.MaxValue = 5F;
             this.CH1VerlbKnob.MinValue = 0F;
@@ -1094,9 +1089,7 @@ namespace alrera
             this.CH2VerlbKnob.DrawRatio = 0.15F;
             this.CH2VerlbKnob.IndicatorColor = System.Drawing.Color.Red;
             this.CH2VerlbKnob.IndicatorOffset = 10F;
-            this.CH2VerlbKnob.KnobCenter = ((System.Drawing.PointF)(resources.GetObject("CH2VerlbKnob.KnobCenter")));
             this.CH2VerlbKnob.KnobColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(224)))), ((int)(((byte)(192)))));
-            this.CH2VerlbKnob.KnobRect = ((System.Drawing.RectangleF)(resources.GetObject("CH2VerlbKnob.KnobRect")));
             this.CH2VerlbKnob.Location = new System.Drawing.Point(90, 177);
             this.CH2VerlbKnob.MaxValue = 5F;
             this.CH2VerlbKnob.MinValue = 0F;

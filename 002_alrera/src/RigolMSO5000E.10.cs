@@ -9,6 +9,25 @@ namespace alrera
 {
     public partial class RigolMSO5000E : Form
     {
+        /// <summary>Poll period (ms) of the reply loop; the query replies wait in dsReturnValues.</summary>
+        private int mCheckDSReturnDataThreadTime = 100;
+        private readonly List<string> dsReturnValues = new List<string>();
+
+        private void AddDSReturnValues(List<string> list)
+        {
+            lock (dsReturnValues) dsReturnValues.AddRange(list);
+        }
+
+        private List<string> GetDSRetuenInstruementRetValue()
+        {
+            lock (dsReturnValues)
+            {
+                var list = new List<string>(dsReturnValues);
+                dsReturnValues.Clear();
+                return list;
+            }
+        }
+
         private void CheckDSReturnValueDataThread()
         {
             // The loop never exits. Each pass sleeps first, then processes every reply collected

@@ -5,7 +5,6 @@ namespace alrera
     using LBSoft.IndustrialCtrls.Knobs;
     using System.Windows.Forms;
     using System.Linq;
-    using eboxdraw;
     using eboxsocket;
     public partial class RigolMSO5000E : Form
     {

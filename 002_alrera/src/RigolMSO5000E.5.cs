@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using eboxsocket;
 using eboxusb;
 using eboxcore;
-using eboxdraw;
 using capturecard;
 using eboxinstrument;
 

@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using eboxcore.util;
 using eboxcore.model;
 using eboxsocket.tcp;
-using Measure = eboxcore.instrument.Measure;
 using eboxsocket;
 using alrera.protocol;
 using LBSoft.IndustrialCtrls.Knobs;

@@ -139,7 +139,7 @@ namespace alrera
                 int currIndex = UI_ratioComboBox[chanIndex].SelectedIndex;
                 // The probe ratio command string is derived from the item index, not from the item
                 // text.
-                GetRatioForControlOrUI(currIndex, "", out ratioValue);
+                GetRatioForControlOrUI(currIndex, "", out ratioValue, 0);
                 CurrRatioComboBox[chanIndex] = (String)UI_ratioComboBox[chanIndex].SelectedItem;
 
                 SetDSProperty("DS_VER_PROBe", "CH" + setVerChan, ratioValue);
@@ -158,7 +158,7 @@ namespace alrera
                 int currIndex = UI_impInputComboBox[chanIndex].SelectedIndex;
                 // The impedance command string is derived from the item index in the same way as
                 // the probe ratio.
-                GetImpInputForControlOrUI(currIndex, "", out impValue);
+                GetImpInputForControlOrUI(currIndex, "", out impValue, 0);
                 CurrImpInputComboBox[chanIndex] = (String)UI_impInputComboBox[chanIndex].SelectedItem;
 
                 SetDSProperty("DS_VER_IMP", "CH" + setVerChan, impValue);
@@ -199,7 +199,7 @@ namespace alrera
                 // scaleValue is the list of command strings that matches the displayed scale
                 // items. If the combobox holds a different number of items, scaleValue[currIndex]
                 // below can throw or send the wrong scale.
-                ImpChangeRefreshScale(out scaleValue,CurrImpInputComboBox[chanIndex],CurrRatioComboBox[chanIndex]);
+                ImpChangeRefreshScale(out scaleValue,CurrImpInputComboBox[chanIndex],CurrRatioComboBox[chanIndex], 0);
 
                 //更新当前垂直显示量程
                 int currIndex = UI_verScaleComboBox[chanIndex].SelectedIndex;
@@ -222,7 +222,7 @@ namespace alrera
                 VerScaleChangeRefreshUIOffset(chanIndex, currIndex);
 
                 //垂直挡位或者偏移刷新后刷新相应触发控件
-                VerScaleAndOffsetChangeRefreshTrigUIControls(chanIndex);
+                VerScaleAndOffsetChangeRefreshTrigUIControls(chanIndex, 0);
             }
         }
 
@@ -286,7 +286,7 @@ namespace alrera
                 RefreshStatusText("设置【通道偏移】为" + displayOffset);
 
                 //垂直挡位或者偏移刷新后刷新相应触发控件
-                VerScaleAndOffsetChangeRefreshTrigUIControls(chanIndex);
+                VerScaleAndOffsetChangeRefreshTrigUIControls(chanIndex, 0);
             } 
         }
 
@@ -331,7 +331,7 @@ namespace alrera
                 RefreshStatusText("设置【通道偏移】为" + currDisplayValue);
 
                 //垂直挡位或者偏移刷新后刷新相应触发控件
-                VerScaleAndOffsetChangeRefreshTrigUIControls(chanIndex);
+                VerScaleAndOffsetChangeRefreshTrigUIControls(chanIndex, 0);
             }
         }
 

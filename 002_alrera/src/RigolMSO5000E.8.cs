@@ -22,52 +22,6 @@ namespace alrera
     public partial class RigolMSO5000E : Form
     {
         
-        private DSCursor UI_DSCursor;
-        private UserForm DSTouchScreen;
-        private TextBox DDDelayTextBox;
-        private TextBox UUDelayTextBox;
-        private CheckBox UUDelayCheckBox;
-        private CheckBox DDDelayCheckBox;
-        private CheckBox UDDelayCheckBox;
-        private CheckBox DUDelayCheckBox;
-        private CheckBox UUPhaseCheckBox;
-        private CheckBox DDPhaseCheckBox;
-        private CheckBox UDPhaseCheckBox;
-        private CheckBox DUPhaseCheckBox;
-        private TextBox DDPhaseTextBox;
-        private TextBox UUPhaseTextBox;
-        private TextBox DUPhaseTextBox;
-        private TextBox UDPhaseTextBox;
-        private TextBox DUDelayTextBox;
-        private TextBox UDDelayTextBox;
-        private Button ModeNameButton;
-        private GroupBox CursorDisCtrlGroupBox;
-        private GroupBox CursorDisValueGroupBox;
-        private LBSoft.IndustrialCtrls.Knobs.LBKnob[] UI_tirgLevellbKnob;
-        private ComboBox[] UI_trigTypeComboBox, UI_trigSourceComboBox, UI_trigSlopeComboBox, UI_trigSweepComboBox;
-        private TextBox[] UI_trigOffsetTextBox, UI_freqTextBox, UI_amplTextBox, UI_dutyTextBox, UI_pwidTextBox, UI_nwidTextBox,
-        UI_riseTextBox, UI_fallTextBox, UI_vavgTextBox, UI_maxTextBox, UI_minTextBox, UI_rmsTextBox, UI_vppTextBox;
-        private float[] CurrVerRollValue;
-        private string[] CurrTrigTypeComboBox, CurrTrigSourceComboBox, CurrTrigSlopeComboBox, CurrTrigSweepComboBox;
-        private float[] CurrTrigRollValue;
-        private bool[] CurrStatefreqCheckBox, CurrStateamplCheckBox, CurrStatedutyCheckBox, CurrStatepwidCheckBox,
-        CurrStatenwidCheckBox, CurrStateriseCheckBox, CurrStatefallCheckBox, CurrStatevavgCheckBox, CurrStatemaxCheckBox,
-        CurrStateminCheckBox, CurrStatermsCheckBox, CurrStatevppCheckBox;
-        public List<float> trig_x5, trig_y5;
-        /// <summary>
-        /// Holds 0 until the first trigger knob event. Later events store the time of the last
-        /// level sent, for throttling.
-        /// </summary>
-        public long TrigRefreshtimestamp = 0;                                   //键值时间戳
-        private int EventStatusEnable = 0;
-        /// <summary>
-        /// 128 is the middle of the 0–255 vertical trace scale, which is the zero reference before
-        /// any offset is applied.
-        /// </summary>
-        private float TrigRefPosion = 128;
-        private double TrigRefScale = 1;
-        private DSScreenPara DSPara;
-        private int timerTickSecond = 0;
 
         /// <summary>
         /// 更新测量结果
@@ -573,7 +527,7 @@ namespace alrera
                     }
             };
             // Send returns at once; the results are applied later, in the Response handler.
-            MessageContext.Instance.Send(msg);
+            protocol.MessageContext.Instance.Send(msg);
         }
 
         private void TrigParaChange(object sender, EventArgs args)

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using eboxcore;
-using eboxdraw;
 using LBSoft.IndustrialCtrls.Knobs;
 using System.Threading;
 using System.Net.Sockets;
@@ -176,8 +175,12 @@ namespace alrera
         #endregion
 
         #region 触发标线自定义变量数据
-        private float TrigRefPosion = 0;
-        private double TrigRefScale = 0;
+        /// <summary>
+        /// 128 is the middle of the 0–255 vertical trace scale, which is the zero reference before
+        /// any offset is applied.
+        /// </summary>
+        private float TrigRefPosion = 128;
+        private double TrigRefScale = 1;
         private double HorTrigRefScale = 0;
         private float HorTrigRefPosion = 0;
         #endregion
