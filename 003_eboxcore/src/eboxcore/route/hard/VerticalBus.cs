@@ -5,7 +5,7 @@ namespace eboxcore.route.hard
     /// <summary>
     /// 竖母线: 16 lines (No 1..16) shared by four nodes. The buses stand in four columns of
     /// four: bus No and bus No+4 are joined line by line through isolating switch No (1..12),
-    /// and the top buses 1..4 reach every line of the global bus through crosspoints.
+    /// and the top buses 1..4 reach the lines of the global bus through crosspoints.
     /// </summary>
     public class VerticalBus : AbstractHard
     {
@@ -30,10 +30,13 @@ namespace eboxcore.route.hard
                 if (weight == 0) continue;
                 if (No <= atlas.SwitchList.Count)
                     mapBuilder.addPath(s, atlas.SwitchList[No - 1].SubNodes[i], weight);
-                if (No <= 4)
+                for (int g = 0; No <= 4 && g < 16; g++)
                 {
-                    foreach (SubNode g in atlas._GlobalBus.SubNodes)
-                        mapBuilder.addPath(s, g, weight);
+                    // Global lines 5..8 are the input bus and 13..16 the output bus: only a line
+                    // to a signal terminal takes them, so the terminals stay reachable.
+                    GlobalBus global = atlas._GlobalBus;
+                    if ((g & 4) != 0 && !(g < 8 ? global.ContainInput(logic) : global.ContainOutput(logic))) continue;
+                    mapBuilder.addPath(s, global.SubNodes[g], weight);
                 }
             }
         }
