@@ -11,7 +11,7 @@ CREATE TABLE IF NOT EXISTS tb_cmpt_mid(id INTEGER PRIMARY KEY AUTOINCREMENT, mod
 INSERT INTO tb_cmpt_module(id,module_type,module_name,theory_img,icon_img,create_date) VALUES(1,1,'阻容模块','','','2026-12-15');
 INSERT INTO tb_cmpt_module(id,module_type,module_name,theory_img,icon_img,create_date) VALUES(2,2,'开关模块','','','2026-12-15');
 INSERT INTO tb_cmpt_item(id,item_type,item_name,theory_img,icon_img,item_foot,item_file) VALUES(1,1,'电阻','','','1,2','resistor.json');
-INSERT INTO tb_cmpt_item(id,item_type,item_name,theory_img,icon_img,item_foot,item_file) VALUES(2,1,'电容','','','1,2','cap.json');
+INSERT INTO tb_cmpt_item(id,item_type,item_name,theory_img,icon_img,item_foot,item_file) VALUES(2,1,'电容','','','1,2','capacitor.json');
 INSERT INTO tb_cmpt_item(id,item_type,item_name,theory_img,icon_img,item_foot,item_file) VALUES(3,2,'单刀开关','','','1,2','singleswitch.json');
 INSERT INTO tb_cmpt_item(id,item_type,item_name,theory_img,icon_img,item_foot,item_file) VALUES(4,2,'双刀开关','','','1,2,3','doubleswitch.json');
 INSERT INTO tb_cmpt_mt(id,item_id,module_id,display_name,proval,unit,foots,open_vcc,open_vee,open_gnd) VALUES(1,1,1,'R1','1k','Ω','1,2',0,0,0);
