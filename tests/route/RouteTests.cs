@@ -83,9 +83,10 @@ namespace ebox.tests.route
             LogicLine join = Wire(65, 66);
             Assert.True(Image.Joined(ByteCmdManager.Instance.GenerateCmd(), 1, 2));
             List<int> events = new List<int>();
-            DM.ReAllocateLogicLineEvent = (type, count) => events.Add(type);
+            ReAllocateLogicLineHandler progress = (type, count) => events.Add(type);
+            DM.ReAllocateLogicLineEvent += progress;
             manager.Remove(join, true);
-            DM.ReAllocateLogicLineEvent = null;
+            DM.ReAllocateLogicLineEvent -= progress;
 
             Assert.Equal(new[] { 0, 1, 1, 1, 1, 2 }, events);
             Assert.Equal(new[] { a, b, c, d }, manager.AllocatedLogicLines);
