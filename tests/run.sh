@@ -5,6 +5,8 @@ set -uo pipefail
 cd "$(dirname "$0")"
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 export MONO_IOMAP=all
+# Mono's SerialPort opens the serial stand-ins' ptys only with this shim (stubs/serial, README ## serial)
+if make -s -C ../stubs/serial >/dev/null; then export LD_PRELOAD="$PWD/../stubs/serial/libptyshim.so"; fi
 out=$(mktemp)
 mono "$runner" bin/Debug/ebox.tests.dll -parallel none "$@" 2>&1 | tee "$out"
 rc=${PIPESTATUS[0]}

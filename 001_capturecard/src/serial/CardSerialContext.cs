@@ -88,9 +88,14 @@ namespace capturecard.serial
                             {
                                 LogUtil.Debug(CardSerialContext.Instance, "采集卡响应：超时" + msg.Uuid);
                                 ToResponese(CurrMessage.ParseResponse(new byte[] { 255, 223 }), false);
+                                // Mono's Read waits for input when asked for 0 bytes, so an empty
+                                // buffer is left alone.
                                 int r_len = serialPort.BytesToRead;
-                                byte[] r_buff = new byte[r_len];
-                                int read_len = serialPort.Read(r_buff, 0, r_len);
+                                if (r_len != 0)
+                                {
+                                    byte[] r_buff = new byte[r_len];
+                                    int read_len = serialPort.Read(r_buff, 0, r_len);
+                                }
                             }
                         }
 

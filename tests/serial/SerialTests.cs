@@ -1,0 +1,230 @@
+using alrera.protocol;
+using capturecard.serial;
+using capturecard.tcp;
+using eboxcore.message;
+using eboxcore.model;
+using eboxcore.util;
+using eboxsocket.tcp;
+using eboxusb;
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Threading;
+using Xunit;
+
+namespace ebox.tests.serial
+{
+    /// <summary>
+    /// The GW and capture-card stand-ins (stubs/serial) on the pty links config.ini [SerialPort] names, in the
+    /// program folder, and the local message routing as MainForm joins it in local mode: the serial contexts
+    /// hand their replies to MessageContext, the pseudo-command table (api 502) and drive.csv (api 504) loaded.
+    /// </summary>
+    public sealed class SerialStandIns : IDisposable
+    {
+        private readonly List<Process> processes = new List<Process>();
+
+        public SerialStandIns()
+        {
+            Environment.CurrentDirectory = TestEnv.Dir;
+            Start("gw_standin.py", "ttyGDS", "ttyMFG");
+            Start("card_standin.py", "ttyCard");
+
+            DM.User = DM.User ?? new EboxUser { Id = "7", UserName = "tester", UserAccount = "tester" };
+            DM.Ebox = new EboxInfo { Id = "1" };
+            DM.LoginState = LoginState.OFFLINE;
+            MessageContext.Instance.RegistLocalContext(new LocalContext(new USBContext(), CardSerialContext.Instance, new TCPApiHandler(), new LocalRequestHandler()));
+            CardSerialContext.Instance.Response = resp => { MessageContext.Instance?.Response(resp); };
+            EvdeniaDSContext.Instance.Response = resp => { MessageContext.Instance?.Response(resp); };
+            EvdeniaDGContext.Instance.Response = resp => { MessageContext.Instance?.Response(resp); };
+            DM.InstrumentConfigPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "instrument") + Path.DirectorySeparatorChar;
+            Assert.Equal(new byte[1], SerialTests.Call(502, Table("instrument.csv", "mPseudoCmd")).Data);
+            Assert.Equal(new byte[1], SerialTests.Call(504, Table("drive.csv", "mDrive")).Data);
+        }
+
+        private void Start(string script, params string[] links)
+        {
+            string path = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../stubs/serial", script));
+            Process p = Process.Start(new ProcessStartInfo("python3", "\"" + path + "\"") { UseShellExecute = false, WorkingDirectory = TestEnv.Dir, RedirectStandardOutput = true });
+            processes.Add(p);
+            Assert.NotNull(p.StandardOutput.ReadLine());
+            Assert.All(links, l => Assert.True(File.Exists(Path.Combine(TestEnv.Dir, l)), "no link " + l));
+        }
+
+        /// <summary>A CSV table as MainForm sends it: each column by its header, MsgPack CmdManagerFormat.</summary>
+        private static byte[] Table(string name, string rows)
+        {
+            Dictionary<string, List<string>> list = CsvHelper.AnalysisCsvByFile(DM.InstrumentConfigPath + name);
+            CmdManagerFormat mt = new CmdManagerFormat { CmdManagerList = new List<Dictionary<string, string>>() };
+            for (int i = 0; i < list[rows].Count; i++)
+                mt.CmdManagerList.Add(list.Keys.ToDictionary(k => k, k => list[k][i]));
+            return MsgPackUtils.Serialize(mt);
+        }
+
+        public void Dispose()
+        {
+            // The instruments leave the search with their stand-ins
+            EvdeniaDSContext.Instance.SetEvdeniaResources(new List<string>());
+            EvdeniaDGContext.Instance.SetEvdeniaResources(new List<string>());
+            foreach (Process p in processes) p.Kill();
+            foreach (string link in new[] { "ttyGDS", "ttyMFG", "ttyCard" }) File.Delete(Path.Combine(TestEnv.Dir, link));
+        }
+    }
+
+    public class SerialTests : IClassFixture<SerialStandIns>
+    {
+        /// <summary>One request through MessageContext as the consoles send it, and its reply.</summary>
+        internal static TCPMessage Call(short api, byte[] data)
+        {
+            TCPMessage req = TCPMessage.ReqMessageEbox(Convert.ToInt32(DM.Ebox.Id), api, data, true);
+            TCPMessage resp = null;
+            ManualResetEventSlim done = new ManualResetEventSlim();
+            req.Response += r => { resp = r; done.Set(); };
+            MessageContext.Instance.Send(req);
+            Assert.True(done.Wait(15000), "no reply to api " + api);
+            Assert.NotNull(resp);
+            return resp;
+        }
+
+        private static byte[] Request(string address, params string[] cmds)
+        {
+            return MsgPackUtils.Serialize(new Dictionary<string, List<string>>
+            {
+                { "Factory", new List<string> { "Evdenia" } },
+                { "Address", new List<string> { address } },
+                { "Describe", new List<string> { "" } },
+                { "CmdList", cmds.ToList() },
+            });
+        }
+
+        private static List<string> Replies(short api, string address, params string[] cmds)
+        {
+            return MsgPackUtils.Deserialize<List<string>>(Call(api, Request(address, cmds)).Data);
+        }
+
+        private static double Value(string reply)
+        {
+            return double.Parse(reply.Split(';')[3], System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        [Fact]
+        public void SearchListsTheGwStandIns()
+        {
+            // api 500: the serial instruments of drive.csv follow the VISA ones, Model_Type_Company_Address_IDN
+            string reply = Call(500, Encoding.UTF8.GetBytes("InstrumentSearch")).DataToString;
+            string[][] records = reply.Split(';').Where(r => r.Contains("GWINSTEK")).Select(r => r.Split('_')).ToArray();
+            Assert.Equal(new[] { "DS", "示波器", "GWINSTEK", "ttyGDS", "GW,GDS-1102B,GES000001,V1.00" }, records[0]);
+            Assert.Equal(new[] { "DG", "信号源", "GWINSTEK", "ttyMFG", "GW,MFG-2230,GEM000001,V1.00" }, records[1]);
+            Assert.Equal(2, records.Length);
+        }
+
+        [Fact]
+        public void PseudoCommandsReachTheGwStandIns()
+        {
+            // api 610 / 620: settings are written, queries come back as "code;func;params;reply"
+            Assert.Empty(Replies(610, "ttyGDS", "DS_VER_SCALe,CH1,0.5", "DS_CHAN,CH2,OFF"));
+            Assert.Equal(new[] { "0;DS_VER_GET_SCALe;CH1;5.000E-01\n", "0;DS_GET_CHAN;CH2;0\n" },
+                Replies(610, "ttyGDS", "DS_VER_GET_SCALe,CH1", "DS_GET_CHAN,CH2"));
+            Replies(610, "ttyGDS", "DS_CHAN,CH2,ON");
+
+            Replies(620, "ttyMFG", "DG_SET_FREQ,SOUR1,2500", "DG_WAVE,SOUR1,SQU");
+            Assert.Equal(new[] { "0;DG_GET_FREQ;SOUR1;2.500E+03\n", "0;DG_GET_WAVE;SOUR1;SQU\n" },
+                Replies(620, "ttyMFG", "DG_GET_FREQ,SOUR1", "DG_GET_WAVE,SOUR1"));
+
+            // the generator feeds the scope: the scope measures what the generator was set to
+            List<string> read = Replies(610, "ttyGDS", "DS_MEAS_FREQ,MCH1", "DS_MEAS_DUTY,MCH1");
+            Assert.InRange(Value(read[0]), 2490, 2510);
+            Assert.InRange(Value(read[1]), 49, 51);
+            Replies(620, "ttyMFG", "DG_SET_FREQ,SOUR1,1000", "DG_WAVE,SOUR1,SIN");
+            Replies(610, "ttyGDS", "DS_VER_SCALe,CH1,1");
+        }
+
+        [Fact]
+        public void RefreshStreamsWaveFrames()
+        {
+            // api 611 Refresh,1 as EvdeniaGDS1102 sends it: EvdeniaUserTask reads CH1 and pushes api 514 frames
+            List<IMessage> frames = new List<IMessage>();
+            DM.ReceiveDSWaveDataEvent = m => { lock (frames) frames.Add(m); };
+            Assert.Empty(Call(611, Request("ttyGDS", "REFRESH,1", "TIME,2", "CHAN1,1", "CHAN2,0")).Data);
+            try
+            {
+                TCPMessage frame = null;
+                for (int i = 0; i < 100 && frame == null; i++, Thread.Sleep(100))
+                    lock (frames) frame = (TCPMessage)frames.FirstOrDefault();
+                Assert.NotNull(frame);
+                Assert.Equal(514, frame.Api);
+                var wave = MsgPackUtils.Deserialize<Dictionary<string, byte[]>>(frame.Data);
+                Assert.Contains("Vertical Scale,1.000E+00;Vertical Position,0.000E+00", Encoding.UTF8.GetString(wave["WavePara"]));
+                Assert.Equal("DS_WAVE_DATA,CHAN1", Encoding.UTF8.GetString(wave["WaveCmd"]));
+                // 1000 samples of the generator's 2 Vpp sine at 1 V/div: peaks of one division, 6553 counts
+                int[] samples = InstrumentCovert.TwoBytesToInt(wave["WaveCH1Data"]);
+                Assert.Equal(1000, samples.Length);
+                Assert.InRange(samples.Max(), 6500, 6554);
+                Assert.InRange(samples.Min(), -6554, -6500);
+            }
+            finally
+            {
+                Call(611, Request("ttyGDS", "REFRESH,0"));
+            }
+        }
+
+        [Fact]
+        public void ScreenshotIsDecoded()
+        {
+            // api 610 DS_SCREEN: the RLE screen becomes an 800x480 image with CH1's yellow and CH2's cyan traces
+            byte[] bmp = MsgPackUtils.Deserialize<Dictionary<string, byte[]>>(Call(610, Request("ttyGDS", "DS_SCREEN")).Data)["SCREEN"];
+            using (Bitmap img = (Bitmap)Image.FromStream(new MemoryStream(bmp)))
+            {
+                Assert.Equal(new Size(800, 480), img.Size);
+                var column = Enumerable.Range(0, 480).Select(y => img.GetPixel(300, y).ToArgb()).ToList();
+                Assert.InRange(column.Count(c => c == Color.FromArgb(248, 252, 0).ToArgb()), 1, 60);
+                Assert.InRange(column.Count(c => c == Color.FromArgb(0, 252, 248).ToArgb()), 1, 60);
+            }
+        }
+
+        [Fact]
+        public void CardFramesReachTheCard()
+        {
+            // api 600: Data = expected reply length (2 bytes), flags, unused, then the bytes for the card
+            byte[] id = Call(600, new byte[] { 0, 12, 1, 0, 0xAA, 0x55, 1, 0, 0 }).Data;
+            Assert.Equal("EBOXCARD", Encoding.ASCII.GetString(id, 3, 8));
+            Assert.Equal(new byte[] { 0xAA, 0x55, 2, 7, 42 }, Call(600, new byte[] { 0, 5, 0, 0, 0xAA, 0x55, 2, 7, 42 }).Data);
+            // fewer bytes than the card sends: the reply is cut to the length asked for
+            Assert.Equal(new byte[] { 0xAA, 0x55, 3, 7 }, Call(600, new byte[] { 0, 4, 0, 0, 0xAA, 0x55, 3, 7, 0 }).Data);
+            // a frame the card does not answer: FF DF after 2 s, and the card answers the next one
+            Assert.Equal(new byte[] { 0xFF, 0xDF }, Call(600, new byte[] { 0, 4, 0, 0, 1, 2, 3, 4, 5 }).Data);
+            Assert.Equal(new byte[] { 0xAA, 0x55, 3, 7, 42 }, Call(600, new byte[] { 0, 5, 1, 0, 0xAA, 0x55, 3, 7, 0 }).Data);
+        }
+
+        [Fact]
+        public void CardServiceAnswersOverTcp()
+        {
+            // CardTCPContext (7366): a type-3 request gets the type-4 reply with its reserved number; the card's
+            // own request (type 1) reaches RequestCardAction. CardTCPContext2 (7367) alike.
+            TcpRoundTrip(CardTCPContext.Instance.AddMessage, a => CardTCPContext.Instance.RequestCardAction = a);
+            TcpRoundTrip(CardTCPContext2.Instance.AddMessage, a => CardTCPContext2.Instance.RequestCardAction = a);
+        }
+
+        private static void TcpRoundTrip(Action<CardTCPMessage> add, Action<Action<byte[]>> onCardRequest)
+        {
+            CardTCPMessage resp = null;
+            byte[] pushed = null;
+            ManualResetEventSlim done = new ManualResetEventSlim(), push = new ManualResetEventSlim();
+            onCardRequest(d => { pushed = d; push.Set(); });
+            CardTCPMessage req = new CardTCPMessage(3, 42, new byte[] { 0xAA, 0x55, 4, 4, 0 });
+            req.Response = r => { resp = r; done.Set(); };
+            add(req);
+            Assert.True(done.Wait(5000));
+            Assert.NotNull(resp);
+            Assert.Equal(4, resp.Type);
+            Assert.Equal(42, resp.Reserved);
+            Assert.Equal(new byte[] { 0xAA, 0x55, 4, 4 }, resp.Data.Take(4));
+            Assert.Equal(8, resp.Data.Length);
+            Assert.True(push.Wait(5000));
+            Assert.Equal(new byte[] { 0xAA, 0x55, 5, 4, (byte)resp.Data.Skip(4).Sum(b => b) }, pushed);
+        }
+    }
+}
