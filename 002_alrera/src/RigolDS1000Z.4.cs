@@ -188,15 +188,11 @@ namespace alrera
                         {
                             // 水平偏移查询
                             case "DS_HOR_GET_OFFSET":
-                                {
-                                }
-                                break;
                             // 水平时基查询
                             case "DS_HOR_GET_SCALe":
-                                { 
-
-                                    break;
-                                }
+                                // applied by RefreshStateToUI once this batch is done
+                                dsQueryCmdResultQueue.Add(ListMessage[i]);
+                                break;
                                 // 通道开关状态查询
                             case "DS_GET_CHAN":
                                 {
@@ -236,6 +232,7 @@ namespace alrera
                         }
                     }
                 }));
+                RefreshStateToUI();
             };
             MessageContext.Instance.Send(msg);
         }

@@ -303,7 +303,7 @@ namespace alrera
 
                 CurrTrigTypeComboBox[0] = (string)UI_trigTypeComboBox[0].SelectedItem;
 
-                SetDSProperty("DS_RUNSTATE", trigType[index]);
+                SetDSProperty("DS_TRIG_TYPE", trigType[index]);
                 RefreshStatusText("设置【触发类型】为" + UI_trigTypeComboBox[0].Items[index].ToString());
             }
 

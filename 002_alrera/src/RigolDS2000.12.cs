@@ -304,6 +304,7 @@ namespace alrera
             // timer
             // 
             this.timer.Interval = 300;
+            this.timer.Enabled = true;
             this.timer.Tick += new System.EventHandler(this.timer_Tick);
             // 
             // MeasDisplay_GroupBox

@@ -199,11 +199,9 @@ namespace alrera
                 if (resp != null)
                 {
                     List<string> list = MsgPackUtils.Deserialize<List<string>>(resp.Data);
-                    // The empty Invoke still blocks the response thread until the UI thread has
-                    // run it.
                     this.Invoke(new Action(() =>
                     {
-
+                        ChannelSwitch_Gets_UI(list);
                     }));
                 }
             };
@@ -665,6 +663,7 @@ namespace alrera
                     List<string> list = MsgPackUtils.Deserialize<List<string>>(resp.Data);
                     this.Invoke(new Action(() =>
                     {
+                        ChannelSwitch_Gets_UI(list);
                     }));
                 }
             };

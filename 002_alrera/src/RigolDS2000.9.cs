@@ -614,8 +614,7 @@ namespace alrera
 
                 CurrTrigTypeComboBox[0] = UI_trigTypeComboBox[0].SelectedItem.ToString(); 
 
-                // The trigger type is sent under the DS_RUNSTATE property name.
-                SetDSProperty("DS_RUNSTATE", trigtypebuf[trigtypeindex]);
+                SetDSProperty("DS_TRIG_TYPE", trigtypebuf[trigtypeindex]);
 
                 RefreshStatusText("设置【触发类型】为" + UI_trigTypeComboBox[0].Items[trigtypeindex].ToString());
             }

@@ -31,15 +31,14 @@ namespace alrera
         private void CheckDSReturnValueDataThread()
         {
             // The loop never exits. Each pass sleeps first, then processes every reply collected
-            // since the last pass.
+            // since the last pass on the UI thread.
             while (true)
             {
                 Thread.Sleep(mCheckDSReturnDataThreadTime);
                 List<string> list = GetDSRetuenInstruementRetValue();
 
-                // The lambda is built and run at once on this polling thread, so it is not
-                // marshalled to the UI thread. A return inside it ends the current batch only, and
-                // the outer loop keeps polling.
+                // A return inside the lambda ends the current batch only, and the outer loop keeps
+                // polling.
                 Action checkReturnValues = () =>
                 {
                     for (int i = 0; i < list.Count(); i++)
@@ -407,7 +406,7 @@ namespace alrera
                         }
                     }
                 };
-                checkReturnValues();
+                if (list.Count > 0 && !IsDisposed) this.Invoke(checkReturnValues);
             }
         }
 

@@ -199,10 +199,8 @@ namespace alrera
                 if (resp != null)
                 {
                     var list = MsgPackUtils.Deserialize<List<string>>(resp.Data);
-
-                    this.Invoke(new Action(() =>
-                    {
-                    }));
+                    // applied by CheckDSReturnValueDataThread
+                    AddDSReturnValues(list);
                 }
             };
             protocol.MessageContext.Instance.Send(tcp);
@@ -527,6 +525,7 @@ namespace alrera
                 if (resp != null)
                 {
                     var list = MsgPackUtils.Deserialize<List<string>>(resp.Data);
+                    AddDSReturnValues(list);
                     this.Invoke(new Action(() =>
                     {
                         for (int i = 0; i < list.Count(); i++)

@@ -544,8 +544,7 @@ namespace alrera
                 
                 // The chosen text is cached, so the combo box can be restored to it later.
                 CurrTrigTypeComboBox[0] = (string)UI_trigTypeComboBox[0].SelectedItem;
-                // The trigger type goes out under the DS_RUNSTATE key.
-                SetDSProperty("DS_RUNSTATE", triggertype[ind1]);
+                SetDSProperty("DS_TRIG_TYPE", triggertype[ind1]);
                 RefreshStatusText("设置【触发类型】为" + (string)UI_trigTypeComboBox[0].Items[ind1].ToString());
             }
             if (sender.Equals(UI_trigSourceComboBox[0]) && EventStatusEnable == 1)

@@ -978,6 +978,7 @@ namespace alrera
             this.toolStripStatusLabel1.Name = "toolStripStatusLabel1";
             this.toolStripStatusLabel1.Size = new System.Drawing.Size(0, 17);
             this.timer.Interval = 300;
+            this.timer.Enabled = true;
             this.timer.Tick += new System.EventHandler(this.timer_Tick);
             this.MeasDisplay_GroupBox.Controls.Add(this.ShortCutGroupBox);
             this.MeasDisplay_GroupBox.Controls.Add(this.MeasRefreshButton);

@@ -549,6 +549,8 @@ namespace alrera
             // buffer has to be rebuilt to match.
             DSWaveData = new DSWaveByteDataObj(DSPara.DisDataLen);
             DSWaveData.MUpdataRun = true;
+            // the query replies (GetDSProperty, VerChangeToRefreshUIcontrol) are applied by this loop
+            new Thread(CheckDSReturnValueDataThread) { IsBackground = true }.Start();
         }
         /// <summary>
         /// Handler for DM.ReceiveDSWaveDataEvent. The payload is a MessagePack map of byte arrays;
