@@ -142,7 +142,7 @@ class Scope(Instrument):
         if k in ('RUN', 'STOP', 'SING'):
             self.state['RUN'] = '1' if k == 'RUN' else '0'
             self.frozen = {} if k == 'RUN' else dict((ch, self.capture(ch)) for ch in (1, 2))
-        elif k == 'AUTOS':  # volts per division that fit each input in 6 divisions
+        elif k == key(':AUTOSet'):  # volts per division that fit each input in 6 divisions
             for ch in (1, 2):
                 v = self.volts(ch)
                 self.state[key('CHANnel%d:SCALe' % ch)] = max(max(map(abs, v)) / 3.0, 0.002)
