@@ -122,6 +122,17 @@ namespace ebox.tests.serial
         }
 
         [Fact]
+        public void PortOfAUsbIdIsTheConfiguredPathWhileItExists()
+        {
+            // config.ini [SerialPort] names the stand-in's link; a path that is not there falls back to the USB
+            // device search, which finds no such device here
+            Assert.Equal("ttyGDS", DevManager.GetPortName("VID_2184&PID_0031"));
+            Assert.True(ConfigUtil.Save("SerialPort", "VID_FFFF&PID_0001", "ttyGone"));
+            Assert.Equal("", DevManager.GetPortName("VID_FFFF&PID_0001"));
+            Assert.Equal(-1, DevManager.GetPortNum("VID_FFFF&PID_0001"));
+        }
+
+        [Fact]
         public void PseudoCommandsReachTheGwStandIns()
         {
             // api 610 / 620: settings are written, queries come back as "code;func;params;reply"
