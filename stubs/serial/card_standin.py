@@ -104,7 +104,11 @@ def main(argv):
     for port in opts['--ports'].split(','):
         s = socket.socket(socket.AF_INET, socket.SOCK_STREAM)
         s.setsockopt(socket.SOL_SOCKET, socket.SO_REUSEADDR, 1)
-        s.bind(('127.0.0.1', int(port)))
+        try:
+            s.bind(('127.0.0.1', int(port)))
+        except OSError as e:  # the serial side still serves
+            print('port %s: %s' % (port, e), file=sys.stderr, flush=True)
+            continue
         s.listen(4)
         listeners.append(s)
     print('capture card on %s -> %s, service on 127.0.0.1:%s' % (opts['--serial'], os.ttyname(slave), opts['--ports']), flush=True)

@@ -29,6 +29,19 @@ namespace ebox.tests.serial
 
         public SerialStandIns()
         {
+            try
+            {
+                Init();
+            }
+            catch
+            {
+                Dispose();
+                throw;
+            }
+        }
+
+        private void Init()
+        {
             Environment.CurrentDirectory = TestEnv.Dir;
             Start("gw_standin.py", "ttyGDS", "ttyMFG");
             Start("card_standin.py", "ttyCard");
@@ -69,7 +82,7 @@ namespace ebox.tests.serial
             // The instruments leave the search with their stand-ins
             EvdeniaDSContext.Instance.SetEvdeniaResources(new List<string>());
             EvdeniaDGContext.Instance.SetEvdeniaResources(new List<string>());
-            foreach (Process p in processes) p.Kill();
+            foreach (Process p in processes) if (!p.HasExited) p.Kill();
             foreach (string link in new[] { "ttyGDS", "ttyMFG", "ttyCard" }) File.Delete(Path.Combine(TestEnv.Dir, link));
         }
     }
