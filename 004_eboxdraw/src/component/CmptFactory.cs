@@ -38,12 +38,14 @@ namespace eboxdraw.component
                 // Each created component gets a fresh 32 digit key so copies from one file stay
                 // distinct.
                 dd1.Key = Guid.NewGuid().ToString("N");
+                dd1.InitFoot();
                 return dd1;
             }
             else if ("doubleswitch.json".Equals(name))
             {
                 DrawDoubleSwitch dd2 = JsonUtil.toObj<DrawDoubleSwitch>(content);
                 dd2.Key = Guid.NewGuid().ToString("N");
+                dd2.InitFoot();
                 return dd2;
 
             }
@@ -51,6 +53,7 @@ namespace eboxdraw.component
             {
                 DrawDevice dd = JsonUtil.toObj<DrawDevice>(content);
                 dd.Key = Guid.NewGuid().ToString("N");
+                dd.InitFoot();
                 return dd;
                 
             }

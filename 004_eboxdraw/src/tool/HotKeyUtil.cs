@@ -92,7 +92,7 @@ namespace eboxdraw.tool
         /// </summary>
         public static List<ShortKey> GetKeysFromFile(string account)
         {
-            string path = DM.UserPath + account + "\\hotkey.t";
+            string path = Path.Combine(DM.UserPath + account, "hotkey.t");
             if (File.Exists(path))
             {
                 using (FileStream fs = File.Open(path, FileMode.Open))
@@ -114,7 +114,7 @@ namespace eboxdraw.tool
         /// </summary>
         public static void SaveUserHotKey(List<ShortKey> list, string account)
         {
-            string path = DM.UserPath + account + "\\hotkey.t";
+            string path = Path.Combine(DM.UserPath + account, "hotkey.t");
             FileInfo fi = new FileInfo(path);
             if (!fi.Directory.Exists)
                 fi.Directory.Create();
