@@ -6,7 +6,7 @@
 # Models and ports (config.ini [Visa] Resources points at them):
 #   5601 Rigol DS1104Z, 5602 Rigol DS2202A, 5603 Rigol MSO5074E, 5604 Rigol DG4102, 5605 Siglent SDG2042X,
 #   5606 Siglent SDS2104X-E, 5607 Tek TBS1102B, 5608 Tek TBS2104, 5609 Tek MSO2024B, 5610 Tek AFG1022
-# Usage: python3 scpi_standin.py [--base-port 5601]
+# Usage: python3 scpi_standin.py [--base-port 5601] [--stdin: stop when stdin closes]
 import math, re, socket, socketserver, struct, sys, threading
 
 MODELS = [  # (vendor kind, IDN, screen points, divisions)
@@ -405,7 +405,10 @@ def main():
         print('%d %s' % (base + i, inst.idn), flush=True)
     print('ready', flush=True)
     try:
-        threading.Event().wait()
+        if '--stdin' in sys.argv:  # a test's child: ends when the test process (its stdin) goes
+            sys.stdin.read()
+        else:
+            threading.Event().wait()
     except KeyboardInterrupt:
         pass
 

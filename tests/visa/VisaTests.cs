@@ -29,7 +29,7 @@ namespace ebox.tests.visa
         {
             _ = TestEnv.Dir;
             string script = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../stubs/scpi/scpi_standin.py"));
-            process = Process.Start(new ProcessStartInfo("python3", "\"" + script + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            process = Process.Start(new ProcessStartInfo("python3", "\"" + script + "\" --stdin") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardInput = true });
             for (string line = ""; line != "ready"; line = process.StandardOutput.ReadLine())
                 if (line == null) throw new InvalidOperationException("the SCPI stand-in did not start (ports 5601-5610 in use?)");
 
