@@ -11,7 +11,7 @@ namespace eboxsocket.tcp
     /// <summary>
     /// The link to the E-Box server. One background thread connects, reads frames in the layout
     /// TCPMessage.ToBytes writes and hands each to ReceiveAction. A lost link raises
-    /// DisconnectEvent and is retried every ReconnectInterval ms; the next connection raises
+    /// DisconnectEvent and is retried every second; the next connection raises
     /// ReconnectEvent.
     /// </summary>
     public class TCPClient
@@ -19,12 +19,12 @@ namespace eboxsocket.tcp
         /// <summary>
         /// 帧头：8 session, 19 uuid, 1 type, 4 from, 4 to, 2 api, 4 length（网络字节序）
         /// </summary>
-        public const int UUID_LENGTH = 19;
-        public const int HEAD_LENGTH = 8 + UUID_LENGTH + 1 + 4 + 4 + 2 + 4;
+        private const int UUID_LENGTH = 19;
+        private const int HEAD_LENGTH = 8 + UUID_LENGTH + 1 + 4 + 4 + 2 + 4;
 
         public string Ip { get; }
         public int Port { get; }
-        public int ReconnectInterval { get; set; } = 1000;
+        private const int ReconnectInterval = 1000;
 
         public event DisconnectHandler DisconnectEvent;
         public event ReConnectHandler ReconnectEvent;
@@ -125,7 +125,7 @@ namespace eboxsocket.tcp
         /// <summary>
         /// Reads one frame; throws at the end of the stream.
         /// </summary>
-        public static TCPMessage Read(Stream stream)
+        private static TCPMessage Read(Stream stream)
         {
             byte[] head = ReadFully(stream, HEAD_LENGTH);
             long sessionId = IPAddress.NetworkToHostOrder(BitConverter.ToInt64(head, 0));
