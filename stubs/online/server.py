@@ -10,9 +10,9 @@
   image of the user's box, drawn from its recorded commands. Others answer {"code":500,...}.
 - A user is the frame's session id; its latest link is the one that is served.
 - On demand, a line "elsewhere <user>" on stdin sends that user's link the "logged in elsewhere" request
-  (api 206, no reply asked).
+  (api 206, no reply asked). With --stdin it ends when its stdin closes (a test's child).
 
-usage: python3 stubs/online/server.py [--config 003_eboxcore/config.ini] [--port N]
+usage: python3 stubs/online/server.py [--config 003_eboxcore/config.ini] [--port N] [--stdin]
 """
 import argparse, configparser, os, socket, socketserver, struct, sys, threading, time, zlib
 
@@ -104,7 +104,7 @@ class Link(socketserver.BaseRequestHandler):
         return ('{"code":500,"msg":"unknown api %d"}' % api).encode()
 
 
-def commands():
+def commands(stop):
     for line in sys.stdin:
         words = line.split()
         if len(words) == 2 and words[0] == 'elsewhere':
@@ -116,6 +116,8 @@ def commands():
             body = '账号在其他地方登录'.encode()
             link.send(frame(0, os.urandom(10).hex()[:19].encode(), 0x21, 0, int(words[1]), API_ELSEWHERE, body))
             say('elsewhere %s' % words[1])
+    if stop:
+        os._exit(0)
 
 
 def main():
@@ -123,6 +125,7 @@ def main():
     parser = argparse.ArgumentParser()
     parser.add_argument('--config', default=os.path.join(here, '..', '..', '003_eboxcore', 'config.ini'))
     parser.add_argument('--port', type=int)
+    parser.add_argument('--stdin', action='store_true')
     args = parser.parse_args()
     config = configparser.ConfigParser(strict=False, interpolation=None, comment_prefixes=(';',))
     config.read(args.config, encoding='utf-8')
@@ -131,7 +134,7 @@ def main():
     socketserver.ThreadingTCPServer.allow_reuse_address = True
     server = socketserver.ThreadingTCPServer((host, port), Link)
     server.daemon_threads = True
-    threading.Thread(target=commands, daemon=True).start()
+    threading.Thread(target=commands, args=(args.stdin,), daemon=True).start()
     say('listening %s:%d' % (host, port))
     server.serve_forever()
 

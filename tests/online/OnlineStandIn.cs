@@ -38,7 +38,7 @@ namespace ebox.tests.online
         public void Start()
         {
             int before = Count("listening");
-            process = Process.Start(new ProcessStartInfo("python3", string.Format("\"{0}\" --config \"{1}\"",
+            process = Process.Start(new ProcessStartInfo("python3", string.Format("\"{0}\" --config \"{1}\" --stdin",
                 script, Path.Combine(TestEnv.Dir, "config.ini")))
             { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardInput = true });
             process.OutputDataReceived += (s, e) => { if (e.Data != null) lock (lines) lines.Add(e.Data); };
