@@ -6,6 +6,8 @@ CREATE TABLE IF NOT EXISTS tb_cmpt_module(id INTEGER PRIMARY KEY AUTOINCREMENT, 
 CREATE TABLE IF NOT EXISTS tb_cmpt_item(id INTEGER PRIMARY KEY AUTOINCREMENT, item_type INTEGER, item_name TEXT, theory_img TEXT, icon_img TEXT, item_foot TEXT, item_file TEXT);
 CREATE TABLE IF NOT EXISTS tb_cmpt_mt(id INTEGER PRIMARY KEY AUTOINCREMENT, item_id INTEGER, module_id INTEGER, display_name TEXT, proval TEXT, unit TEXT, foots TEXT, open_vcc INTEGER DEFAULT 0, open_vee INTEGER DEFAULT 0, open_gnd INTEGER DEFAULT 0);
 CREATE TABLE IF NOT EXISTS tb_cmpt_mid(id INTEGER PRIMARY KEY AUTOINCREMENT, module_id INTEGER, org_id INTEGER, hardware_id TEXT);
+-- The local user of config.ini [Login] account.
+INSERT INTO tb_local_user(id,user_account,user_name,user_pwd) VALUES(1,'student','学生','');
 -- [usb] Component seed: the modules whose hardware ids the E-Box stand-in (stubs/ebox) reports on a scan.
 -- hardware_id is the 8-byte id of a scan record read as a little-endian Int64 (family byte 01 first).
 INSERT INTO tb_cmpt_module(id,module_type,module_name,theory_img,icon_img,create_date) VALUES(1,1,'阻容模块','','','2026-12-15');
