@@ -9,7 +9,6 @@ using eboxcore.model;
 using eboxcore.message;
 using alrera.protocol;
 using eboxsocket.tcp;
-using NavigationBar;
 using eboxdraw;
 using System.IO;
 
@@ -171,7 +170,6 @@ namespace alrera
         //////////////////////////////////////////////////////////////
         /////////模块和UI类/////////////////////////////////////////////
         LBSoft.IndustrialCtrls.Buttons.LBButton[] waveFormLBButton = new LBSoft.IndustrialCtrls.Buttons.LBButton[8];
-        ChatListBox[] WaveFormMeauControl = new ChatListBox[8];
 
         /// <summary>
         /// Slot counts are fixed here; the code that fills them must index within 10 combo boxes

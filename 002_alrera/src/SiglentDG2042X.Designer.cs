@@ -17,7 +17,6 @@ namespace alrera
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SiglentDG2042X));
             this.FormGroupBox = new System.Windows.Forms.GroupBox();
             this.groupBox5 = new System.Windows.Forms.GroupBox();
             this.RefreshDGParaButton = new System.Windows.Forms.Button();
@@ -850,9 +849,7 @@ namespace alrera
             this.CommonlbKnob1.Enabled = false;
             this.CommonlbKnob1.IndicatorColor = System.Drawing.Color.Red;
             this.CommonlbKnob1.IndicatorOffset = 10F;
-            this.CommonlbKnob1.KnobCenter = ((System.Drawing.PointF)(resources.GetObject("CommonlbKnob1.KnobCenter")));
             this.CommonlbKnob1.KnobColor = System.Drawing.SystemColors.Control;
-            this.CommonlbKnob1.KnobRect = ((System.Drawing.RectangleF)(resources.GetObject("CommonlbKnob1.KnobRect")));
             this.CommonlbKnob1.Location = new System.Drawing.Point(15, 12);
             this.CommonlbKnob1.MaxValue = 1F;
             this.CommonlbKnob1.MinValue = 0F;
@@ -1416,7 +1413,6 @@ namespace alrera
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.FormGroupBox);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
             this.MaximumSize = new System.Drawing.Size(790, 559);
             this.MinimumSize = new System.Drawing.Size(790, 559);

@@ -695,7 +695,7 @@ namespace alrera
                     }
                 }
             };
-            MessageContext.Instance.Send(messageDG);
+            alrera.protocol.MessageContext.Instance.Send(messageDG);
             return tag;
         }
 
@@ -710,7 +710,7 @@ namespace alrera
             string str = "DG_OUTPUT," + source + "," + state;
             if (!InstrumentCovert.CheckEboxVaild()) return -1;
             TCPMessage messageDG = TCPMessage.ReqMessageEbox(Convert.ToInt32(Ebox.Id), (short)521, GetCmdObject(str), true);
-            MessageContext.Instance.Send(messageDG);
+            alrera.protocol.MessageContext.Instance.Send(messageDG);
             return tag;
         }
 
@@ -748,7 +748,7 @@ namespace alrera
                     }
                 }
             };
-            MessageContext.Instance.Send(messageDG);
+            alrera.protocol.MessageContext.Instance.Send(messageDG);
             return tag;
         }
 
@@ -762,7 +762,7 @@ namespace alrera
             string str = "DG_WAVE," + source + "," + shape;
             if (!InstrumentCovert.CheckEboxVaild()) return -1;
             TCPMessage messageDG = TCPMessage.ReqMessageEbox(Convert.ToInt32(Ebox.Id), (short)521, GetCmdObject(str), true);
-            MessageContext.Instance.Send(messageDG);
+            alrera.protocol.MessageContext.Instance.Send(messageDG);
             return tag;
         }
 
@@ -776,7 +776,7 @@ namespace alrera
             string str = funcode + "," + source + "," + value;
             if (!InstrumentCovert.CheckEboxVaild()) return -1;
             TCPMessage messageDG = TCPMessage.ReqMessageEbox(Convert.ToInt32(Ebox.Id), (short)521, GetCmdObject(str), true);
-            MessageContext.Instance.Send(messageDG);
+            alrera.protocol.MessageContext.Instance.Send(messageDG);
             return tag;
         }
         private int SetDGProperty(string funcode)
@@ -787,7 +787,7 @@ namespace alrera
             string str = funcode;
             if (!InstrumentCovert.CheckEboxVaild()) return -1;
             TCPMessage messageDG = TCPMessage.ReqMessageEbox(Convert.ToInt32(Ebox.Id), (short)521, GetCmdObject(str), true);
-            MessageContext.Instance.Send(messageDG);
+            alrera.protocol.MessageContext.Instance.Send(messageDG);
             return tag;
         }
 
@@ -969,7 +969,7 @@ namespace alrera
                     }
                 }
             };
-            MessageContext.Instance.Send(messageDG);
+            alrera.protocol.MessageContext.Instance.Send(messageDG);
             return tag;
         }
 
@@ -1730,7 +1730,7 @@ namespace alrera
             if (!InstrumentCovert.CheckEboxVaild()) return -1;
             TCPMessage messageDG = TCPMessage.ReqMessageEbox(Convert.ToInt32(Ebox.Id),
                                      (short)521, GetCmdObject(str), true);
-            MessageContext.Instance.Send(messageDG);
+            alrera.protocol.MessageContext.Instance.Send(messageDG);
             return tag;
         }
         private void SamePhase_Click(object sender, EventArgs e)
@@ -1762,7 +1762,6 @@ namespace alrera
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TekAFG1022));
             this.FormGroupBox = new System.Windows.Forms.GroupBox();
             this.groupBox22 = new System.Windows.Forms.GroupBox();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
@@ -2987,7 +2986,6 @@ namespace alrera
             this.ClientSize = new System.Drawing.Size(601, 446);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.FormGroupBox);
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
             this.Name = "TekAFG1022";
             this.Text = "Gwins信号源控制台";
