@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using alrera.instrument;
 using System.Windows.Forms;
 using eboxcore.util;
 using LBSoft.IndustrialCtrls.Knobs;
@@ -9,19 +11,48 @@ namespace alrera
 {
     public partial class TekTBS1000 : Form
     {
-        private UserForm DSTouchScreen;
-        private Button AutoButton;
-        private Button SingleButton;
-        private Button RunStopButton;
         /// <summary>
         /// RPS holds the current knob values and offset labels shared by the handlers below; index
         /// 0 is the only one used here.
         /// </summary>
         TekTBS1RunParaState RPS;
         DSScreenPara TekTBS1Para;
-        LBKnob[] UI_HorTimeBaseOffsetKnob;
-        LBKnob[] UI_HorTimeBaseScaleKnob;
-        Label[] UI_HorOffsetTextLable;
+        LBKnob[] UI_HorTimeBaseOffsetKnob = new LBKnob[1];
+        LBKnob[] UI_HorTimeBaseScaleKnob = new LBKnob[1];
+        Label[] UI_HorOffsetTextLable = new Label[1];
+        Label[] UI_HorScaleTextLable = new Label[1];
+        LBKnob[] UI_CommonlbKnob = new LBKnob[1];
+        LBKnob[] UI_TirgLevellbKnob = new LBKnob[1];
+        LBKnob[] UI_ChanVerOffsetKnob = new LBKnob[2];
+        LBKnob[] UI_ChanVerScaleKnob = new LBKnob[2];
+        SwitchButton[] UI_Switchbutton = new SwitchButton[2];
+        SwitchButton[] UI_MathFFTRefSwitchbutton = new SwitchButton[3];
+        List<MenuTreeItem>[] UI_VerChanScale = new List<MenuTreeItem>[2];
+        List<MenuTreeItem>[] UI_VerChanOffset = new List<MenuTreeItem>[2];
+        Label[] UI_VerChanTextLable = new Label[2];
+        Label[] UI_VerChanStateLable = new Label[2];
+        // automatic measurements: index 0 CH1, 1 CH2, 2 Math1
+        CheckBox[] UI_FreqCheckBox = new CheckBox[3], UI_AmplCheckBox = new CheckBox[3], UI_DutyCheckBox = new CheckBox[3],
+            UI_PwidCheckBox = new CheckBox[3], UI_NwidCheckBox = new CheckBox[3], UI_RiseCheckBox = new CheckBox[3],
+            UI_FallCheckBox = new CheckBox[3], UI_VavgCheckBox = new CheckBox[3], UI_MaxCheckBox = new CheckBox[3],
+            UI_MinCheckBox = new CheckBox[3], UI_RmsCheckBox = new CheckBox[3], UI_VppCheckBox = new CheckBox[3];
+        TextBox[] UI_FreqTextBox = new TextBox[3], UI_AmplTextBox = new TextBox[3], UI_DutyTextBox = new TextBox[3],
+            UI_PwidTextBox = new TextBox[3], UI_NwidTextBox = new TextBox[3], UI_RiseTextBox = new TextBox[3],
+            UI_FallTextBox = new TextBox[3], UI_VavgTextBox = new TextBox[3], UI_MaxTextBox = new TextBox[3],
+            UI_MinTextBox = new TextBox[3], UI_RmsTextBox = new TextBox[3], UI_VppTextBox = new TextBox[3];
+        // the traces bound to DSTouchScreen (DSWaveDisplayInit): CH1, CH2, two spare slots, the trigger level line
+        List<float> UI_x1 = new List<float>(), UI_y1 = new List<float>(), UI_x2 = new List<float>(), UI_y2 = new List<float>(),
+            UI_x3 = new List<float>(), UI_y3 = new List<float>(), UI_x4 = new List<float>(), UI_y4 = new List<float>(),
+            UI_trig_x5 = new List<float>(), UI_trig_y5 = new List<float>();
+        string setMeasChan = "1";
+        string setVerChan = "1";
+        // 0 until the first trigger / channel offset event, then the time of the last accepted one
+        long Trigrefreshtimestamp = 0;
+        long Chxrefreshtimestamp = 0;
+        /// <summary>
+        /// Screen height (0..255) of the trigger reference, set by CaleTrigZeroLevel; 128 is the centre.
+        /// </summary>
+        float TrigRefPosion = 128;
         /// <summary>
         /// 0 until the first offset event, then 1, then the time of the last accepted offset
         /// change. It is public so other code can reset the first-event swallow.

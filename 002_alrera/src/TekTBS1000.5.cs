@@ -892,7 +892,7 @@ namespace alrera
             };
             // Sending is asynchronous. This method returns before the results are filled in by the
             // Response handler.
-            MessageContext.Instance.Send(msgCmd);
+            alrera.protocol.MessageContext.Instance.Send(msgCmd);
         }
     }
 }

@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO.Ports;
 using System.Net.Sockets;
@@ -8,6 +10,11 @@ using System.Xml.Serialization;
 using eboxsocket;
 using eboxcore;
 using alrera.instrument;
+using alrera.protocol;
+using eboxcore.message;
+using eboxcore.model;
+using eboxcore.util;
+using eboxsocket.tcp;
 
 
 namespace alrera
@@ -26,6 +33,7 @@ namespace alrera
         /// </summary>
         private string session = "softdriver";
         private string describe;
+        private string factory = "TEK";
         /// <summary>
         /// The main menu and the submenu are separate accordion instances, and they share one click
         /// handler through acdItemClickHandler.
@@ -253,5 +261,180 @@ namespace alrera
         /// thread, so its handler can change the menu controls directly.
         /// </summary>
         private System.Windows.Forms.Timer MenuShowTimer;
+
+        public TekTBS1000(string session, string describe)
+        {
+            InitializeComponent();
+            this.session = session;
+            this.describe = describe;
+            RPS = TekTBS1RunParaState.Instance();
+            // one sample per screen unit: the record the scope sends is DisDataLen points, 10 x 8 divisions
+            TekTBS1Para = new DSScreenPara(0, 2500, 0, 255, TekTBS1RunParaState.mHorGridNum, TekTBS1RunParaState.mVerGridNum);
+        }
+
+        private void TekTBS1000_Load(object sender, EventArgs e)
+        {
+            DSWaveDisplayInit(TekTBS1Para);
+            InitializeControls();
+            InitializeUserViewControls();
+            DM.ReceiveDSWaveDataEvent += new ReceiveDSWaveDataHandler(ReceiveWaveData);
+            EventStatusEnable = 1;
+            SetBeginDSWaveDisplayPara();
+        }
+
+        private void TekTBS1000_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            DM.ReceiveDSWaveDataEvent -= new ReceiveDSWaveDataHandler(ReceiveWaveData);
+            SetEndDSWaveDisplayPara();
+        }
+
+        /// <summary>
+        /// The request body: CmdList is cmd split on ';', with this instrument's factory, address and description.
+        /// </summary>
+        private byte[] GetCmdObject(string cmd)
+        {
+            var dict = new Dictionary<string, List<string>>();
+            dict.Add("Factory", new List<string>() { factory });
+            dict.Add("Address", new List<string>() { session });
+            dict.Add("Describe", new List<string>() { describe });
+            dict.Add("CmdList", new List<string>(cmd.Split(';')));
+            return MsgPackUtils.Serialize(dict);
+        }
+
+        private int SendDS(short api, string cmd)
+        {
+            if (!InstrumentCovert.CheckEboxVaild()) return -1;
+            MessageContext.Instance.Send(TCPMessage.ReqMessageEbox(Convert.ToInt32(DM.Ebox.Id), api, GetCmdObject(cmd), true));
+            return 0;
+        }
+
+        private int SetDSProperty(string function)
+        {
+            return SendDS(511, function);
+        }
+
+        private int SetDSProperty(string function, string state)
+        {
+            return SetDSProperty(function + "," + state);
+        }
+
+        private int SetDSProperty(string function, string source, string state)
+        {
+            return SetDSProperty(function + "," + source + "," + state);
+        }
+
+        /// <summary>
+        /// Queries the instrument (api 512); the replies ("err;cmd;params;reply") go to AsyncReadDSONormalWaveData on
+        /// the form's thread, then replied runs.
+        /// </summary>
+        private void GetDSProperty(string function, Action replied = null)
+        {
+            if (!InstrumentCovert.CheckEboxVaild()) return;
+            TCPMessage req = TCPMessage.ReqMessageEbox(Convert.ToInt32(DM.Ebox.Id), 512, GetCmdObject(function), true);
+            req.Response += resp =>
+            {
+                if (resp == null || IsDisposed || !IsHandleCreated) return;
+                List<string> list = MsgPackUtils.Deserialize<List<string>>(resp.Data);
+                BeginInvoke(new Action(() =>
+                {
+                    AsyncReadDSONormalWaveData(list);
+                    replied?.Invoke();
+                }));
+            };
+            MessageContext.Instance.Send(req);
+        }
+
+        /// <summary>
+        /// The channel's on/off state; a channel that is on then has its vertical settings read back.
+        /// </summary>
+        private void GetDSChanStateRefreshVerProperty(string function, string source)
+        {
+            int index = Convert.ToInt16(source.Replace("CH", "")) - 1;
+            GetDSProperty(function + "," + source, () =>
+            {
+                if (RPS.MCurrSwitchButtonStatue[index]) VerChangeToRefreshUIcontrol(source.Replace("CH", ""));
+            });
+        }
+
+        /// <summary>
+        /// Reads back the vertical settings of channel chanx ("1", "2") in one request.
+        /// </summary>
+        private void VerChangeToRefreshUIcontrol(string chanx)
+        {
+            string ch = ",CH" + chanx;
+            GetDSProperty("DS_VER_GET_COUP" + ch + ";DS_VER_GET_BW" + ch + ";DS_VER_GET_PROBe" + ch + ";DS_VER_GET_INVert" + ch
+                + ";DS_VER_GET_SCALe" + ch + ";DS_VER_GET_OFFSET" + ch);
+        }
+
+        private void AutoChangeHorTimeBase()
+        {
+            InitializeHorUsedState();
+        }
+
+        private void AutoChangeVerChannel()
+        {
+            InitializeVerUsedState();
+        }
+
+        private void CommonKnobMouseWheelChange(object sender, MouseEventArgs args)
+        {
+            if (sender == UI_CommonlbKnob[0] && EventStatusEnable == 1)
+            {
+                RPS.MCommonKnobsRollValue[0] += args.Delta > 0 ? -UI_CommonlbKnob[0].StepValue : UI_CommonlbKnob[0].StepValue;
+                RPS.MCommonKnobsRollValue[0] = Math.Max(UI_CommonlbKnob[0].MinValue, Math.Min(UI_CommonlbKnob[0].MaxValue, RPS.MCommonKnobsRollValue[0]));
+            }
+        }
+
+        /// <summary>
+        /// Starts the wave stream (api 510) for the channels switched on; the traces of the others are cleared.
+        /// </summary>
+        private void SetBeginDSWaveDisplayPara()
+        {
+            string c1 = UI_Switchbutton[0].Checked ? "1" : "0";
+            string c2 = UI_Switchbutton[1].Checked ? "1" : "0";
+            if (c1 == "0") { UI_x1.Clear(); UI_y1.Clear(); }
+            if (c2 == "0") { UI_x2.Clear(); UI_y2.Clear(); }
+            DSTouchScreen.f_Graph_Refresh();
+            SendDS(510, "Refresh,1;Time,3;CHAN1," + c1 + ";CHAN2," + c2 + ";CHAN3,0;CHAN4,0;MATH,0;FFT,0;LA,0");
+        }
+
+        private void SetEndDSWaveDisplayPara()
+        {
+            SendDS(510, "Refresh,0;Time,3;CHAN1,0;CHAN2,0;CHAN3,0;CHAN4,0;MATH,0;FFT,0;LA,0");
+        }
+
+        /// <summary>
+        /// A wave frame of this instrument: {Address, Factory, WaveCmd "DS_WAVE_SOUR,CHANn", WaveCHnData}. The CURVe?
+        /// samples are signed bytes, 25 a division, 0 at the centre; the screen is 0..255 over 8 divisions.
+        /// </summary>
+        private void ReceiveWaveData(IMessage message)
+        {
+            try
+            {
+                Dictionary<string, byte[]> wave = MsgPackUtils.Deserialize<Dictionary<string, byte[]>>(((TCPMessage)message).Data);
+                if (System.Text.Encoding.UTF8.GetString(wave["Address"]) != session) return;
+                string cmd = System.Text.Encoding.UTF8.GetString(wave["WaveCmd"]);
+                int chx = cmd.Contains("CHAN1") ? 0 : cmd.Contains("CHAN2") ? 1 : -1;
+                if (chx < 0 || !wave.ContainsKey("WaveCH" + (chx + 1) + "Data")) return;
+                byte[] data = wave["WaveCH" + (chx + 1) + "Data"];
+                Invoke(new Action(() =>
+                {
+                    List<float> x = chx == 0 ? UI_x1 : UI_x2, y = chx == 0 ? UI_y1 : UI_y2;
+                    x.Clear(); y.Clear();
+                    if (!UI_Switchbutton[chx].Checked) return;
+                    for (int i = 0; i < Math.Min(data.Length, TekTBS1Para.DisDataLen); i++)
+                    {
+                        x.Add(i);
+                        y.Add(128 + (sbyte)data[i] * 255f / (TekTBS1RunParaState.mVerGridNum * 25));
+                    }
+                    DSTouchScreen.f_Graph_Refresh();
+                    RefreshStatusText("刷新时间: " + DateTime.Now.ToLocalTime().ToString());
+                }));
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.Message);
+            }
+        }
     }
 }
