@@ -27,10 +27,12 @@ namespace ebox.tests.usb
         public static readonly long[] Ids = { -4107282860161826559, -7061644215716871679, 0x0E00000000030501, 0x0F00000000030601, 0x1000000000030701, 0x1100000000030801, 0x1200000000030901 };
         public readonly string Device = Path.Combine(Path.GetTempPath(), "ebox-hid-" + Guid.NewGuid().ToString("N"));
         private readonly Process process;
+        private readonly string configured;
 
         public EboxStandIn()
         {
             _ = TestEnv.Dir;
+            configured = ConfigUtil.GetValue("Usb", "Device");
             string script = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../stubs/ebox/ebox_standin.py"));
             string modules = string.Concat(Ids.Select((id, i) => " --module " + (i + 1) + ":" + id));
             process = Process.Start(new ProcessStartInfo("python3", "\"" + script + "\" --device " + Device + modules) { UseShellExecute = false, RedirectStandardOutput = true });
@@ -53,6 +55,7 @@ namespace ebox.tests.usb
             process.Kill();
             File.Delete(Device);
             File.Delete(Device + ".json");
+            ConfigUtil.Save("Usb", "Device", configured);
         }
     }
 

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
 
@@ -12,16 +13,39 @@ namespace eboxusb
     /// The E-Box on USB. On Linux the box is a hidraw device file whose path is config.ini
     /// [Usb] Device. Each output report is written as 65 bytes (report id 0 and 64 data bytes);
     /// each input report is read as 64 bytes and handed to the registered handlers as a report.
-    /// The device is opened on the first Send and again after it was lost.
+    /// The device is opened on the first Send and again after it was lost. The newest context
+    /// (Instance) owns the device: creating one closes the device of the one before.
     /// </summary>
     public class USBContext
     {
         public const int REPORT_SIZE = 64;
+        private const int O_RDONLY = 0, O_WRONLY = 1, O_NOCTTY = 0x100;
+        private const short POLLIN = 1;
+
+        [StructLayout(LayoutKind.Sequential)]
+        private struct pollfd
+        {
+            public int fd;
+            public short events;
+            public short revents;
+        }
+
+        [DllImport("libc", SetLastError = true)]
+        private static extern int open(string path, int flags);
+        [DllImport("libc")]
+        private static extern int close(int fd);
+        [DllImport("libc", SetLastError = true)]
+        private static extern IntPtr read(int fd, byte[] buf, IntPtr count);
+        [DllImport("libc", SetLastError = true)]
+        private static extern IntPtr write(int fd, byte[] buf, IntPtr count);
+        [DllImport("libc")]
+        private static extern int poll([In, Out] pollfd[] fds, uint nfds, int timeout);
 
         private static USBContext instance;
         private readonly object gate = new object();
-        private FileStream writer;
-        private FileStream reader;
+        private int writeFd = -1;
+        // The reader thread of this descriptor runs while readFd holds it, and closes it itself.
+        private int readFd = -1;
         private event EventHandler DataReceived;
 
         /// <summary>
@@ -38,6 +62,10 @@ namespace eboxusb
 
         public USBContext()
         {
+            if (instance != null)
+            {
+                lock (instance.gate) instance.Close();
+            }
             instance = this;
         }
 
@@ -61,13 +89,13 @@ namespace eboxusb
             {
                 try
                 {
-                    if (writer == null) Open();
+                    if (writeFd < 0) Open();
                     for (int i = 0; i < data.Length; i += REPORT_SIZE)
                     {
                         byte[] buff = new byte[REPORT_SIZE + 1];
                         Array.Copy(data, i, buff, 1, Math.Min(REPORT_SIZE, data.Length - i));
-                        writer.Write(buff, 0, buff.Length);
-                        writer.Flush();
+                        if ((long)write(writeFd, buff, (IntPtr)buff.Length) != buff.Length)
+                            throw new IOException("write failed, errno " + Marshal.GetLastWin32Error());
                     }
                     return "0";
                 }
@@ -83,55 +111,55 @@ namespace eboxusb
         private void Open()
         {
             string path = ConfigUtil.GetValue("Usb", "Device");
-            writer = new FileStream(path, FileMode.Open, FileAccess.Write, FileShare.ReadWrite);
-            reader = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-            FileStream stream = reader;
-            Thread thread = new Thread(() => ReadLoop(stream));
+            writeFd = open(path, O_WRONLY | O_NOCTTY);
+            int fd = writeFd < 0 ? -1 : open(path, O_RDONLY | O_NOCTTY);
+            if (fd < 0) throw new IOException("cannot open " + path + ", errno " + Marshal.GetLastWin32Error());
+            readFd = fd;
+            Thread thread = new Thread(() => ReadLoop(fd));
             thread.IsBackground = true;
             thread.Start();
         }
 
         private void Close()
         {
-            try { writer?.Dispose(); } catch { }
-            try { reader?.Dispose(); } catch { }
-            writer = null;
-            reader = null;
+            if (writeFd >= 0) close(writeFd);
+            writeFd = -1;
+            readFd = -1;
         }
 
         /// <summary>
-        /// Reads whole reports until the device is gone (a pty hands them over in pieces).
+        /// Reads whole reports (a pty hands them over in pieces) until the device is gone or
+        /// closed.
         /// </summary>
-        private void ReadLoop(FileStream stream)
+        private void ReadLoop(int fd)
         {
             byte[] buff = new byte[REPORT_SIZE];
+            pollfd[] fds = { new pollfd { fd = fd, events = POLLIN } };
             int count = 0;
-            try
+            while (readFd == fd)
             {
-                while (true)
+                fds[0].revents = 0;
+                if (poll(fds, 1, 100) <= 0) continue;
+                byte[] part = new byte[REPORT_SIZE - count];
+                int n = (int)read(fd, part, (IntPtr)part.Length);
+                if (n <= 0) break;
+                Array.Copy(part, 0, buff, count, n);
+                count += n;
+                if (count < REPORT_SIZE) continue;
+                count = 0;
+                try
                 {
-                    int n = stream.Read(buff, count, REPORT_SIZE - count);
-                    if (n <= 0) break;
-                    count += n;
-                    if (count < REPORT_SIZE) continue;
-                    count = 0;
-                    try
-                    {
-                        DataReceived?.Invoke(this, new report(0, (byte[])buff.Clone()));
-                    }
-                    catch (Exception ex)
-                    {
-                        LogUtil.Error(this, ex.Message);
-                    }
+                    DataReceived?.Invoke(this, new report(0, (byte[])buff.Clone()));
+                }
+                catch (Exception ex)
+                {
+                    LogUtil.Error(this, ex.Message);
                 }
             }
-            catch (Exception ex)
-            {
-                LogUtil.Error(this, "E-Box USB: " + ex.Message);
-            }
+            close(fd);
             lock (gate)
             {
-                if (reader == stream) Close();
+                if (readFd == fd) Close();
             }
         }
 
