@@ -46,7 +46,7 @@ namespace eboxdraw.component
             line.Allocate(); // 分配
             LogicLineVss = line;
             State = to;
-            DM.SendState(true);
+            DM.SendState = true;
             return true;
         }
 
@@ -81,7 +81,7 @@ namespace eboxdraw.component
             state = DrawDoubleSwitchState.Default;
             LogicLineVss?.Release();
             LogicLineVss = null;
-            DM.SendState(true);
+            DM.SendState = true;
         }
     }
 }

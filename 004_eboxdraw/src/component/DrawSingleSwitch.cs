@@ -71,12 +71,12 @@ namespace eboxdraw.component
                 State = DrawSingleSwitchState.DisConnect;
             }
             // Flags the new switch state for sending.
-            DM.SendState(true);
+            DM.SendState = true;
             return true;
         }
         public void OnAddToCanvas()
         {
-            DM.SendState(true);
+            DM.SendState = true;
         }
 
         public void OnRemoveToCanvas()
@@ -86,7 +86,7 @@ namespace eboxdraw.component
             state = DrawSingleSwitchState.DisConnect;
             LogicLineVss?.Release();
             LogicLineVss = null;
-            DM.SendState(true);
+            DM.SendState = true;
         }
     }
 

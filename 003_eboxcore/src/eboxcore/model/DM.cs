@@ -155,9 +155,19 @@ namespace eboxcore.model
             }
         }
 
-        public static void SendState(bool send)
+        private static bool sendState;
+
+        /// <summary>
+        /// 是否有未下发的指令，设置时发布状态
+        /// </summary>
+        public static bool SendState
         {
-            SendStateEvent?.Invoke(send);
+            get { return sendState; }
+            set
+            {
+                sendState = value;
+                SendStateEvent?.Invoke(value);
+            }
         }
 
         public static void PubMessage(string message, MessageState state = MessageState.NORMAL)
