@@ -46,7 +46,7 @@ namespace alrera.userui
                 {
                     if (resp != null)
                     {
-                        DM.SendState(false);
+                        DM.SendState = false;
                         Info("下发成功！", Color.Black);
                         DialogResult = DialogResult.OK;
                     }
