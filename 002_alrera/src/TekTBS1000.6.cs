@@ -254,9 +254,9 @@ namespace alrera
                                    // offset of 1.23456 is shown as "1.235".
                                    string tmpPosionString2 = RPS.MCurrVerOffsetRollValue[itemChx4].ToString("G4");
                                    
-                                   // The label shows the zero-based channel index, followed by the
-                                   // channel's first offset control text, the value and "div".
-                                   UI_VerChanPosionLabel.Text = itemChx4 + " " + UI_VerChanOffset[itemChx4][0].Text + tmpPosionString2 + "div";
+                                   // The label shows the channel name (as the offset knob writes it),
+                                   // followed by the channel's first offset control text, the value and "div".
+                                   UI_VerChanPosionLabel.Text = "CH" + (itemChx4 + 1) + " " + UI_VerChanOffset[itemChx4][0].Text + tmpPosionString2 + "div";
 
                                    //Refresh UI Controls - + <>  Trig<> Location
                                    VerScaleAndOffsetChangeRefreshTrigUIControls(itemChx4, 0);

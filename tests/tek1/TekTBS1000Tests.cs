@@ -37,7 +37,8 @@ namespace ebox.tests.tek1
             Scpi("SELect:CH1 1;SELect:CH2 0;CH1:SCAle 1;CH1:POSition 0;CH1:PRObe 1;HORizontal:MAIn:SCAle 1E-3;HORizontal:MAIn:POSition 0");
             form = new TekTBS1000(Address, "TBS 1102B-EDU");
             form.Show();
-            Pump(() => Y(1).Count > 0);
+            // streaming, and CH1's settings read back (the offset label is their last step)
+            Pump(() => Y(1).Count > 0 && Get<Label>("UI_VerChanPosionLabel").Text != "");
         }
 
         public void Dispose()
@@ -118,6 +119,7 @@ namespace ebox.tests.tek1
                 TekTBS1RunParaState.Instance().GetRootMenuIdByRootMenuName("CH1")).Select(i => i.Text));
             Menu("tablePanelLeft");
             Assert.True(Get<SwitchButton>("CH1SwitchButton").Checked);
+            Assert.Equal("CH1 位置:0div", Get<Label>("UI_VerChanPosionLabel").Text);
             Assert.False(Get<SwitchButton>("CH2SwitchButton").Checked);
 
             // the trace is the scope's CURVe? of CH1: signed bytes, 25 a division, on 0..255 over 8 divisions
