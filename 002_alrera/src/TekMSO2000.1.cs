@@ -105,7 +105,7 @@ namespace alrera
         public long ChxRefreshtimestamp = 0;
         public long TrigRefreshtimestamp = 0;
         public long TimeOffsetrefreshtimestamp = 0;
-        public long ManualOperateTimeStamp = 0;
+        public long ManualOperateTimeStamp = 1;
         public long DSScreenTimeStamp = 1;
         public long Meas1SnapShotTimeStamp = 1;
         public long Meas2SnapShotTimeStamp = 1;

@@ -237,10 +237,9 @@ namespace alrera
                     return;
                 }
                 var list1 = MsgPackUtils.Deserialize<List<string>>(resp.Data);
-                // The reply is deserialised but not used.
                 this.Invoke(new Action(() =>
                 {
-                    
+                    TekMSO2000ValueChanged(list1);
                 }));
             };
             MessageContext.Instance.Send(message);
@@ -552,8 +551,7 @@ namespace alrera
         void VerChangeToRefreshUIcontrol(int index)
         {
             string cmdbuf = "";
-            // setVerChan picks the channel to query. The index argument is shadowed by the loop
-            // index in the reply handler.
+            // setVerChan picks the channel to query; index is that channel's position in the control arrays.
             cmdbuf += "DS_GET_CHAN,CH" + setVerChan + ";";
             cmdbuf += "DS_VER_GET_COUP,CH" + setVerChan + ";";
             cmdbuf += "DS_VER_GET_BW,CH" + setVerChan + ";";
@@ -583,9 +581,9 @@ namespace alrera
                 var list1 = MsgPackUtils.Deserialize<List<string>>(resp.Data);
                 this.Invoke(new Action(() =>
                 {
-                    for (int index = 0; index < list1.Count(); ++index)
+                    for (int line = 0; line < list1.Count(); ++line)
                     {
-                        string[] strColns = list1[index].Split(';');
+                        string[] strColns = list1[line].Split(';');
                         if (strColns[0].Contains("0"))
                         {
                             if (!strColns[3].ToUpper().Contains("ERROR"))
@@ -596,10 +594,6 @@ namespace alrera
                                 {
                                     case "DS_GET_CHAN":
                                         {
-                                            // indexControl is parsed but not used below. The
-                                            // controls are indexed with the outer loop variable,
-                                            // which is the position of the reply in the list, not
-                                            // the channel.
                                             int indexControl = Convert.ToInt16(strColns[2].Replace("CH", "")) - 1;
                                             retResultString = InstrumentCovert.MeasDataToCheckError(strColns[3], out retStr);
                                             if (retResultString == "MeasError")
@@ -638,20 +632,17 @@ namespace alrera
                                                 {
                                                     case "AC":
                                                         {
-                                                            // Coupling writes to the impedance combo box. The
-                                                            // probe case below writes to the same box, so
-                                                            // whichever reply is processed later wins.
-                                                            UI_impInputComboBox[index].SelectedIndex = 0; //AC
+                                                            UI_couplingComboBox[index].SelectedIndex = 1; //AC
                                                             break;
                                                         }
                                                     case "DC":
                                                         {
-                                                            UI_impInputComboBox[index].SelectedIndex = 1; //DC
+                                                            UI_couplingComboBox[index].SelectedIndex = 0; //DC
                                                             break;
                                                         }
                                                     case "GND":
                                                         {
-                                                            UI_impInputComboBox[index].SelectedIndex = 2; //GND
+                                                            UI_couplingComboBox[index].SelectedIndex = 2; //GND
                                                             break;
                                                         }
                                                 }
@@ -673,12 +664,12 @@ namespace alrera
                                                 {
                                                     case "FULL":
                                                         {
-                                                            UI_ratioComboBox[index].SelectedIndex = 0;
+                                                            UI_bwLimitComboBox[index].SelectedIndex = 0;
                                                             break;
                                                         }
                                                     case "TWEN":
                                                         {
-                                                            UI_ratioComboBox[index].SelectedIndex = 1;
+                                                            UI_bwLimitComboBox[index].SelectedIndex = 1;
                                                             break;
                                                         }
                                                 }
@@ -698,12 +689,12 @@ namespace alrera
                                                 {
                                                     case "1X":
                                                         {
-                                                            UI_impInputComboBox[index].SelectedIndex = 0; //1x
+                                                            UI_ratioComboBox[index].SelectedIndex = 1; //1x
                                                             break;
                                                         }
                                                     case "10X":
                                                         {
-                                                            UI_impInputComboBox[index].SelectedIndex = 1; //10x
+                                                            UI_ratioComboBox[index].SelectedIndex = 4; //10x
                                                             break;
                                                         }
                                                 }

@@ -15,7 +15,8 @@ namespace eboxsocket.tcp
     public class SocketConst
     {
         public const short MSG_METHOD_INSTRUMENT_PROPERTY = 510;
-        public const short MSG_METHOD_INSTRUMENT_CMD = 511;
-        public const short MSG_METHOD_INSTRUMENT_WRITE_READ = 512;
+        // TekTBS2000 writes settings with WRITE_READ (api 511, no reply read) and reads state with CMD (api 512)
+        public const short MSG_METHOD_INSTRUMENT_WRITE_READ = 511;
+        public const short MSG_METHOD_INSTRUMENT_CMD = 512;
     }
 }

@@ -1,0 +1,212 @@
+using alrera;
+using ebox.tests.visa;
+using eboxcore.model;
+using eboxcore.util;
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ebox.tests.tek2
+{
+    /// <summary>
+    /// The Tek TBS2000 and MSO2000 consoles opened as MainForm opens them, in local mode against the SCPI
+    /// stand-in (stubs/scpi), the generator's channel 1 (1 kHz sine, 2 Vpp) on the scopes' CH1. Needs DISPLAY.
+    /// </summary>
+    public class TekDS2000Tests : IClassFixture<ScpiStandIn>, IDisposable
+    {
+        private const string DG4000 = "USB0::0x1AB1::0x0641::DG4E000004::INSTR";
+
+        public TekDS2000Tests()
+        {
+            Send(DG4000, "DG_SET_FREQ,SOUR1,1000", "DG_SET_VOLTage,SOUR1,2", "DG_OUTPUT,OUT1,ON");
+        }
+
+        public void Dispose()
+        {
+            Send(DG4000, "DG_OUTPUT,OUT1,OFF");
+        }
+
+        private static void Send(string address, params string[] cmds)
+        {
+            VisaTests.Call(511, MsgPackUtils.Serialize(new Dictionary<string, List<string>>
+            {
+                { "Factory", new List<string> { "RIGOL" } }, { "Address", new List<string> { address } },
+                { "Describe", new List<string> { "" } }, { "CmdList", cmds.ToList() },
+            }));
+        }
+
+        /// <summary>One SCPI line straight to the stand-in scope; a query's reply (a block read whole).</summary>
+        private static byte[] Scpi(int port, string line)
+        {
+            using (var tcp = new TcpClient("127.0.0.1", port))
+            {
+                NetworkStream s = tcp.GetStream();
+                byte[] q = Encoding.ASCII.GetBytes(line + "\n");
+                s.Write(q, 0, q.Length);
+                if (!line.Contains("?")) return new byte[0];
+                tcp.ReceiveTimeout = 5000;
+                var buf = new List<byte>();
+                for (int b; (b = s.ReadByte()) >= 0;)
+                {
+                    buf.Add((byte)b);
+                    if (b != '\n') continue;
+                    if (buf[0] != '#') break;
+                    int digits = buf[1] - '0';
+                    if (buf.Count > 2 + digits && buf.Count >= 3 + digits + int.Parse(Encoding.ASCII.GetString(buf.ToArray(), 2, digits))) break;
+                }
+                return buf.ToArray();
+            }
+        }
+
+        private static string Query(int port, string query)
+        {
+            return Encoding.ASCII.GetString(Scpi(port, query)).Trim();
+        }
+
+        private static void Pump(Func<bool> until, int ms = 10000)
+        {
+            for (int i = 0; i < ms / 20 && !until(); i++) { Application.DoEvents(); Thread.Sleep(20); }
+            Application.DoEvents();
+        }
+
+        /// <summary>A console as MainForm.OpenInstrument opens it, and its private members by name.</summary>
+        private sealed class Scope : IDisposable
+        {
+            public readonly Form Form;
+            public readonly int Port;
+
+            public Scope(string model)
+            {
+                if (model == "TBS2104") { Form = new TekTBS2000("USB0::0x0699::0x03C4::C000008::INSTR", model); Port = 5608; }
+                else { Form = new TekMSO2000("USB0::0x0699::0x03A4::C000009::INSTR", model); Port = 5609; }
+                Form.Show();
+                // the first trace is drawn and the read-backs are in (the panel is off while one is out)
+                Pump(() => Y1.Count > 0 && Get<Panel>("DSTouchScreen_Panel").Enabled);
+            }
+
+            public T Get<T>(string name)
+            {
+                return (T)Form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Form);
+            }
+
+            public List<float> Y1 => Get<List<float>>("y1");
+
+            public void Select(string combo, string item)
+            {
+                ComboBox box = Get<ComboBox>(combo);
+                Thread.Sleep(1100);  // the vertical boxes send at most one change a second
+                box.SelectedIndex = box.Items.IndexOf(item);
+                Application.DoEvents();
+            }
+
+            public void Dispose()
+            {
+                if (!Form.IsDisposed) Form.Close();
+                Pump(() => false, 300);
+            }
+        }
+
+        public static IEnumerable<object[]> Models => new[] { new object[] { "TBS2104" }, new object[] { "MSO2024B" } };
+
+        [Theory]
+        [MemberData(nameof(Models))]
+        public void OpensAndDrawsTheLiveCH1Wave(string model)
+        {
+            using (var scope = new Scope(model))
+            {
+                Assert.Equal(scope.Form.GetType().Name, scope.Form.Name);
+                // the trace is the stand-in's CURVe? of CH1 (signed bytes), 0 V on the screen centre 128
+                Scpi(scope.Port, "DATa:SOUrce CH1");
+                byte[] block = Scpi(scope.Port, "CURVe?");
+                byte[] curve = block.Skip(2 + block[1] - '0').Select(b => (byte)((sbyte)b + 128)).ToArray();
+                Assert.True(curve.Max() - curve.Min() > 40, "a 2 Vpp sine at 1 V/div");
+                Pump(() => scope.Y1.Count > 0 && scope.Y1.Max() - scope.Y1.Min() > 40);
+                // TBS2000 puts the record on its 1000 screen points, MSO2000 draws the whole record; both leave out two at each end
+                byte[] screen = model == "TBS2104" ? Enumerable.Range(0, 1000).Select(i => curve[i * curve.Length / 1000]).ToArray() : curve;
+                Assert.Equal(screen.Skip(2).Take(screen.Length - 4).Select(b => (float)b), scope.Y1);
+            }
+        }
+
+        [Theory]
+        [MemberData(nameof(Models))]
+        public void ChannelHorizontalAndTriggerSettingsReachTheScope(string model)
+        {
+            using (var scope = new Scope(model))
+            {
+                scope.Select("CH1CouplingComboBox", "AC");
+                Pump(() => Query(scope.Port, "CH1:COUPling?") == "AC", 5000);
+                Assert.Equal("AC", Query(scope.Port, "CH1:COUPling?"));
+
+                scope.Select("HorTimeBaseComboBox", "2ms");
+                Pump(() => Query(scope.Port, "HORizontal:MAIn:SCAle?") == "0.002", 5000);
+                Assert.Equal(0.002, double.Parse(Query(scope.Port, "HORizontal:MAIn:SCAle?"), CultureInfo.InvariantCulture));
+
+                scope.Select("TrigSlopeComboBox", "下降沿");
+                Pump(() => Query(scope.Port, "TRIGger:MAIn:EDGE:SLOpe?") == "FALL", 5000);
+                Assert.Equal("FALL", Query(scope.Port, "TRIGger:MAIn:EDGE:SLOpe?"));
+            }
+        }
+
+        [Theory]
+        [MemberData(nameof(Models))]
+        public void ATickedMeasurementComesBack(string model)
+        {
+            using (var scope = new Scope(model))
+            {
+                scope.Get<CheckBox>("CH1VppCheckBox").Checked = true;
+                scope.Get<CheckBox>("CH1FreqCheckBox").Checked = true;
+                scope.Get<Button>("MeasRefreshButton").PerformClick();
+                TextBox vpp = scope.Get<TextBox>("CH1VppTextBox"), freq = scope.Get<TextBox>("CH1FreqTextBox");
+                Pump(() => vpp.Text != "" && freq.Text != "");
+                Assert.InRange(double.Parse((string)vpp.Tag, CultureInfo.InvariantCulture), 1.9, 2.1);
+                Assert.InRange(double.Parse((string)freq.Tag, CultureInfo.InvariantCulture), 990, 1010);
+                Assert.Equal("", scope.Get<TextBox>("CH1RmsTextBox").Text);
+            }
+        }
+
+        [Theory]
+        [MemberData(nameof(Models))]
+        public void ClosingStopsTheStream(string model)
+        {
+            var scope = new Scope(model);
+            Assert.Contains("1", EquipControl.IsRefreshDS);
+            Assert.Contains(DM.ReceiveDSWaveDataEvent.GetInvocationList(), d => d.Target == scope.Form);
+            scope.Dispose();
+            Pump(() => EquipControl.IsRefreshDS.Contains("0"), 5000);
+            Assert.Equal("0", EquipControl.IsRefreshDS);
+            Assert.DoesNotContain(DM.ReceiveDSWaveDataEvent?.GetInvocationList() ?? new Delegate[0], d => d.Target == scope.Form);
+        }
+
+        [Fact]
+        public void MSO2000ReadsTheChannelSettingsBackIntoItsBoxes()
+        {
+            // the read-back fills the boxes of the channel it asked for: coupling and bandwidth of CH1
+            Scpi(5609, "CH1:COUPling AC");
+            Scpi(5609, "CH1:BANdwidth TWEN");
+            try
+            {
+                using (var scope = new Scope("MSO2024B"))
+                {
+                    ComboBox coupling = scope.Get<ComboBox>("CH1CouplingComboBox"), bw = scope.Get<ComboBox>("CH1BWLimitComboBox");
+                    Pump(() => coupling.Text == "AC" && bw.Text == "20M", 5000);
+                    Assert.Equal("AC", coupling.Text);
+                    Assert.Equal("20M", bw.Text);
+                    Assert.Equal("1MΩ", scope.Get<ComboBox>("CH1ImpInputComboBox").Text);
+                }
+            }
+            finally
+            {
+                Scpi(5609, "CH1:COUPling DC");
+                Scpi(5609, "CH1:BANdwidth FULL");
+            }
+        }
+    }
+}
