@@ -1403,14 +1403,14 @@ namespace alrera
             if (TekAFGPageState.MCh1OutState == true)
             {
                 TekAFGPageState.MCh1OutState = false;
-                Out1State.BackColor = UI_CH1Color;
-                SetChxState("OUT1", "ON");
+                Out1State.BackColor = UI_DefaultColor;
+                SetChxState("OUT1", "OFF");
             }
             else if (TekAFGPageState.MCh1OutState == false)
             {
                 TekAFGPageState.MCh1OutState = true;
-                Out1State.BackColor = UI_DefaultColor;
-                SetChxState("OUT1", "OFF");
+                Out1State.BackColor = UI_CH1Color;
+                SetChxState("OUT1", "ON");
             }
         }
         private void Out2State_Click(object sender, EventArgs e)
@@ -1418,14 +1418,14 @@ namespace alrera
             if (TekAFGPageState.MCh2OutState == true)
             {
                 TekAFGPageState.MCh2OutState = false;
-                Out2State.BackColor = UI_CH2Color;
-                SetChxState("OUT2", "ON");
+                Out2State.BackColor = UI_DefaultColor;
+                SetChxState("OUT2", "OFF");
             }
             else if (TekAFGPageState.MCh2OutState == false)
             {
                 TekAFGPageState.MCh2OutState = true;
-                Out2State.BackColor = UI_DefaultColor;
-                SetChxState("OUT2", "OFF");
+                Out2State.BackColor = UI_CH2Color;
+                SetChxState("OUT2", "ON");
             }
         }
 

@@ -341,6 +341,8 @@ class Instrument:
                     out[out.index(parts[i].upper()) + 1] = parts[i + 1]
             self.state[k] = ','.join(out)
             return None
+        if self.kind.startswith('siglent') and k == 'VKEY' and not query:
+            self.key(dict(zip(*[iter(p.strip().upper() for p in arg.split(','))] * 2)).get('VALUE', ''))
         if query:
             val = self.get(k, self.default(k))
             return '%s %s' % (header.upper(), val) if self.kind.startswith('siglent') else val
@@ -350,6 +352,20 @@ class Instrument:
             arg = '1' if arg.upper() == 'ON' else '0'  # these scopes answer boolean settings with 1/0
         self.state[k] = arg
         return None
+
+    def key(self, code):
+        """A front-panel key pressed remotely: output and channel keys toggle their output or trace."""
+        m = re.match(r'KB_(OUTPUT|CH)(\d)$', code)
+        if m and m.group(1) == 'OUTPUT':
+            k = 'C%s:OUTP' % m.group(2)
+            out = self.get(k, self.default(k)).split(',')
+            out[0] = 'OFF' if out[0] == 'ON' else 'ON'
+            self.state[k] = ','.join(out)
+        elif m:
+            k = 'C%s:TRA' % m.group(2)
+            self.state[k] = 'OFF' if on(self.get(k, '1' if m.group(2) == '1' else '0')) else 'ON'
+        elif code == 'KB_DEFAULT':
+            self.reset()
 
     def default(self, k):
         """Power-on value of a setting that was never sent."""
