@@ -93,8 +93,6 @@ namespace alrera
             {
                 TCPMessage resp = message as TCPMessage;
                 Dictionary<string, byte[]> RespData = MsgPackUtils.Deserialize<Dictionary<string, byte[]>>(resp.Data);
-                // Frames of another scope (its address) are not this console's
-                if (RespData.ContainsKey("Address") && System.Text.Encoding.UTF8.GetString(RespData["Address"]) != session) return;
                 if (RespData.Keys.Contains("ImageData") && RespData["ImageData"] != null && RespData["ImageData"].Length > 200)
                 {
                     ShowImage(RespData["ImageData"]);
