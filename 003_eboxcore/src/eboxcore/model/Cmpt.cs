@@ -45,6 +45,10 @@ namespace eboxcore.model
         public int OpenVee { get; set; }
         public int OpenGnd { get; set; }
         public CmptItem Item { get; set; }
+        /// <summary>
+        /// The module this component was found on (set by the accordion).
+        /// </summary>
+        public CmptInfo Info { get; set; }
     }
 
     /// <summary>
@@ -66,5 +70,9 @@ namespace eboxcore.model
         public CmptMid Mid { get; set; }
         public CmptModule Module { get; set; }
         public List<CmptMt> Mts { get; set; }
+        /// <summary>
+        /// 1-based position of the module on the box (the scan record's last byte).
+        /// </summary>
+        public int Pos { get; set; }
     }
 }
