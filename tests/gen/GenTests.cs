@@ -128,6 +128,31 @@ namespace ebox.tests.gen
         }
 
         [Fact]
+        public void RigolDG4000SendsOnlyWhatItsWaveformAndSweepStateAllow()
+        {
+            Form form = Open(new RigolDG4000(DG4000, "DG4102"));
+            try
+            {
+                // Sine has no duty cycle: the box is left out; a frequency above the range goes out as the maximum
+                Get<TextBox>(form, "DutytextBox0").Text = "30";
+                Get<TextBox>(form, "FreqTextBox0").Text = "300000000";
+                Click(form, "RefreshDGParaButton");
+                Expect(DG4000, ":SOUR1:FREQ?", "200000000.0HZ");
+                Assert.Equal("5.000000e+01", Scpi(DG4000, ":SOUR1:FUNC:SQU:DCYC?"));
+
+                // the Sweep1 page with the sweep off sends no sweep values
+                Click(form, "SquarelbButton");
+                Get<TabControl>(form, "OutPut_Para_Display_tabControl").SelectedIndex = 2;
+                Get<TextBox>(form, "Sweep1_Start_FreqTextBox").Text = "300";
+                Click(form, "RefreshDGParaButton");
+                Click(form, "OutPut1lbButton");
+                Expect(DG4000, ":OUTP1?", "ON");
+                Assert.Equal("0", Scpi(DG4000, ":SOUR1:FREQ:STAR?"));
+            }
+            finally { Close(form); }
+        }
+
+        [Fact]
         public void SiglentDG2042XKeysAndSettingsReachTheGenerator()
         {
             Form form = Open(new SiglentDG2042X(SDG2042X, "SDG2042X"));
