@@ -22,3 +22,6 @@ INSERT INTO tb_cmpt_mt(id,item_id,module_id,display_name,proval,unit,foots,open_
 INSERT INTO tb_cmpt_mt(id,item_id,module_id,display_name,proval,unit,foots,open_vcc,open_vee,open_gnd) VALUES(4,4,2,'S2','','','3,4,5',0,0,0);
 INSERT INTO tb_cmpt_mid(id,module_id,org_id,hardware_id) VALUES(1,1,1,'-4107282860161826559');
 INSERT INTO tb_cmpt_mid(id,module_id,org_id,hardware_id) VALUES(2,2,1,'-7061644215716871679');
+-- [forms-project] A project to try the experiment dialogs with: its theory picture and guide book are in the
+-- program's theory folder (DM.TheoryPath, shipped from 002_alrera/theory).
+INSERT INTO tb_local_pro(id,pro_name,pro_type,create_by,create_date,pro_code,theory_img,pro_template,guide_book) VALUES(1,'RC低通滤波器','0','1','2026-12-15','RC01','RC01.png','','RC01.txt');

@@ -192,7 +192,6 @@ namespace alrera.toolui
 
         private void InitializeComponent()
         {
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(HotKeySetForm));
             this.statusStrip1 = new StatusStrip();
             this.tsbLabel = new ToolStripStatusLabel();
             this.panel1 = new Panel();
@@ -244,7 +243,6 @@ namespace alrera.toolui
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.statusStrip1);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
-            this.Icon = ((Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "HotKeySetForm";

@@ -328,7 +328,6 @@ namespace alrera.toolui
 
         private void InitializeComponent()
         {
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(IdImportForm));
             this.statusStrip1 = new StatusStrip();
             this.tsbLabel = new ToolStripStatusLabel();
             this.button3 = new Button();
@@ -439,7 +438,6 @@ namespace alrera.toolui
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.statusStrip1);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
-            this.Icon = ((Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "IdImportForm";

@@ -147,7 +147,6 @@ namespace alrera.toolui
 
         private void InitializeComponent()
         {
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(UpLibaryForm));
             this.button1 = new Button();
             this.button2 = new Button();
             this.label1 = new Label();
@@ -209,7 +208,6 @@ namespace alrera.toolui
             this.Controls.Add(this.button2);
             this.Controls.Add(this.button1);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
-            this.Icon = ((Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "UpLibaryForm";

@@ -122,7 +122,7 @@ namespace seldeto.userui
             //设置画布快照
             userTemplate.CanvasSnap = this.canvasSnap;
             //设置Template
-            userTemplate.Template = DetectedCanvasData();
+            userTemplate.Template = DetectedCanvasData(canvas, userTemplate.SaveLine);
             if (DM.LoginState != LoginState.Offline)
             {
                 //保存到服务器
@@ -138,16 +138,16 @@ namespace seldeto.userui
         /// 获取画布的数据
         /// </summary>
         /// <returns></returns>
-        private alrera.model.Template DetectedCanvasData()
+        internal static alrera.model.Template DetectedCanvasData(DrawCanvas canvas, bool saveLine)
         {
             float scale = DrawCanvas.ScaleFactor;
             
             // Returns the canvas to scale 1 before reading positions, so saved offsets do not
             // depend on the zoom. The argument is a difference: with ScaleFactor at 1.5 it passes
             // -0.5.
-            this.canvas.ScaleCanvas(1-scale,new Point(0,0));
+            canvas.ScaleCanvas(1-scale,new Point(0,0));
             //复制一个当前实验的所有模块信息和导线信息
-            List<DrawCmpt> cmptList = this.canvas.CmptList;
+            List<DrawCmpt> cmptList = canvas.CmptList;
             Dictionary<int, TemplateModule> moduleList = new Dictionary<int, TemplateModule>();
             var mt = null as CmptMt;
             var m = null as CmptModule;
@@ -187,19 +187,19 @@ namespace seldeto.userui
                 }
             }
             List<TemplateLine> lines = new List<TemplateLine>();
-            if (userTemplate.SaveLine)
+            if (saveLine)
             {
-                List<DrawLine> linelist = this.canvas.LineList;
+                List<DrawLine> linelist = canvas.LineList;
                 foreach (DrawLine dt in linelist.ToArray())
                 {
                     lines.Add(alrera.model.TemplateConvert.DrawLineToTemplateLine(dt));
                 }
             }
             //保存画布偏移
-            float offsetX = this.canvas.DrawGridLines.OffsetX;
-            float offsetY = this.canvas.DrawGridLines.OffsetY;
+            float offsetX = canvas.DrawGridLines.OffsetX;
+            float offsetY = canvas.DrawGridLines.OffsetY;
             //保存之后还原画布比例
-            this.canvas.ScaleCanvas(scale-DrawCanvas.ScaleFactor, new Point(0, 0));
+            canvas.ScaleCanvas(scale-DrawCanvas.ScaleFactor, new Point(0, 0));
             Template ret = new Template(new List<TemplateModule>(moduleList.Values),lines);
             //设置偏移
             ret.OffsetX = offsetX;
@@ -213,7 +213,7 @@ namespace seldeto.userui
 
             try
             {
-                JsonUtil.SaveBinary(userTemplate, DM.UserPath + "\\projectrecord\\" + DM.Project.RecordId + ".tpl");
+                JsonUtil.SaveBinary(userTemplate, Path.Combine(DM.UserPath, "projectrecord", DM.Project.RecordId + ".tpl"));
                 DM.PubMessage("实验已保存！", MessageState.Ok);
                 this.Close();
             }
@@ -239,7 +239,7 @@ namespace seldeto.userui
            
 
             // A Guid in the file name keeps each upload's temporary file separate.
-            string localPath = DM.TempPath + "\\" + Guid.NewGuid().ToString("N") + ".tpl";
+            string localPath = Path.Combine(DM.TempPath, Guid.NewGuid().ToString("N") + ".tpl");
             try
             {
                 //先保存为本地文件
@@ -302,7 +302,6 @@ namespace seldeto.userui
 
         private void InitializeComponent()
         {
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(SaveProjectForm));
             this.panel1 = new Panel();
             this.tabControl1 = new TabControl();
             this.tabPage2 = new TabPage();
@@ -388,7 +387,6 @@ namespace seldeto.userui
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(632, 419);
             this.Controls.Add(this.panel1);
-            this.Icon = (Icon)resources.GetObject("$this.Icon");
             this.Name = "SaveProjectForm";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "保存实验";
