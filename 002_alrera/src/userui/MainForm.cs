@@ -50,10 +50,9 @@ namespace alrera.userui
 
         /// <summary>
         /// Indexed by (int)DM.LoginState in MainForm_Load, so this order must follow the numeric
-        /// values of LoginState. A state whose value is 3 or more would throw
-        /// IndexOutOfRangeException.
+        /// values of LoginState, one label for each.
         /// </summary>
-        private string[] LoginModel = new string[] { "远程", "本地", "单机" };
+        private string[] LoginModel = new string[] { "远程", "本地", "单机", "调试" };
 
         /// <summary>
         /// main.json is read relative to the working directory, and a missing file throws here. The
@@ -69,10 +68,14 @@ namespace alrera.userui
             BuildToolBar(config.Tools);
             BuildLeftAccordion();
             BuildDrawCanvas();
-            Task.Factory.StartNew(() =>
+            // Only ONLINE has a server to ask for a newer client.
+            if (DM.LoginState == LoginState.ONLINE)
             {
-                CheckClientUpdate();
-            });
+                Task.Factory.StartNew(() =>
+                {
+                    CheckClientUpdate();
+                });
+            }
         }
 
         private void CheckClientUpdate()
@@ -316,11 +319,10 @@ namespace alrera.userui
             });
 
             var isOpen = ConfigUtil.GetValue("Static", "isOpenwWebServer");
-            // The port is parsed even when the web server is disabled, so a missing or non-numeric
-            // value throws here either way. Values above 32767 overflow Int16 and throw.
-            var port = Convert.ToInt16(ConfigUtil.GetValue("Static", "WebDrivePort"));
             if (isOpen.Equals("1"))
             {
+                // Values above 32767 overflow Int16 and throw.
+                var port = Convert.ToInt16(ConfigUtil.GetValue("Static", "WebDrivePort"));
                 HttpServer.Instrance.Start("127.0.0.1", port);
                 DM.ReceiveEBoxDataEvent += new GetEBoxDataHandler(GetEboxDataFunction);
             }
@@ -1031,7 +1033,8 @@ namespace alrera.userui
 
         private Bitmap GetEboxDataFunction()
         {
-            var bitmap = drawCanvas.ToBitmap(true);
+            // The HTTP server asks from its own thread; the canvas is drawn on the UI thread.
+            var bitmap = (Bitmap)drawCanvas.Invoke(new Func<Bitmap>(() => drawCanvas.ToBitmap(true)));
             return bitmap;
         }
         #endregion
