@@ -663,7 +663,7 @@ namespace alrera
                     List<string> list = MsgPackUtils.Deserialize<List<string>>(resp.Data);
                     this.Invoke(new Action(() =>
                     {
-                        ChannelSwitch_Gets_UI(list);
+                        ChannelSwitch_Gets_UITelemetry(list);
                     }));
                 }
             };
