@@ -168,6 +168,28 @@ namespace ebox.tests.rigolds
 
         [Theory]
         [MemberData(nameof(Models))]
+        public void ChannelSwitchedOnIsReadBack(string model)
+        {
+            using (var scope = new Scope(model))
+            {
+                // a setting made on the scope itself shows once the console reads the channel back
+                Scpi(scope.Address, ":CHAN2:SCAL 2");
+                // the CH2 tab reads the channel's state first, as it shows
+                scope.Get<TabControl>("Vertical_Channel_tabControl").SelectedIndex = 1;
+                Pump(() => false, 1500);
+                scope.Click("CH2SwitchButton");
+                ComboBox scale = scope.Get<ComboBox>("CH2VerScaleComboBox");
+                var y2 = scope.Get<List<float>>("y2");
+                Pump(() => scale.Text == "2V" && y2.Count > 0, 5000);
+                Assert.Equal("1", Encoding.ASCII.GetString(Scpi(scope.Address, ":CHAN2:DISP?")).Trim());
+                Assert.Equal("2V", scale.Text);
+                // and CH2 is streamed from then on
+                Assert.NotEmpty(y2);
+            }
+        }
+
+        [Theory]
+        [MemberData(nameof(Models))]
         public void MeasurementComesBackIntoItsTextBox(string model)
         {
             using (var scope = new Scope(model))
