@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using eboxdraw;
 using eboxcore;
 using eboxcore.util;
 
@@ -17,11 +16,17 @@ namespace alrera
         static DSScreenPara EvdeniaGDS1Para = new DSScreenPara(0, 1000, -26214, 26213, 10F, 8F);
 
         //消息线程返回函数
-        private void MsgReadCfgFun(object sender, eboxsocket.tcp.TCPMessage e)
+        /// <summary>
+        /// Applies the reply lines of one 610 request (resp.Data, a MsgPack list of
+        /// "rc;FUNC;params;reply") to the controls, and returns the channel indexes of its DS_GET_CHAN
+        /// lines.
+        /// </summary>
+        private List<int> MsgReadCfgFun(object sender, eboxsocket.tcp.TCPMessage e)
         {
-            // The split runs on the socket thread. Only the control updates below are marshalled
+            // The parse runs on the socket thread. Only the control updates below are marshalled
             // to the UI thread.
-            List<string> list = e.msg.Split('#').ToList();
+            List<string> list = e.Data.Deserialize<List<string>>();
+            List<int> chans = new List<int>();
             // Invoke blocks the socket thread until the whole batch has been applied, so replies
             // are never applied out of order.
             this.Invoke(new Action(() =>
@@ -46,6 +51,7 @@ namespace alrera
                                 // "CH1" gives index 0 and "CH2" gives index 1. A channel text that
                                 // is not numeric after "CH" is removed throws FormatException.
                                 int itenChxGet = Convert.ToInt16(_s[2].Replace("CH", "")) - 1;
+                                chans.Add(itenChxGet);
                                 tmpGetState = InstrumentCovert.MeasDataToCheckError(_s[3], out itemGetState);
 
                                 // A reply that parses as a measurement error turns the channel
@@ -72,6 +78,8 @@ namespace alrera
                                         CurrSwitchButtonStatue[itenChxGet] = false;
                                         UI_switchbutton[itenChxGet].Checked = CurrSwitchButtonStatue[itenChxGet];
                                     }
+                                    // The capture card's wave refresh (611) follows the channel states.
+                                    SetBeginDSWaveDisplayPara("0", "0", "0");
                                 }
                                 // Only CH1 and CH2 labels follow the switches. CH3, CH4, Math and
                                 // FFT labels are always forced off, so this screen shows two
@@ -325,6 +333,7 @@ namespace alrera
                     }
                 }
             }));
+            return chans;
         }
 
         /// <summary>
@@ -334,7 +343,7 @@ namespace alrera
         /// </summary>
         private void MsgReadCfgTextFun(object sender, eboxsocket.tcp.TCPMessage e)
         {
-            List<string> list = e.msg.Split('#').ToList();
+            List<string> list = e.Data.Deserialize<List<string>>();
             this.Invoke(new Action(() =>
             {
                 for (int i = 0; i < list.Count(); i++)

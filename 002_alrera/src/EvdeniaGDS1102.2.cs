@@ -167,9 +167,9 @@ namespace alrera
                                     for (int i = 0; i < intData.Length; i++)
                                     {
                                         if (intData[i] >= EvdeniaGDS1Para.DisYMaxValue)
-                                            intData[i] = (byte)(EvdeniaGDS1Para.DisYMaxValue - 2);
+                                            intData[i] = EvdeniaGDS1Para.DisYMaxValue - 2;
                                         if (intData[i] <= EvdeniaGDS1Para.DisYMinValue)
-                                            intData[i] = (byte)(EvdeniaGDS1Para.DisYMinValue + 2);
+                                            intData[i] = EvdeniaGDS1Para.DisYMinValue + 2;
                                     }
 
 

@@ -6,8 +6,6 @@ using eboxsocket;
 using eboxcore;
 using LBSoft.IndustrialCtrls.Knobs;
 using System.Data.OleDb;
-using eboxdraw;
-using System.Web.Script.Serialization;
 
 namespace alrera
 {
@@ -215,8 +213,8 @@ namespace alrera
             //垂直通道偏移大小文本初始化
             for (int i = 0; i < this.UI_verOffsetTextBox.Count(); i++)
             {
-                if (this.CurrverScaleComboBox[i].Length > 0)
-                    this.UI_verOffsetTextBox[i].Text = this.CurrverScaleComboBox[i];
+                if (this.CurrverOffsetComboBox[i].Length > 0)
+                    this.UI_verOffsetTextBox[i].Text = this.CurrverOffsetComboBox[i];
                 else
                     this.UI_verOffsetTextBox[i].Text = "0V";
             }

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Net.Sockets;
 using System.Threading.Tasks;
-using System.Web.Util;
 
 
 using System.Collections.Concurrent;
@@ -113,7 +112,7 @@ namespace alrera
             {
                 string[] verInvertvalue = { "OFF", "ON" };
                 int indexval = UI_verInvertComboBox[idx].SelectedIndex;
-                CurrImpInputComboBox[idx] = (String)UI_verInvertComboBox[idx].SelectedItem;
+                CurrInvertComboBox[idx] = (String)UI_verInvertComboBox[idx].SelectedItem;
                 SetDSProperty("DS_VER_INVert", "CH" + setVerChan, verInvertvalue[indexval]);
                 RefreshStatusText("设置【反相】为" + UI_verInvertComboBox[idx].Items[indexval].ToString());
             }

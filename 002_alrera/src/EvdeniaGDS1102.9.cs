@@ -263,6 +263,74 @@ namespace alrera
             }
         }
 
+        /// <summary>
+        /// The FFT and the four arithmetic state boxes (UI_MathStateComboBox): one function is on at
+        /// a time, the box's own handler sets its controls, and the wave refresh (611) carries the
+        /// math/FFT state.
+        /// </summary>
+        private void MathStatueChange(object sender, EventArgs args)
+        {
+            ComboBox change = (ComboBox)sender;
+            if (change.Text.Contains("打开"))
+            {
+                foreach (ComboBox other in UI_MathStateComboBox)
+                    if (other != change) other.Text = "关闭";
+            }
+            switch (Array.IndexOf(UI_MathStateComboBox, change))
+            {
+                case 0: FFTStateComboBox_SelectedIndexChanged(sender, args); break;
+                case 1: MathADD_State_comboBox_SelectedIndexChanged(sender, args); break;
+                case 2: MathSUB_State_comboBox_SelectedIndexChanged(sender, args); break;
+                case 3: MathMULT_State_comboBox_SelectedIndexChanged(sender, args); break;
+                case 4: MathDIV_State_comboBox_SelectedIndexChanged(sender, args); break;
+            }
+            if (EventStatusEnable == 1) SetBeginDSWaveDisplayPara("0", "0", "0");
+        }
+
+        /// <summary>
+        /// The FFT parameter boxes (UI_MathFFTComboBox): the FFT scale sets the offset range, ±40
+        /// divisions in steps of a tenth.
+        /// </summary>
+        private void MathFFTParaChange(object sender, EventArgs args)
+        {
+            if (sender == FFTSCaleComboBox)
+            {
+                double n = Convert.ToDouble(FFTSCaleComboBox.Text.Replace("dB", ""));
+                MathFFTLa.MFFT_Scale.Value = n;
+                MathFFTLa.MFFT_Offset.Min = n * -40.00;
+                MathFFTLa.MFFT_Offset.Max = n * 40.00;
+                MathFFTLa.MFFT_Offset.Step = n * 0.1;
+                FFT_MATH_ParaLabel.Text = MathFFTLa.MFFT_Scale.GetText();
+            }
+        }
+
+        /// <summary>
+        /// The arithmetic parameter boxes (UI_MathCALComboBox, 4 to 7 are the scales of ADD, SUB, MULT
+        /// and DIV): a scale such as "500mV" is kept in volts (or U) and shown over the screen.
+        /// </summary>
+        private void MathCalParaChange(object sender, EventArgs args)
+        {
+            int i = Array.IndexOf(UI_MathCALComboBox, sender);
+            if (i < 4 || i > 7) return;
+            RigolDSMathProperty scale = new[] { MathFFTLa.MADD_Scale, MathFFTLa.MSUB_Scale, MathFFTLa.MMULT_Scale, MathFFTLa.MDIV_Scale }[i - 4];
+            string text = UI_MathCALComboBox[i].Text;
+            scale.Value = Convert.ToDouble(text.Substring(0, text.Length - scale.Unit.Length).Replace("m", "")) / (text.Contains("m") ? 1000 : 1);
+            FFT_MATH_ParaLabel.Text = text;
+        }
+
+        /// <summary>
+        /// The offset buttons (UI_MathFFTCALButton: 0-2 FFT up/down/zero, then up 3-6, down 7-10 and
+        /// zero 11-14 of ADD, SUB, MULT, DIV) move the offset by its step within its range.
+        /// </summary>
+        private void MathFFTCALButtonChange(object sender, EventArgs args)
+        {
+            int i = Array.IndexOf(UI_MathFFTCALButton, sender);
+            RigolDSMathProperty offset = i < 3 ? MathFFTLa.MFFT_Offset
+                : new[] { MathFFTLa.MADD_Offset, MathFFTLa.MSUB_Offset, MathFFTLa.MMULT_Offset, MathFFTLa.MDIV_Offset }[(i - 3) % 4];
+            int move = i < 3 ? i : (i - 3) / 4;
+            offset.SetValue(move == 2 ? 0 : offset.Value + (move == 0 ? offset.Step : -offset.Step));
+        }
+
         private void OutPut_Para_Display_tabControl_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Scale and offset are read again on every tab change.

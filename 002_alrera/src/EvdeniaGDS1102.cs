@@ -5,12 +5,12 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using eboxdraw;
 using eboxcore.model;
-using System.Web.Script.Serialization;
 using eboxsocket.tcp;
 using eboxcore.util;
 using LBSoft.IndustrialCtrls;
+using Knobs = LBSoft.IndustrialCtrls.Knobs;
+using Buttons = LBSoft.IndustrialCtrls.Buttons;
 
 
 namespace alrera

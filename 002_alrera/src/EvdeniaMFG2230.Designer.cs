@@ -15,7 +15,6 @@ namespace alrera
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(EvdeniaMFG2230));
             this.FormGroupBox = new System.Windows.Forms.GroupBox();
             this.groupBox22 = new System.Windows.Forms.GroupBox();
             this.button4 = new System.Windows.Forms.Button();
@@ -1496,7 +1495,6 @@ namespace alrera
             this.ClientSize = new System.Drawing.Size(601, 446);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.FormGroupBox);
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
             this.Name = "EvdeniaMFG2230";
             this.Text = "Gwins信号源控制台";

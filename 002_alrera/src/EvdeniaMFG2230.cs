@@ -6,7 +6,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using eboxcore.util;
-using static eboxcore.model.DM;
+using eboxcore.model;
 using eboxsocket.tcp;
 using alrera.protocol;
 
@@ -978,7 +978,7 @@ namespace alrera
                 return (-1);
 
             }
-            TCPMessage reqMsg = TCPMessage.ReqMessageEbox(Convert.ToInt32(Ebox.Id), 620, GetCmdObject(cmd), true);
+            TCPMessage reqMsg = TCPMessage.ReqMessageEbox(Convert.ToInt32(DM.Ebox.Id), 620, GetCmdObject(cmd), true);
 
             reqMsg.Response += (resp) =>
             {
@@ -1074,7 +1074,7 @@ namespace alrera
                 return (-1);
 
             }
-            TCPMessage reqMsg = TCPMessage.ReqMessageEbox(Convert.ToInt32(Ebox.Id), 620, GetCmdObject(cmd), true);
+            TCPMessage reqMsg = TCPMessage.ReqMessageEbox(Convert.ToInt32(DM.Ebox.Id), 620, GetCmdObject(cmd), true);
 
             MessageContext.Instance.Send(reqMsg);
 
@@ -1098,7 +1098,7 @@ namespace alrera
                 return (-1);
 
             }
-            TCPMessage reqMsg = TCPMessage.ReqMessageEbox(Convert.ToInt32(Ebox.Id), 620, GetCmdObject(cmd), true);
+            TCPMessage reqMsg = TCPMessage.ReqMessageEbox(Convert.ToInt32(DM.Ebox.Id), 620, GetCmdObject(cmd), true);
 
             reqMsg.Response += (resp) =>
             {
@@ -1118,12 +1118,12 @@ namespace alrera
                             // CH2; a source with neither digit is ignored.
                             if (lastStrings[2].Contains("1"))
                             {
-                                EvdeniaMfgPageState.MCh1WaveType = lastStrings[3].Replace("\r\n", "");
+                                EvdeniaMfgPageState.MCh1WaveType = lastStrings[3].Trim();
                                 InitPageUIState();
                             }
                             else if (lastStrings[2].Contains("2"))
                             {
-                                EvdeniaMfgPageState.MCh2WaveType = lastStrings[3].Replace("\r\n", "");
+                                EvdeniaMfgPageState.MCh2WaveType = lastStrings[3].Trim();
                                 InitPageUIState();
 
                             }
@@ -1157,7 +1157,7 @@ namespace alrera
                 return (-1);
 
             }
-            TCPMessage reqMsg = TCPMessage.ReqMessageEbox(Convert.ToInt32(Ebox.Id), 620, GetCmdObject(cmd), true);
+            TCPMessage reqMsg = TCPMessage.ReqMessageEbox(Convert.ToInt32(DM.Ebox.Id), 620, GetCmdObject(cmd), true);
 
             MessageContext.Instance.Send(reqMsg);
 
@@ -1178,7 +1178,7 @@ namespace alrera
                 return (-1);
 
             }
-            TCPMessage reqMsg = TCPMessage.ReqMessageEbox(Convert.ToInt32(Ebox.Id), 620, GetCmdObject(cmd), true);
+            TCPMessage reqMsg = TCPMessage.ReqMessageEbox(Convert.ToInt32(DM.Ebox.Id), 620, GetCmdObject(cmd), true);
 
             MessageContext.Instance.Send(reqMsg);
 
@@ -1199,7 +1199,7 @@ namespace alrera
                 return (-1);
 
             }
-            TCPMessage reqMsg = TCPMessage.ReqMessageEbox(Convert.ToInt32(Ebox.Id), 620, GetCmdObject(cmd), true);
+            TCPMessage reqMsg = TCPMessage.ReqMessageEbox(Convert.ToInt32(DM.Ebox.Id), 620, GetCmdObject(cmd), true);
 
             MessageContext.Instance.Send(reqMsg);
 
@@ -1223,7 +1223,7 @@ namespace alrera
                 return (-1);
 
             }
-            TCPMessage reqMsg = TCPMessage.ReqMessageEbox(Convert.ToInt32(Ebox.Id), 620, GetCmdObject(cmd), true);
+            TCPMessage reqMsg = TCPMessage.ReqMessageEbox(Convert.ToInt32(DM.Ebox.Id), 620, GetCmdObject(cmd), true);
 
             reqMsg.Response += (resp) =>
             {
@@ -1667,9 +1667,7 @@ namespace alrera
                                         this.Invoke(new Action(() =>
                                         {
                                             {
-                                                EvdeniaMfgPageState.MPulseWaveOffset = strFinal9;
-
-                                                PulseRiseText.Text = EvdeniaMfgPageState.MPulseWaveOffset + " S";
+                                                PulseRiseText.Text = strFinal9 + " S";
                                             }
 
 
@@ -1702,9 +1700,7 @@ namespace alrera
                                         this.Invoke(new Action(() =>
                                         {
                                             {
-                                                EvdeniaMfgPageState.MPulseWaveOffset = strFinal10;
-
-                                                PulseFallText.Text = EvdeniaMfgPageState.MPulseWaveOffset + " S";
+                                                PulseFallText.Text = strFinal10 + " S";
                                             }
 
 
@@ -1740,9 +1736,7 @@ namespace alrera
                                         this.Invoke(new Action(() =>
                                         {
                                             {
-                                                EvdeniaMfgPageState.MPulseWaveOffset = strFinal11;
-
-                                                PulseWeightText.Text = EvdeniaMfgPageState.MPulseWaveOffset + " S";
+                                                PulseWeightText.Text = strFinal11 + " S";
                                             }
 
 
@@ -2603,9 +2597,9 @@ namespace alrera
             if (EvdeniaMfgPageState.MCh1OutState == true)
             {
                 EvdeniaMfgPageState.MCh1OutState = false;
-                Out1State.BackColor = UI_CH1Color;
+                Out1State.BackColor = UI_DefaultColor;
 
-                SetChxState("OUT1", "ON");
+                SetChxState("OUT1", "OFF");
 
 
 
@@ -2613,8 +2607,8 @@ namespace alrera
             else if (EvdeniaMfgPageState.MCh1OutState == false)
             {
                 EvdeniaMfgPageState.MCh1OutState = true;
-                Out1State.BackColor = UI_DefaultColor;
-                SetChxState("OUT1", "OFF");
+                Out1State.BackColor = UI_CH1Color;
+                SetChxState("OUT1", "ON");
 
 
             }
@@ -2625,18 +2619,18 @@ namespace alrera
             if (EvdeniaMfgPageState.MCh2OutState == true)
             {
                 EvdeniaMfgPageState.MCh2OutState = false;
-                Out2State.BackColor = UI_CH2Color;
+                Out2State.BackColor = UI_DefaultColor;
 
-                SetChxState("OUT2", "ON");
+                SetChxState("OUT2", "OFF");
 
 
             }
             else if (EvdeniaMfgPageState.MCh2OutState == false)
             {
                 EvdeniaMfgPageState.MCh2OutState = true;
-                Out2State.BackColor = UI_DefaultColor;
+                Out2State.BackColor = UI_CH2Color;
 
-                SetChxState("OUT2", "OFF");
+                SetChxState("OUT2", "ON");
 
 
 
@@ -2648,9 +2642,9 @@ namespace alrera
             if (EvdeniaMfgPageState.MPulseOutState == true)
             {
                 EvdeniaMfgPageState.MPulseOutState = false;
-                PulseState.BackColor = Color.Magenta;
+                PulseState.BackColor = UI_DefaultColor;
 
-                SetChxState("OUTPPULSE", "ON");
+                SetChxState("OUTPPULSE", "OFF");
 
 
 
@@ -2658,9 +2652,9 @@ namespace alrera
             else if (EvdeniaMfgPageState.MPulseOutState == false)
             {
                 EvdeniaMfgPageState.MPulseOutState = true;
-                PulseState.BackColor = UI_DefaultColor;
+                PulseState.BackColor = Color.Magenta;
 
-                SetChxState("OUTPPULSE", "OFF");
+                SetChxState("OUTPPULSE", "ON");
 
 
             }

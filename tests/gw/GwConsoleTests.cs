@@ -1,0 +1,191 @@
+using alrera;
+using ebox.tests.serial;
+using eboxcore.message;
+using eboxcore.model;
+using eboxcore.util;
+using eboxsocket.tcp;
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ebox.tests.gw
+{
+    /// <summary>
+    /// The GW consoles opened as MainForm.OpenInstrument opens them (address of the search, description), in
+    /// local mode against the GW stand-ins (stubs/serial) on their ptys; the generator's outputs feed the
+    /// scope's inputs. Needs DISPLAY.
+    /// </summary>
+    public class GwConsoleTests : IClassFixture<SerialStandIns>
+    {
+        /// <summary>One request as the consoles send it, made off the UI thread while the windows go on.</summary>
+        private static List<string> Replies(short api, string address, params string[] cmds)
+        {
+            Task<TCPMessage> call = Task.Run(() => SerialTests.Call(api, MsgPackUtils.Serialize(new Dictionary<string, List<string>>
+            {
+                { "Factory", new List<string> { "Evdenia" } }, { "Address", new List<string> { address } },
+                { "Describe", new List<string> { "" } }, { "CmdList", cmds.ToList() },
+            })));
+            Pump(() => call.IsCompleted, 20000);
+            return MsgPackUtils.Deserialize<List<string>>(call.Result.Data);
+        }
+
+        /// <summary>The stand-in's reply to one query, as a number.</summary>
+        private static double Query(short api, string address, string cmd)
+        {
+            return double.Parse(Replies(api, address, cmd).Single().Split(';')[3], CultureInfo.InvariantCulture);
+        }
+
+        private static void Pump(Func<bool> until, int ms = 15000)
+        {
+            for (int i = 0; i < ms / 20 && !until(); i++) { Application.DoEvents(); Thread.Sleep(20); }
+            Application.DoEvents();
+        }
+
+        private static T Get<T>(Form form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        /// <summary>Raises a protected event of a control (OnClick, OnMouseWheel, ...) as the user's input does.</summary>
+        private static void Raise(Control c, string method, EventArgs e)
+        {
+            c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { e });
+            Application.DoEvents();
+        }
+
+        private static void Select(Form form, string combo, string item)
+        {
+            ComboBox box = Get<ComboBox>(form, combo);
+            Assert.True(box.Items.IndexOf(item) >= 0, item + " not in " + combo);
+            box.SelectedIndex = box.Items.IndexOf(item);
+            Application.DoEvents();
+        }
+
+        /// <summary>The GDS console open with CH1's trace drawn; the last wave frames of CH1 are kept.</summary>
+        private sealed class Scope : IDisposable
+        {
+            public readonly EvdeniaGDS1102 Form = new EvdeniaGDS1102("ttyGDS", "GDS-1102B");
+            public readonly List<int[]> Frames = new List<int[]>();
+            private readonly ReceiveDSWaveDataHandler keep;
+
+            public Scope()
+            {
+                keep = m =>
+                {
+                    var wave = MsgPackUtils.Deserialize<Dictionary<string, byte[]>>(((TCPMessage)m).Data);
+                    if (wave.ContainsKey("WaveCH1Data")) lock (Frames) Frames.Add(InstrumentCovert.TwoBytesToInt(wave["WaveCH1Data"]));
+                };
+                DM.ReceiveDSWaveDataEvent += keep;
+                Form.Show();
+                Pump(() => Y1.Count > 0 && Get<TextBox>(Form, "CH1OffsetTextBox").Text != "" && Form.Controls.Count > 0);
+            }
+
+            public List<float> Y1 => Form.y1;
+
+            /// <summary>Waits for a frame that arrives after now and returns it.</summary>
+            public int[] NextFrame()
+            {
+                int n;
+                lock (Frames) n = Frames.Count;
+                Pump(() => { lock (Frames) return Frames.Count > n + 1; });
+                lock (Frames) return Frames.Last();
+            }
+
+            public void Dispose()
+            {
+                DM.ReceiveDSWaveDataEvent -= keep;
+                if (!Form.IsDisposed) Form.Close();
+                Pump(() => false, 500);
+            }
+        }
+
+        [Fact]
+        public void ScopeOpensQueriesTheInstrumentAndDrawsCH1()
+        {
+            Replies(610, "ttyGDS", "DS_HOR_SCALe,0.0005", "DS_VER_SCALe,CH1,1", "DS_CHAN,CH2,OFF");
+            using (var scope = new Scope())
+            {
+                Assert.Equal("EvdeniaGDS1102", scope.Form.Name);
+                // the channel states, the time base and CH1's vertical settings are read from the stand-in
+                Pump(() => Get<ComboBox>(scope.Form, "HorTimeBaseComboBox").Text == "500us" && !Get<SwitchButton>(scope.Form, "CH2SwitchButton").Checked);
+                Assert.True(Get<SwitchButton>(scope.Form, "CH1SwitchButton").Checked);
+                Assert.False(Get<SwitchButton>(scope.Form, "CH2SwitchButton").Checked);
+                Assert.Equal("500us", Get<ComboBox>(scope.Form, "HorTimeBaseComboBox").Text);
+                Assert.Equal("1V", Get<ComboBox>(scope.Form, "CH1VerScaleComboBox").Text);
+                // the trace is the stand-in's CH1 block without its first and last two samples
+                int[] frame = scope.NextFrame();
+                Assert.Equal(frame.Skip(2).Take(frame.Length - 4).Select(v => (float)v), scope.Y1);
+                Assert.True(frame.Max() - frame.Min() > 12000, "the generator's 2 Vpp sine at 1 V/div");
+            }
+        }
+
+        [Fact]
+        public void GeneratorOpensWithTheInstrumentsSettings()
+        {
+            Replies(620, "ttyMFG", "DG_WAVE,SOUR1,SIN", "DG_SET_FREQ,SOUR1,1000", "DG_SET_VOLTage,SOUR1,2");
+            var gen = new EvdeniaMFG2230("ttyMFG", "MFG-2230");
+            try
+            {
+                gen.Show();
+                Pump(() => Get<TextBox>(gen, "CH1AmplText").Text == "2 Vpp" && Get<TextBox>(gen, "CH1FreqText").Text == "1000 Hz");
+                Assert.Equal("EvdeniaMFG2230", gen.Name);
+                Assert.Equal("1000 Hz", Get<TextBox>(gen, "CH1FreqText").Text);
+                Assert.Equal("2 Vpp", Get<TextBox>(gen, "CH1AmplText").Text);
+                // the shape read back marks its button and names the preview
+                Pump(() => Get<Button>(gen, "SineButton").BackColor == System.Drawing.Color.GreenYellow);
+                Assert.Equal(System.Drawing.Color.GreenYellow, Get<Button>(gen, "SineButton").BackColor);
+                Assert.Equal("正弦波", Get<Label>(gen, "CH1PictureBoxText").Text);
+            }
+            finally
+            {
+                gen.Close();
+                Pump(() => false, 300);
+            }
+        }
+
+        [Fact]
+        public void GeneratorShapeKeypadFrequencyAndOutputReachTheInstrument()
+        {
+            Replies(620, "ttyMFG", "DG_WAVE,SOUR1,SIN", "DG_SET_FREQ,SOUR1,1000", "DG_OUTPUT,OUT2,ON");
+            var gen = new EvdeniaMFG2230("ttyMFG", "MFG-2230");
+            try
+            {
+                gen.Show();
+                Pump(() => Get<TextBox>(gen, "CH1FreqText").Text != "");
+                Get<Button>(gen, "SquareButton").PerformClick();
+                Pump(() => Replies(620, "ttyMFG", "DG_GET_WAVE,SOUR1").Single().EndsWith("SQU\n"), 3000);
+                Assert.Equal("0;DG_GET_WAVE;SOUR1;SQU\n", Replies(620, "ttyMFG", "DG_GET_WAVE,SOUR1").Single());
+
+                // click the CH1 frequency box, type 2 . 5 on the keypad and press kHz
+                Raise(Get<TextBox>(gen, "CH1FreqText"), "OnClick", EventArgs.Empty);
+                foreach (string key in new[] { "Num2", "NumPoint", "Num5", "Unit2" }) Get<Button>(gen, key).PerformClick();
+                Assert.Equal("2.5 kHz", Get<TextBox>(gen, "CH1FreqText").Text);
+                Pump(() => Query(620, "ttyMFG", "DG_GET_FREQ,SOUR1") == 2500, 3000);
+                Assert.Equal(2500, Query(620, "ttyMFG", "DG_GET_FREQ,SOUR1"));
+
+                // on CH2's page the output's state is read; its button turns the output off and on again
+                Get<TabControl>(gen, "Display_tabControl").SelectedIndex = 1;
+                Pump(() => Get<Button>(gen, "Out2State").BackColor == System.Drawing.Color.Aqua);
+                Get<Button>(gen, "Out2State").PerformClick();
+                Pump(() => Query(620, "ttyMFG", "DG_GET_OUTPUT,OUT2") == 0, 3000);
+                Assert.Equal(0, Query(620, "ttyMFG", "DG_GET_OUTPUT,OUT2"));
+                Get<Button>(gen, "Out2State").PerformClick();
+                Pump(() => Query(620, "ttyMFG", "DG_GET_OUTPUT,OUT2") == 1, 3000);
+                Assert.Equal(1, Query(620, "ttyMFG", "DG_GET_OUTPUT,OUT2"));
+            }
+            finally
+            {
+                gen.Close();
+                Pump(() => false, 300);
+                Replies(620, "ttyMFG", "DG_WAVE,SOUR1,SIN", "DG_SET_FREQ,SOUR1,1000", "DG_OUTPUT,OUT2,ON");
+            }
+        }
+    }
+}
