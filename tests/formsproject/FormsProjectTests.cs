@@ -40,8 +40,7 @@ namespace ebox.tests.formsproject
             DM.LoginState = LoginState.OFFLINE;
             DM.UserPath = dir + "user" + Path.DirectorySeparatorChar;
             DM.TempPath = dir;
-            DBUtil.Instance().GetProjectInfos(null);
-            File.Copy(db, db + ".bak", true);
+            Seed(db);
             // MainForm's RemoveDrawCmptHandler: the item of a removed component is enabled again.
             w.Canvas.RemoveDrawCmptHandler += cmpt =>
             {
@@ -55,7 +54,17 @@ namespace ebox.tests.formsproject
         {
             w.Dispose();
             DM.Project = null;
-            File.Copy(db + ".bak", db, true);
+            if (File.Exists(db + ".bak")) File.Copy(db + ".bak", db, true);
+        }
+
+        /// <summary>
+        /// The test starts on the seed data: sys.db is made anew from sys.sql; the one other tests
+        /// left is put back afterwards (Dispose).
+        /// </summary>
+        internal static void Seed(string db)
+        {
+            if (File.Exists(db)) File.Copy(db, db + ".bak", true);
+            File.Delete(db);
         }
 
         internal static byte[] Records(params long[] ids)
@@ -184,6 +193,7 @@ namespace ebox.tests.formsproject
             Assert.Equal(1, m.Pos);
             Assert.Equal("阻容模块", m.Name);
             Assert.Equal(new[] { "R1", "C1" }, m.CmptList.Select(t => t.Name));
+            Assert.Equal(new[] { "1", "2" }, m.CmptList.Select(t => t.ItemId));
             TemplateLine l = ut.Template.Lines.Single();
             Assert.Equal(new object[] { r.Key, 1, c.Key, 0 }, new object[] { l.StartKey, l.StartIndex, l.EndKey, l.EndIndex });
         }
@@ -282,14 +292,13 @@ namespace ebox.tests.formsproject
         {
             this.web = web;
             DM.TempPath = TestEnv.Dir + Path.DirectorySeparatorChar;
-            DBUtil.Instance().GetProjectInfos(null);
-            File.Copy(db, db + ".bak", true);
+            FormsProjectTests.Seed(db);
         }
 
         public void Dispose()
         {
             DM.LibaryPath = libary;
-            File.Copy(db + ".bak", db, true);
+            if (File.Exists(db + ".bak")) File.Copy(db + ".bak", db, true);
         }
 
         [Fact]
