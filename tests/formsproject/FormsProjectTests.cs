@@ -41,6 +41,7 @@ namespace ebox.tests.formsproject
             DM.UserPath = dir + "user" + Path.DirectorySeparatorChar;
             DM.TempPath = dir;
             Seed(db);
+            if (Directory.Exists(DM.UserPath + "tester")) Directory.Delete(DM.UserPath + "tester", true);
             // MainForm's RemoveDrawCmptHandler: the item of a removed component is enabled again.
             w.Canvas.RemoveDrawCmptHandler += cmpt =>
             {
@@ -109,6 +110,10 @@ namespace ebox.tests.formsproject
                     Assert.False(menu.Enabled);
                     ListView list = Find<ListView>(form, "listView");
                     Assert.Equal(DBUtil.Instance().GetProjectInfos(null).Select(p => p.ProName), list.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+                    // The seed project, its theory picture and guide book in the program's theory folder.
+                    ProjectInfo seed = (ProjectInfo)list.Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "RC低通滤波器").Tag;
+                    string theory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "theory");
+                    Assert.True(File.Exists(Path.Combine(theory, seed.TheoryImg)) && File.Exists(Path.Combine(theory, seed.GuideBook)));
                     list.Items[0].Selected = true;
                     Button ok = Find<Button>(form, "buttonOk");
                     ok.PerformClick();
@@ -196,6 +201,26 @@ namespace ebox.tests.formsproject
             Assert.Equal(new[] { "1", "2" }, m.CmptList.Select(t => t.ItemId));
             TemplateLine l = ut.Template.Lines.Single();
             Assert.Equal(new object[] { r.Key, 1, c.Key, 0 }, new object[] { l.StartKey, l.StartIndex, l.EndKey, l.EndIndex });
+        }
+
+        [Fact]
+        public void TemplateOfModulesNotScannedPlacesNothingAndNamesThem()
+        {
+            DM.Project = new ProjectInfo { Id = "1", ProName = "RC低通滤波器" };
+            DrawCmpt r, c;
+            PlaceRc(out r, out c);
+            using (var form = new SaveUserTemplateForm(w.Canvas))
+            {
+                form.Show();
+                Find<TextBox>(form, "textName").Text = "RC";
+                Find<Button>(form, "buttonSave").PerformClick();
+            }
+            Template t = JsonUtil.BinaryToObj<UserTemplate>(Directory.GetFiles(PickTemplateForm.UserTemplatePath("1"), "*.tpl").Single()).Template;
+            w.Acd.RefreshModule(Records(SwitchModule));
+            List<string> missing = PickTemplateForm.PutOnCanvas(t, w.Acd, w.Canvas);
+            Assert.Equal(new[] { "阻容模块 R1", "阻容模块 C1" }, missing);
+            Assert.Empty(w.Canvas.CmptList);
+            Assert.Empty(w.Canvas.LineList);
         }
 
         [Fact]
@@ -328,6 +353,36 @@ namespace ebox.tests.formsproject
             Assert.Equal("R5", info.Mts.Single().DisplayName);
             Assert.Equal("resistor.json", info.Mts.Single().Item.ItemFile);
             Assert.Empty(Directory.GetFiles(DM.TempPath, "*.zip"));
+        }
+
+        [Fact]
+        public void ExperimentIsUploadedOutsideLocalMode()
+        {
+            DM.User = new EboxUser { Id = "7", UserName = "tester", UserAccount = "tester" };
+            DM.LoginState = LoginState.STANDALONE;
+            DM.Project = new ProjectInfo { Id = "1", ProName = "RC低通滤波器", DefName = "上传", CreateBy = "7" };
+            DBUtil.Instance().SaveProd(DM.Project);
+            try
+            {
+                using (var host = new Form())
+                {
+                    var canvas = new DrawCanvas { Dock = DockStyle.Fill };
+                    host.Controls.Add(canvas);
+                    host.Show();
+                    var form = new SaveProjectForm(canvas, null);
+                    form.Show();
+                    FormsProjectTests.Find<Button>(form, "saveButton").PerformClick();
+                    Assert.True(form.IsDisposed);
+                }
+                UserTemplate ut = JsonUtil.BinaryToObj<UserTemplate>(Path.Combine(web.Data, "uploads", DM.Project.RecordId + ".tpl"));
+                Assert.Equal("1", ut.ProjectId);
+                Assert.Empty(Directory.GetFiles(DM.TempPath, "*.tpl"));
+            }
+            finally
+            {
+                DM.LoginState = LoginState.OFFLINE;
+                DM.Project = null;
+            }
         }
 
         [Fact]
