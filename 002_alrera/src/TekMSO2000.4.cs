@@ -493,7 +493,7 @@ namespace alrera
                 String[] strArr = { "EDGE", "PULS", "RUNT", "WIND", "VID", "PATT", "SHOL", "RS232", "IIC", "SPI" };
                 int i = UI_trigTypeComboBox[0].SelectedIndex;
                 CurrTrigTypeComboBox[0] = (String)UI_trigTypeComboBox[0].SelectedItem;//记录人工当前选择的项目
-                SetDSProperty("DS_RUNSTATE", strArr[i]);
+                SetDSProperty("DS_TRIG_TYPE", strArr[i]);
                 RefreshStatusText("设置【触发类型】为" + UI_trigTypeComboBox[0].Items[i].ToString());
             }
             if (sender == UI_trigSourceComboBox[0] && EventStatusEnable == 1)

@@ -613,6 +613,8 @@ namespace alrera
                                                     CurrSwitchButtonStatue[index] = false;
                                                     UI_switchbutton[index].Checked = CurrSwitchButtonStatue[index];
                                                 }
+                                                // the stream follows the channels the scope shows (as TekMSO2000InitValueChanged does)
+                                                SetBeginDSWaveDisplayPara("0", "0", "0");
 
                                                 break;
                                             }

@@ -653,7 +653,7 @@ namespace alrera
             {
                 // This array must stay in the same order as the items of the trigger-type combo
                 // box, because SelectedIndex is used to pick the entry. An index of -1 or past the
-                // end throws. The value is sent under DS_RUNSTATE.
+                // end throws. The value is sent under DS_TRIG_TYPE.
                 string[] trig_ref_mode = { "EDGE", "PULS", "RUNT", "WIND", "VID", "PATT", "SHOL", "RS232", "IIC", "SPI" };
                 int index = UI_trigTypeComboBox[0].SelectedIndex;
 
@@ -662,7 +662,7 @@ namespace alrera
 
                 // The value is sent only when EventStatusEnable is 1, so changes made in code
                 // while that flag is off do not reach the scope.
-                SetDSProperty("DS_RUNSTATE", trig_ref_mode[index]);
+                SetDSProperty("DS_TRIG_TYPE", trig_ref_mode[index]);
 
                 RefreshStatusText("设置【触发类型】为" + UI_trigTypeComboBox[0].Items[index]);
             }

@@ -519,7 +519,8 @@ namespace alrera
                                                         CurrSwitchButtonStatue[chanIndex] = false;
                                                         UI_switchbutton[chanIndex].Checked = CurrSwitchButtonStatue[chanIndex];
                                                     }
-                                       
+                                                    // the stream follows the channels the scope shows (as processVerMessageFromScpi does)
+                                                    SetBeginDSWaveDisplayPara("0", "0", "0");
                                                 }
                                             }
                                             break;
@@ -623,10 +624,8 @@ namespace alrera
                                                             {
                                                                 UI_verOffsetTextBox[indexChan].Text = meas;
                                                                 
-                                                                // The UI scale text is converted to the instrument
-                                                                // value and cached in CurrverScaleComboBox. That
-                                                                // cached value is what getVerOffsetRange receives
-                                                                // next.
+                                                                // The UI scale text must map to an instrument value;
+                                                                // getVerOffsetRange takes the UI text itself.
                                                                 indexScaleControl = GetVerScaleForControlOrUI(UI_impInputComboBox[indexChan].Text, UI_ratioComboBox[indexChan].Text,
                                                                            0, UI_verScaleComboBox[indexChan].Text, out CurrverScaleComboBox[indexChan], 2);
                                                                 if (indexScaleControl == -1)
@@ -637,7 +636,7 @@ namespace alrera
                                                                     // the scale cannot be mapped.
                                                                     break;
                                                                 }
-                                                                getVerOffsetRange(UI_impInputComboBox[indexChan].Text, CurrverScaleComboBox[indexChan], UI_ratioComboBox[indexChan].Text,
+                                                                getVerOffsetRange(UI_impInputComboBox[indexChan].Text, UI_verScaleComboBox[indexChan].Text, UI_ratioComboBox[indexChan].Text,
                                                                              out double maxOffset, out double minOffset, out double stepOffset);
                                                                 
                                                                 // The bar limits are set before
@@ -662,7 +661,7 @@ namespace alrera
                                                                     Console.WriteLine("Error: get ConsolScale and indexScaleControl!");
                                                                     break;
                                                                 }
-                                                                getVerOffsetRange(UI_impInputComboBox[indexChan].Text, CurrverScaleComboBox[indexChan], UI_ratioComboBox[indexChan].Text,
+                                                                getVerOffsetRange(UI_impInputComboBox[indexChan].Text, UI_verScaleComboBox[indexChan].Text, UI_ratioComboBox[indexChan].Text,
                                                                              out double maxOffset, out double minOffset, out double stepOffset);
                                                                 
                                                                 UI_verBarCtrl.MaxValue = (float)maxOffset;

@@ -26,6 +26,8 @@ namespace ebox.tests.tek2
 
         public TekDS2000Tests()
         {
+            Scpi(5608, "*RST");  // each test starts from the scopes' power-on settings
+            Scpi(5609, "*RST");
             Send(DG4000, "DG_SET_FREQ,SOUR1,1000", "DG_SET_VOLTage,SOUR1,2", "DG_OUTPUT,OUT1,ON");
         }
 
@@ -124,8 +126,7 @@ namespace ebox.tests.tek2
             {
                 Assert.Equal(scope.Form.GetType().Name, scope.Form.Name);
                 // the trace is the stand-in's CURVe? of CH1 (signed bytes), 0 V on the screen centre 128
-                Scpi(scope.Port, "DATa:SOUrce CH1");
-                byte[] block = Scpi(scope.Port, "CURVe?");
+                byte[] block = Scpi(scope.Port, "DATa:SOUrce CH1;CURVe?");  // one line: the stream's own source changes can't come between
                 byte[] curve = block.Skip(2 + block[1] - '0').Select(b => (byte)((sbyte)b + 128)).ToArray();
                 Assert.True(curve.Max() - curve.Min() > 40, "a 2 Vpp sine at 1 V/div");
                 Pump(() => scope.Y1.Count > 0 && scope.Y1.Max() - scope.Y1.Min() > 40);
@@ -145,6 +146,16 @@ namespace ebox.tests.tek2
                 Pump(() => Query(scope.Port, "CH1:COUPling?") == "AC", 5000);
                 Assert.Equal("AC", Query(scope.Port, "CH1:COUPling?"));
 
+                // a wheel notch on the CH1 offset knob moves the offset one step of its range (the first notch arms the knob)
+                var knob = scope.Get<LBSoft.IndustrialCtrls.Knobs.LBKnob>("CH1VerlbKnob");
+                MethodInfo wheel = typeof(Control).GetMethod("OnMouseWheel", BindingFlags.Instance | BindingFlags.NonPublic);
+                for (int i = 0; i < 2; i++, Thread.Sleep(300))
+                    wheel.Invoke(knob, new object[] { new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120) });
+                Assert.True(knob.StepValue > 0, "the knob has the range of the channel's scale");
+                Assert.Equal(knob.StepValue, (double)scope.Get<TextBox>("CH1OffsetTextBox").Tag, 4);
+                Pump(() => Query(scope.Port, "CH1:POSition?") != "0.000000e+00", 5000);
+                Assert.Equal(knob.StepValue, double.Parse(Query(scope.Port, "CH1:POSition?"), CultureInfo.InvariantCulture), 4);
+
                 scope.Select("HorTimeBaseComboBox", "2ms");
                 Pump(() => Query(scope.Port, "HORizontal:MAIn:SCAle?") == "0.002", 5000);
                 Assert.Equal(0.002, double.Parse(Query(scope.Port, "HORizontal:MAIn:SCAle?"), CultureInfo.InvariantCulture));
@@ -152,6 +163,19 @@ namespace ebox.tests.tek2
                 scope.Select("TrigSlopeComboBox", "下降沿");
                 Pump(() => Query(scope.Port, "TRIGger:MAIn:EDGE:SLOpe?") == "FALL", 5000);
                 Assert.Equal("FALL", Query(scope.Port, "TRIGger:MAIn:EDGE:SLOpe?"));
+
+                scope.Select("TrigTypeComboBox", "脉宽触发");
+                Pump(() => Query(scope.Port, "TRIGger:MAIn:TYPe?") == "PULS", 5000);
+                Assert.Equal("PULS", Query(scope.Port, "TRIGger:MAIn:TYPe?"));
+                Assert.NotEqual("PULS", Query(scope.Port, "ACQuire:STATE?"));  // the acquisition state is left alone
+
+                // CH2 on from its page: the scope shows CH2 and its trace streams in
+                scope.Get<TabControl>("Vertical_Channel_tabControl").SelectedIndex = 1;
+                Pump(() => scope.Get<Panel>("DSTouchScreen_Panel").Enabled, 5000);
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(scope.Get<SwitchButton>("CH2SwitchButton"), new object[] { EventArgs.Empty });
+                Pump(() => Query(scope.Port, "SELect:CH2?") == "1" && scope.Get<List<float>>("y2").Count > 0, 20000);
+                Assert.Equal("1", Query(scope.Port, "SELect:CH2?"));
+                Assert.NotEmpty(scope.Get<List<float>>("y2"));
             }
         }
 
