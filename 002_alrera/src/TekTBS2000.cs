@@ -166,6 +166,8 @@ namespace alrera
                             }// if (strs[0].Contains("0"))
                         } //for
                         EnableDSTouchScreen();
+                        // the other replies (time base, offsets, scales) reach their applier
+                        processDGMessageFromScpi(list);
                     }));                   
                 }// if (resp != null)
             };

@@ -209,6 +209,19 @@ namespace ebox.tests.tek2
             Assert.DoesNotContain(DM.ReceiveDSWaveDataEvent?.GetInvocationList() ?? new Delegate[0], d => d.Target == scope.Form);
         }
 
+        [Theory]
+        [MemberData(nameof(Models))]
+        public void OpeningReadsTheScopesTimeBase(string model)
+        {
+            Scpi(model == "TBS2104" ? 5608 : 5609, "HORizontal:MAIn:SCAle 0.02");
+            using (var scope = new Scope(model))
+            {
+                ComboBox timebase = scope.Get<ComboBox>("HorTimeBaseComboBox");
+                Pump(() => timebase.Text == "20ms", 5000);
+                Assert.Equal("20ms", timebase.Text);
+            }
+        }
+
         [Fact]
         public void MSO2000ReadsTheChannelSettingsBackIntoItsBoxes()
         {
