@@ -30,8 +30,8 @@ namespace alrera
 
         private void CheckDSReturnValueDataThread()
         {
-            // The loop never exits. Each pass sleeps first, then processes every reply collected
-            // since the last pass on the UI thread.
+            // The loop runs until the form is gone. Each pass sleeps first, then processes every
+            // reply collected since the last pass on the UI thread.
             while (true)
             {
                 Thread.Sleep(mCheckDSReturnDataThreadTime);
@@ -406,7 +406,15 @@ namespace alrera
                         }
                     }
                 };
-                if (list.Count > 0 && !IsDisposed) this.Invoke(checkReturnValues);
+                if (list.Count == 0) continue;
+                try
+                {
+                    this.Invoke(checkReturnValues);
+                }
+                catch (InvalidOperationException)
+                {
+                    return; // the form was closed
+                }
             }
         }
 

@@ -2550,13 +2550,17 @@ namespace alrera
             this.DSTouchScreen.Name = "DSTouchScreen";
             this.DSTouchScreen.Size = new System.Drawing.Size(600, 360);
             this.DSTouchScreen.TabIndex = 0;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 12f);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
             this.AutoSize = true;
+            this.ClientSize = new System.Drawing.Size(850, 533);
             this.Controls.Add(this.DSTouchScreen_Panel);
             this.Controls.Add(this.StatusControlStrip);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
+            this.MaximumSize = new System.Drawing.Size(866, 572);
+            this.MinimumSize = new System.Drawing.Size(600, 360);
             this.Name = "RigolMSO5000E";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "示波器控制台";

@@ -97,6 +97,8 @@ namespace ebox.tests.rigolds
                 }
                 Form.Show();
                 Pump(() => Y1.Count > 0);
+                // the channel read-backs of the opening have come back
+                Pump(() => false, 1500);
             }
 
             public T Get<T>(string name)
