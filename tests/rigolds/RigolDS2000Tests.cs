@@ -50,6 +50,24 @@ namespace ebox.tests.rigolds
             }
         }
 
+        [Theory]
+        [InlineData("DS2202A")]
+        [InlineData("MSO5074E")]
+        public void MeasurementsRefreshOnTheirOwn(string model)
+        {
+            using (var scope = new Scope(model))
+            {
+                // every tenth tick of the 300 ms timer re-reads the ticked measurements
+                TextBox freq = scope.Get<TextBox>("CH1FreqTextBox");
+                CheckBox tick = scope.Get<CheckBox>("CH1FreqCheckBox");
+                tick.Checked = true;
+                Pump(() => freq.Text != "", 5000);
+                freq.Text = "";
+                Pump(() => freq.Text != "", 5000);
+                Assert.EndsWith("Hz", freq.Text);
+            }
+        }
+
         [Fact]
         public void XYModePlotsCH2AgainstCH1()
         {
