@@ -86,14 +86,21 @@ namespace ebox.tests.rigolds
             public readonly string Address;
             public readonly int Points;
 
+            public static string AddressOf(string model)
+            {
+                return model == "DS1104Z" ? "USB0::0x1AB1::0x04CE::DS1ZA000001::INSTR"
+                    : model == "DS2202A" ? "USB0::0x1AB1::0x04B0::DS2D000002::INSTR" : "USB0::0x1AB1::0x0515::MS5E000003::INSTR";
+            }
+
             public Scope(string model)
             {
                 DM.User = DM.User ?? new EboxUser { Id = "7", UserName = "tester", UserAccount = "tester" };
+                Address = AddressOf(model);
                 switch (model)
                 {
-                    case "DS1104Z": Address = "USB0::0x1AB1::0x04CE::DS1ZA000001::INSTR"; Form = new RigolDS1000Z(Address, model); Points = 1200; break;
-                    case "DS2202A": Address = "USB0::0x1AB1::0x04B0::DS2D000002::INSTR"; Form = new RigolDS2000(Address, model); Points = 1400; break;
-                    default: Address = "USB0::0x1AB1::0x0515::MS5E000003::INSTR"; Form = new RigolMSO5000E(Address, model); Points = 1000; break;
+                    case "DS1104Z": Form = new RigolDS1000Z(Address, model); Points = 1200; break;
+                    case "DS2202A": Form = new RigolDS2000(Address, model); Points = 1400; break;
+                    default: Form = new RigolMSO5000E(Address, model); Points = 1000; break;
                 }
                 Form.Show();
                 Pump(() => Y1.Count > 0);
@@ -137,8 +144,12 @@ namespace ebox.tests.rigolds
         [MemberData(nameof(Models))]
         public void OpensAndDrawsTheLiveCH1Wave(string model)
         {
+            // the console shows the scope's own time base once it has opened
+            Scpi(Scope.AddressOf(model), ":TIM:SCAL 0.0002");
             using (var scope = new Scope(model))
             {
+                Pump(() => scope.Get<ComboBox>("HorTimeBaseComboBox").Text == "200us", 3000);
+                Assert.Equal("200us", scope.Get<ComboBox>("HorTimeBaseComboBox").Text);
                 Assert.Equal(model == "MSO5074E" ? "RigolMSO5000E" : scope.Form.GetType().Name, scope.Form.Name);
                 // the trace is the stand-in's :WAV:DATA? block of CH1, its first and last two bytes left out
                 Scpi(scope.Address, ":WAV:SOUR CHAN1");
