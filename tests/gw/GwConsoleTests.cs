@@ -6,7 +6,9 @@ using eboxcore.util;
 using eboxsocket.tcp;
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
@@ -14,6 +16,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
+using Knobs = LBSoft.IndustrialCtrls.Knobs;
 
 namespace ebox.tests.gw
 {
@@ -84,7 +87,7 @@ namespace ebox.tests.gw
                 };
                 DM.ReceiveDSWaveDataEvent += keep;
                 Form.Show();
-                Pump(() => Y1.Count > 0 && Get<TextBox>(Form, "CH1OffsetTextBox").Text != "" && Form.Controls.Count > 0);
+                Pump(() => Y1.Count > 0);
             }
 
             public List<float> Y1 => Form.y1;
@@ -109,20 +112,107 @@ namespace ebox.tests.gw
         [Fact]
         public void ScopeOpensQueriesTheInstrumentAndDrawsCH1()
         {
-            Replies(610, "ttyGDS", "DS_HOR_SCALe,0.0005", "DS_VER_SCALe,CH1,1", "DS_CHAN,CH2,OFF");
+            Replies(610, "ttyGDS", "DS_HOR_SCALe,0.002", "DS_VER_SCALe,CH1,2", "DS_CHAN,CH2,ON");
+            try
+            {
+                using (var scope = new Scope())
+                {
+                    Assert.Equal("EvdeniaGDS1102", scope.Form.Name);
+                    // the channel states, the time base and CH1's vertical settings are read from the stand-in
+                    Pump(() => Get<ComboBox>(scope.Form, "HorTimeBaseComboBox").Text == "2ms" && Get<ComboBox>(scope.Form, "CH1VerScaleComboBox").Text == "2V");
+                    Assert.True(Get<SwitchButton>(scope.Form, "CH1SwitchButton").Checked);
+                    Assert.True(Get<SwitchButton>(scope.Form, "CH2SwitchButton").Checked);
+                    Assert.Equal("2ms", Get<ComboBox>(scope.Form, "HorTimeBaseComboBox").Text);
+                    Assert.Equal("2V", Get<ComboBox>(scope.Form, "CH1VerScaleComboBox").Text);
+                    // the trace is the stand-in's CH1 block without its first and last two samples
+                    int[] frame = scope.NextFrame();
+                    Assert.Equal(frame.Skip(2).Take(frame.Length - 4).Select(v => (float)v), scope.Y1);
+                    Assert.InRange(frame.Max() - frame.Min(), 6000, 6600);
+                    // CH2, found on, is polled too once the refresh was sent again
+                    Pump(() => scope.Form.y2.Count > 0);
+                    Assert.Equal(frame.Length - 4, scope.Form.y2.Count);
+                }
+            }
+            finally
+            {
+                Replies(610, "ttyGDS", "DS_HOR_SCALe,0.0005", "DS_VER_SCALe,CH1,1", "DS_CHAN,CH2,OFF");
+            }
+        }
+
+        [Fact]
+        public void ScopeVerticalTimeBaseAndTriggerSettingsReachTheInstrument()
+        {
+            Replies(610, "ttyGDS", "DS_HOR_SCALe,0.0005", "DS_VER_SCALe,CH1,1", "DS_TRIG_LEVEL,0");
             using (var scope = new Scope())
             {
-                Assert.Equal("EvdeniaGDS1102", scope.Form.Name);
-                // the channel states, the time base and CH1's vertical settings are read from the stand-in
-                Pump(() => Get<ComboBox>(scope.Form, "HorTimeBaseComboBox").Text == "500us" && !Get<SwitchButton>(scope.Form, "CH2SwitchButton").Checked);
-                Assert.True(Get<SwitchButton>(scope.Form, "CH1SwitchButton").Checked);
-                Assert.False(Get<SwitchButton>(scope.Form, "CH2SwitchButton").Checked);
-                Assert.Equal("500us", Get<ComboBox>(scope.Form, "HorTimeBaseComboBox").Text);
-                Assert.Equal("1V", Get<ComboBox>(scope.Form, "CH1VerScaleComboBox").Text);
-                // the trace is the stand-in's CH1 block without its first and last two samples
+                Select(scope.Form, "CH1VerScaleComboBox", "500mV");
+                Assert.Equal(0.5, Query(610, "ttyGDS", "DS_VER_GET_SCALe,CH1"));
+                Select(scope.Form, "HorTimeBaseComboBox", "1ms");
+                Assert.Equal(0.001, Query(610, "ttyGDS", "DS_HOR_GET_SCALe,1"));
+
+                // the trigger level knob: the first notch only arms it, each later one raises the level by a step
+                var knob = Get<Control>(scope.Form, "Trig_lbKnob");
+                for (int i = 0; i < 4; i++)
+                {
+                    Raise(knob, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120));
+                    Pump(() => false, 150);
+                }
+                double level = 3 * Get<Knobs.LBKnob>(scope.Form, "Trig_lbKnob").StepValue;
+                // the stand-in triggers at that level: the middle sample of CH1 (0.5 V/div) is the level
                 int[] frame = scope.NextFrame();
-                Assert.Equal(frame.Skip(2).Take(frame.Length - 4).Select(v => (float)v), scope.Y1);
-                Assert.True(frame.Max() - frame.Min() > 12000, "the generator's 2 Vpp sine at 1 V/div");
+                Assert.InRange(frame[frame.Length / 2] / 6553.5 * 0.5, level - 0.05, level + 0.05);
+            }
+            Replies(610, "ttyGDS", "DS_HOR_SCALe,0.0005", "DS_VER_SCALe,CH1,1", "DS_TRIG_LEVEL,0");
+        }
+
+        [Fact]
+        public void ScopeMeasurementsComeBack()
+        {
+            Replies(620, "ttyMFG", "DG_WAVE,SOUR1,SIN", "DG_SET_FREQ,SOUR1,1000", "DG_SET_VOLTage,SOUR1,2", "DG_OUTPUT,OUT1,ON");
+            using (var scope = new Scope())
+            {
+                Get<CheckBox>(scope.Form, "CH1FreqCheckBox").Checked = true;
+                Get<CheckBox>(scope.Form, "CH1VppCheckBox").Checked = true;
+                Get<Button>(scope.Form, "MeasRefreshButton").PerformClick();
+                Pump(() => Get<TextBox>(scope.Form, "CH1FreqTextBox").Text != "" && Get<TextBox>(scope.Form, "CH1VppTextBox").Text != "");
+                // the stand-in measures the generator's 1 kHz, 2 Vpp sine; the unticked amplitude stays empty
+                Assert.Equal("1kHz", Get<TextBox>(scope.Form, "CH1FreqTextBox").Text);
+                Assert.Equal("2V", Get<TextBox>(scope.Form, "CH1VppTextBox").Text);
+                Assert.Equal("", Get<TextBox>(scope.Form, "CH1AmplTextBox").Text);
+            }
+        }
+
+        [Fact]
+        public void ScopeScreenshotIsSaved()
+        {
+            using (var scope = new Scope())
+            {
+                // the save dialog is answered with its default name in the program folder, the message after it closed
+                var answer = new System.Windows.Forms.Timer { Interval = 200 };
+                answer.Tick += (o, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                        if (f.Text == "Save As") ((Button)f.AcceptButton).PerformClick();
+                        else if (f.Text == "信息提示") f.Close();
+                };
+                answer.Start();
+                try
+                {
+                    Get<Button>(scope.Form, "DSScreen").PerformClick();
+                    Pump(() => Get<Button>(scope.Form, "DSScreen").Enabled && Directory.GetFiles(TestEnv.Dir, "DS*").Length > 0 && Application.OpenForms.Count == 1);
+                }
+                finally
+                {
+                    answer.Stop();
+                }
+                // the stand-in's 800x480 screen with CH1's yellow trace
+                string saved = Directory.GetFiles(TestEnv.Dir, "DS*").Single();
+                using (var img = new Bitmap(saved))
+                {
+                    Assert.Equal(new Size(800, 480), img.Size);
+                    Assert.Contains(Enumerable.Range(0, 480).Select(y => img.GetPixel(300, y)), c => c.R > 180 && c.G > 180 && c.B < c.R - 60);
+                }
+                File.Delete(saved);
             }
         }
 
