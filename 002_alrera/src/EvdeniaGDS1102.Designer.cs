@@ -2357,7 +2357,7 @@ namespace alrera
             this.tabPage3.Name = "tabPage3";
             this.tabPage3.Size = new Size(662, 94);
             this.tabPage3.TabIndex = 0x22f;
-            this.tabPage3.Text = "Math";
+            this.tabPage3.Text = "运算";
             this.tabPage3.UseVisualStyleBackColor = true;
             this.tabPage3.Controls.Add(this.OutPut_Para_Display_tabControl);
             this.OutPut_Para_Display_tabControl.Alignment = TabAlignment.Left;
