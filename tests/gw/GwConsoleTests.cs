@@ -145,8 +145,12 @@ namespace ebox.tests.gw
             Replies(610, "ttyGDS", "DS_HOR_SCALe,0.0005", "DS_VER_SCALe,CH1,1", "DS_TRIG_LEVEL,0");
             using (var scope = new Scope())
             {
+                // V/div and invert of CH1
+                Select(scope.Form, "CH1InvertComboBox", "ON");
                 Select(scope.Form, "CH1VerScaleComboBox", "500mV");
                 Assert.Equal(0.5, Query(610, "ttyGDS", "DS_VER_GET_SCALe,CH1"));
+                Assert.Equal("0;DS_VER_GET_INVert;CH1;1\n", Replies(610, "ttyGDS", "DS_VER_GET_INVert,CH1").Single());
+                Select(scope.Form, "CH1InvertComboBox", "OFF");
                 Select(scope.Form, "HorTimeBaseComboBox", "1ms");
                 Assert.Equal(0.001, Query(610, "ttyGDS", "DS_HOR_GET_SCALe,1"));
 
@@ -162,7 +166,28 @@ namespace ebox.tests.gw
                 int[] frame = scope.NextFrame();
                 Assert.InRange(frame[frame.Length / 2] / 6553.5 * 0.5, level - 0.05, level + 0.05);
             }
-            Replies(610, "ttyGDS", "DS_HOR_SCALe,0.0005", "DS_VER_SCALe,CH1,1", "DS_TRIG_LEVEL,0");
+            Replies(610, "ttyGDS", "DS_HOR_SCALe,0.0005", "DS_VER_SCALe,CH1,1", "DS_TRIG_LEVEL,0", "DS_VER_INVert,CH1,OFF");
+        }
+
+        [Fact]
+        public void ScopeClipsBothChannelsAtTheScreenEdge()
+        {
+            // the generator's 2 Vpp square on CH2 at 100 mV/div runs far off the screen
+            Replies(620, "ttyMFG", "DG_OUTPUT,OUT2,ON");
+            Replies(610, "ttyGDS", "DS_CHAN,CH2,ON", "DS_VER_SCALe,CH2,0.1");
+            try
+            {
+                using (var scope = new Scope())
+                {
+                    Pump(() => scope.Form.y2.Count > 0);
+                    Assert.Equal(26211, scope.Form.y2.Max());
+                    Assert.Equal(-26212, scope.Form.y2.Min());
+                }
+            }
+            finally
+            {
+                Replies(610, "ttyGDS", "DS_CHAN,CH2,OFF", "DS_VER_SCALe,CH2,1");
+            }
         }
 
         [Fact]
