@@ -1,4 +1,5 @@
 using alrera;
+using capturecard.serial;
 using ebox.tests.serial;
 using eboxcore.message;
 using eboxcore.model;
@@ -25,7 +26,34 @@ namespace ebox.tests.gw
     /// local mode against the GW stand-ins (stubs/serial) on their ptys; the generator's outputs feed the
     /// scope's inputs. Needs DISPLAY.
     /// </summary>
-    public class GwConsoleTests : IClassFixture<SerialStandIns>
+    public sealed class GwStandIns : IDisposable
+    {
+        private readonly SerialStandIns standIns;
+
+        public GwStandIns()
+        {
+            ClosePorts();
+            standIns = new SerialStandIns();
+        }
+
+        public void Dispose()
+        {
+            standIns.Dispose();
+            ClosePorts();
+        }
+
+        /// <summary>
+        /// The GW contexts keep their port open across requests; stand-ins started again are new ptys behind the
+        /// same links, so the ports of earlier ones are closed (the contexts open them again on the next request).
+        /// </summary>
+        private static void ClosePorts()
+        {
+            foreach (Type context in new[] { typeof(EvdeniaDSContext), typeof(EvdeniaDGContext) })
+                (context.GetField("serialPort", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null) as System.IO.Ports.SerialPort)?.Close();
+        }
+    }
+
+    public class GwConsoleTests : IClassFixture<GwStandIns>
     {
         /// <summary>One request as the consoles send it, made off the UI thread while the windows go on.</summary>
         private static List<string> Replies(short api, string address, params string[] cmds)
