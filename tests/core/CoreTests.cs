@@ -104,6 +104,19 @@ namespace ebox.tests.core
         public void DatabaseStoresAndReadsModules()
         {
             DBUtil db = DBUtil.Instance();
+            try
+            {
+                StoreAndRead(db);
+            }
+            finally
+            {
+                // The next use builds sys.db again from sys.sql with its seed
+                File.Delete(Path.Combine(TestEnv.Dir, "sys.db"));
+            }
+        }
+
+        private static void StoreAndRead(DBUtil db)
+        {
             db.ClearCmpts();
             db.AddCmptModule(new List<CmptModule> { new CmptModule { Id = 5, ModuleType = 1, ModuleName = "R-C模块", TheoryImg = "", IconImg = "", CreateDate = "2026-12-14" } });
             db.AddCmptItem(new List<CmptItem> { new CmptItem { Id = 9, ItemType = 2, ItemName = "电阻", TheoryImg = "", IconImg = "", ItemFoot = "1,2", ItemFile = "res.json" } });
