@@ -211,6 +211,34 @@ namespace ebox.tests.tek2
 
         [Theory]
         [MemberData(nameof(Models))]
+        public void TheScreenshotIsSavedWhereTheDialogSays(string model)
+        {
+            string file = Path.Combine(TestEnv.Dir, model + "-screen.jpg");
+            using (var scope = new Scope(model))
+            {
+                var timer = new System.Windows.Forms.Timer { Interval = 300 };
+                timer.Tick += (s, e) =>
+                {
+                    // Mono's save dialog: the file name box (it holds the console's "DS<time>" name) takes the path, then Save
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                    if (dialog == null) return;
+                    timer.Stop();
+                    dialog.Controls.OfType<ComboBox>().Single(c => c.Text.StartsWith("DS")).Text = file;
+                    dialog.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+                };
+                timer.Start();
+                scope.Get<Button>("DSScreen").PerformClick();
+                Pump(() => scope.Get<Button>("DSScreen").Enabled && File.Exists(file), 15000);
+                using (var img = System.Drawing.Image.FromFile(file))
+                {
+                    Assert.Equal(System.Drawing.Imaging.ImageFormat.Jpeg.Guid, img.RawFormat.Guid);
+                    Assert.Equal(new System.Drawing.Size(800, 480), img.Size);  // the stand-in's screen
+                }
+            }
+        }
+
+        [Theory]
+        [MemberData(nameof(Models))]
         public void OpeningReadsTheScopesTimeBase(string model)
         {
             Scpi(model == "TBS2104" ? 5608 : 5609, "HORizontal:MAIn:SCAle 0.02");
