@@ -36,9 +36,18 @@ namespace ebox.tests.canvas
             form.Controls.Add(canvas);
             form.Show();
             canvas.Reset();
-            canvas.AddCmptHandler += c => events.Add("add " + c.Type);
+            // As MainForm does: a placed switch is set up, a removed one released.
+            canvas.AddCmptHandler += c =>
+            {
+                events.Add("add " + c.Type);
+                if (c is DrawDoubleSwitch) Assert.True(((DrawDoubleSwitch)c).OnAddToCanvas());
+            };
             canvas.CancelAddCmptHandler += c => events.Add("cancel " + c.Type);
-            canvas.RemoveDrawCmptHandler += c => events.Add("remove " + c.Type);
+            canvas.RemoveDrawCmptHandler += c =>
+            {
+                events.Add("remove " + c.Type);
+                if (c is DrawDoubleSwitch) ((DrawDoubleSwitch)c).OnRemoveToCanvas();
+            };
             canvas.RemoveDrawLineHandler += l => events.Add("unwire");
             // As MainForm does: a click on a switch toggles it.
             canvas.CanvasDrawCmptClickHandler += (d, e) =>
@@ -220,14 +229,14 @@ namespace ebox.tests.canvas
 
             DrawDevice d = Place("doubleswitch.json", 4, new[] { 1, 2, 3 }, new PointF(400, 150));
             DrawDoubleSwitch dbl = Assert.IsType<DrawDoubleSwitch>(d);
-            Assert.True(dbl.OnAddToCanvas());
             Assert.Equal(DrawDoubleSwitchState.Up, dbl.State);
             Assert.Same(dbl.DrawFoots[1], dbl.LogicLineVss.EndFoot);
             Click(Centre(dbl));
             Assert.Equal(DrawDoubleSwitchState.Down, dbl.State);
             Assert.Same(dbl.DrawFoots[2], dbl.LogicLineVss.EndFoot);
             Assert.Single(LogicLineManager.Instance.AllocatedLogicLines);
-            dbl.OnRemoveToCanvas();
+            Assert.True(Key(Keys.Delete));
+            Assert.Equal(DrawDoubleSwitchState.Default, dbl.State);
             Assert.Empty(LogicLineManager.Instance.AllocatedLogicLines);
         }
 
