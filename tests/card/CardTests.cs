@@ -52,6 +52,7 @@ namespace ebox.tests.card
         public void Dispose()
         {
             if (!Process.HasExited) Process.Kill();
+            Process.WaitForExit();
             File.Delete(Path.Combine(TestEnv.Dir, "ttyCard"));
             DropLinks();
         }

@@ -65,6 +65,7 @@ namespace ebox.tests.formsapp
         public void Dispose()
         {
             try { process.Kill(); } catch (InvalidOperationException) { }
+            process.WaitForExit();
             foreach (var pair in saved) ConfigUtil.Save(pair.Key, pair.Value);
             try { Directory.Delete(Data, true); } catch (IOException) { }
         }

@@ -83,6 +83,7 @@ namespace ebox.tests.serial
             EvdeniaDSContext.Instance.SetEvdeniaResources(new List<string>());
             EvdeniaDGContext.Instance.SetEvdeniaResources(new List<string>());
             foreach (Process p in processes) if (!p.HasExited) p.Kill();
+            foreach (Process p in processes) p.WaitForExit();
             foreach (string link in new[] { "ttyGDS", "ttyMFG", "ttyCard" }) File.Delete(Path.Combine(TestEnv.Dir, link));
         }
     }

@@ -55,6 +55,7 @@ namespace ebox.tests.visa
         public void Dispose()
         {
             process.Kill();
+            process.WaitForExit();
         }
     }
 
