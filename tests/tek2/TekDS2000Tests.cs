@@ -167,7 +167,16 @@ namespace ebox.tests.tek2
                 scope.Select("TrigTypeComboBox", "脉宽触发");
                 Pump(() => Query(scope.Port, "TRIGger:MAIn:TYPe?") == "PULS", 5000);
                 Assert.Equal("PULS", Query(scope.Port, "TRIGger:MAIn:TYPe?"));
-                Assert.NotEqual("PULS", Query(scope.Port, "ACQuire:STATE?"));  // the acquisition state is left alone
+
+                // Run/Stop: the first press runs, the second stops the acquisition
+                Button runStop = scope.Get<Button>("RunStopButton");
+                for (int i = 0; i < 2; i++)
+                {
+                    Pump(() => runStop.Enabled, 5000);
+                    runStop.PerformClick();
+                }
+                Pump(() => Query(scope.Port, "ACQuire:STATE?") == "STOP", 5000);
+                Assert.Equal("STOP", Query(scope.Port, "ACQuire:STATE?"));
 
                 // CH2 on from its page: the scope shows CH2 and its trace streams in
                 scope.Get<TabControl>("Vertical_Channel_tabControl").SelectedIndex = 1;
