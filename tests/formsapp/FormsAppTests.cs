@@ -5,6 +5,8 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
@@ -112,6 +114,38 @@ namespace ebox.tests.formsapp
             finally
             {
                 ConfigUtil.Save("Static", "version", current);
+                File.Delete(Path.Combine(TestEnv.Dir, "alrera-update.txt"));
+                File.Delete(Path.Combine(TestEnv.Dir, "imgs", "new.txt"));
+                Directory.Delete(Path.Combine(web.Data, "client", "files"), true);
+            }
+        }
+
+        [Fact]
+        public void StartUpCheckStartsTheUpdateOnlyWhenTheServerIsNewer()
+        {
+            // MainForm's own check (its constructor runs it on a task in ONLINE); it reads no field.
+            var main = (MainForm)FormatterServices.GetUninitializedObject(typeof(MainForm));
+            GC.SuppressFinalize(main);
+            MethodInfo check = typeof(MainForm).GetMethod("CheckClientUpdate", BindingFlags.NonPublic | BindingFlags.Instance);
+            string current = ConfigUtil.GetValue("Static", "version");
+            string updated = Path.Combine(TestEnv.Dir, "startup-update.txt");
+            web.Write("client/files/startup-update.txt", "new build");
+            try
+            {
+                web.Write("client/version.txt", "EB-CV" + current.Replace("EB-CV", ""));
+                check.Invoke(main, null);
+                Assert.False(File.Exists(updated));
+
+                web.Write("client/version.txt", "EB-CV9.1.0");
+                check.Invoke(main, null);
+                Assert.Equal("new build", File.ReadAllText(updated));
+                Assert.Equal("EB-CV9.1.0", ConfigUtil.GetValue("Static", "version"));
+            }
+            finally
+            {
+                ConfigUtil.Save("Static", "version", current);
+                File.Delete(updated);
+                File.Delete(Path.Combine(web.Data, "client", "files", "startup-update.txt"));
             }
         }
 
