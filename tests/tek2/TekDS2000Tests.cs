@@ -207,6 +207,35 @@ namespace ebox.tests.tek2
 
         [Theory]
         [MemberData(nameof(Models))]
+        public void TheCH1CH2PageMeasuresDelayAndPhase(string model)
+        {
+            // the generator's channel 2 (scope CH2) a quarter period ahead of channel 1
+            Send(DG4000, "DG_SET_FREQ,SOUR2,1000", "DG_SET_VOLTage,SOUR2,2", "DG_SET_PHASe,SOUR2,90", "DG_OUTPUT,OUT2,ON");
+            try
+            {
+                using (var scope = new Scope(model))
+                {
+                    scope.Get<TabControl>("Measure_Channel_tabControl").SelectedIndex = 2;
+                    scope.Get<CheckBox>("UUDelayCheckBox").Checked = true;
+                    scope.Get<CheckBox>("UUPhaseCheckBox").Checked = true;
+                    Pump(() => scope.Get<Panel>("DSTouchScreen_Panel").Enabled, 5000);
+                    scope.Get<Button>("MeasRefreshButton").PerformClick();
+                    TextBox delay = scope.Get<TextBox>("UUDelayTextBox"), phase = scope.Get<TextBox>("UUPhaseTextBox");
+                    Pump(() => delay.Text != "" && phase.Text != "");
+                    Func<string, double> number = t => Math.Abs(double.Parse(System.Text.RegularExpressions.Regex.Match(t, @"[-\d.]+").Value, CultureInfo.InvariantCulture));
+                    Assert.EndsWith("us", delay.Text);
+                    Assert.InRange(number(delay.Text), 245, 255);  // a quarter of 1 ms
+                    Assert.InRange(number(phase.Text), 89, 91);
+                }
+            }
+            finally
+            {
+                Send(DG4000, "DG_OUTPUT,OUT2,OFF", "DG_SET_PHASe,SOUR2,0");
+            }
+        }
+
+        [Theory]
+        [MemberData(nameof(Models))]
         public void ClosingStopsTheStream(string model)
         {
             var scope = new Scope(model);
