@@ -32,6 +32,8 @@ namespace ebox.tests.card
         {
             Environment.CurrentDirectory = TestEnv.Dir;
             DropLinks();
+            // the service's ports are fixed: a card stand-in of another test run on this machine goes first
+            for (int i = 0; i < 120 && Listening(7366); i++) Thread.Sleep(500);
             string path = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../stubs/serial/card_standin.py"));
             Process = Process.Start(new ProcessStartInfo("python3", "\"" + path + "\"") { UseShellExecute = false, WorkingDirectory = TestEnv.Dir, RedirectStandardOutput = true });
             Assert.NotNull(Process.StandardOutput.ReadLine());
@@ -40,6 +42,18 @@ namespace ebox.tests.card
             DM.LoginState = LoginState.OFFLINE;
             MessageContext.Instance.RegistLocalContext(new LocalContext(new USBContext(), CardSerialContext.Instance, new TCPApiHandler(), new LocalRequestHandler()));
             CardSerialContext.Instance.Response = resp => { MessageContext.Instance?.Response(resp); };
+        }
+
+        private static bool Listening(int port)
+        {
+            try
+            {
+                using (new System.Net.Sockets.TcpClient("127.0.0.1", port)) return true;
+            }
+            catch (System.Net.Sockets.SocketException)
+            {
+                return false;
+            }
         }
 
         private static void DropLinks()
