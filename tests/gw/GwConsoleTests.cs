@@ -116,6 +116,9 @@ namespace ebox.tests.gw
                 DM.ReceiveDSWaveDataEvent += keep;
                 Form.Show();
                 Pump(() => Y1.Count > 0);
+                // the instrument's queue answers in order: once a query sent now is answered, the console's
+                // reads of its opening (and the reads they start) are applied
+                for (int i = 0; i < 3; i++) Replies(610, "ttyGDS", "DS_GET_CHAN,CH1");
             }
 
             public List<float> Y1 => Form.y1;
