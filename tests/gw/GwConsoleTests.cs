@@ -171,6 +171,31 @@ namespace ebox.tests.gw
         }
 
         [Fact]
+        public void ScopeChannelSwitchTurnsCH2OnAndItIsPolled()
+        {
+            Replies(620, "ttyMFG", "DG_OUTPUT,OUT2,ON");
+            Replies(610, "ttyGDS", "DS_CHAN,CH2,OFF");
+            try
+            {
+                using (var scope = new Scope())
+                {
+                    Get<TabControl>(scope.Form, "Vertical_Channel_tabControl").SelectedIndex = 1;
+                    for (int i = 0; i < 3; i++) Replies(610, "ttyGDS", "DS_GET_CHAN,CH1");
+                    Assert.Empty(scope.Form.y2);
+                    Raise(Get<SwitchButton>(scope.Form, "CH2SwitchButton"), "OnClick", EventArgs.Empty);
+                    Assert.Equal("0;DS_GET_CHAN;CH2;1\n", Replies(610, "ttyGDS", "DS_GET_CHAN,CH2").Single());
+                    // the refresh sent again polls CH2 too
+                    Pump(() => scope.Form.y2.Count > 0);
+                    Assert.NotEmpty(scope.Form.y2);
+                }
+            }
+            finally
+            {
+                Replies(610, "ttyGDS", "DS_CHAN,CH2,OFF");
+            }
+        }
+
+        [Fact]
         public void ScopeVerticalTimeBaseAndTriggerSettingsReachTheInstrument()
         {
             Replies(610, "ttyGDS", "DS_HOR_SCALe,0.0005", "DS_VER_SCALe,CH1,1", "DS_TRIG_LEVEL,0");
