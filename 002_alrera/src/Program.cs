@@ -17,6 +17,17 @@ namespace alrera
         static void Main()
         {
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            if (!Setup()) return;
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new MainForm());
+        }
+
+        /// <summary>
+        /// 工作目录下的日志配置、数据路径、登录状态、用户与E-Box；用户不存在时提示并返回false
+        /// </summary>
+        internal static bool Setup()
+        {
             XmlConfigurator.Configure(new FileInfo("log4net.config"));
             DM.InstrumentConfigPath = Folder("instrument");
             DM.LibaryPath = Folder("libary");
@@ -37,12 +48,9 @@ namespace alrera
             if (DM.User == null)
             {
                 MessageBox.Show("用户不存在！", "提示信息");
-                return;
+                return false;
             }
-
-            Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new MainForm());
+            return true;
         }
 
         /// <summary>
