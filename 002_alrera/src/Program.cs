@@ -43,8 +43,9 @@ namespace alrera
             else
             {
                 DM.User = DBUtil.Instance().GetUser(ConfigUtil.GetValue("Login", "account"));
-                DM.Ebox = new EboxInfo { Id = ConfigUtil.GetValue("Login", "eboxId") };
             }
+            // The box this client works with: the local one, or the one chosen on the server
+            DM.Ebox = new EboxInfo { Id = ConfigUtil.GetValue("Login", "eboxId") };
             if (DM.User == null)
             {
                 MessageBox.Show("用户不存在！", "提示信息");
