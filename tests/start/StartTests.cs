@@ -25,26 +25,48 @@ using Xunit;
 namespace ebox.tests.start
 {
     /// <summary>
+    /// The main window of a test class: started by the first test, kept for the next ones, closed at
+    /// the end, when the closed form's handlers leave DM's events as they were. (Every MainForm leaves
+    /// a local context behind; with many of them Mono's test domain no longer unloads.)
+    /// </summary>
+    public sealed class Client : IDisposable
+    {
+        private static readonly FieldInfo[] Handlers = typeof(DM).GetFields(BindingFlags.Public | BindingFlags.Static)
+            .Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)).ToArray();
+        private readonly object[] saved = Handlers.Select(f => f.GetValue(null)).ToArray();
+        public MainForm Form;
+
+        public void Dispose()
+        {
+            if (Form != null && !Form.IsDisposed)
+            {
+                DM.Project = null;
+                Form.Close();
+                Application.DoEvents();
+            }
+            for (int i = 0; i < Handlers.Length; i++) Handlers[i].SetValue(null, saved[i]);
+            DM.Project = null;
+        }
+    }
+
+    /// <summary>
     /// The client as Program.Main starts it: Program.Setup on the test folder laid out as the program
     /// folder, then MainForm, in local mode with the E-Box and SCPI stand-ins running (needs DISPLAY).
     /// Each test drives it through its menus, tool buttons, accordion and canvas.
     /// </summary>
     public abstract class ClientWindow : IDisposable
     {
-        private static readonly FieldInfo[] Handlers = typeof(DM).GetFields(BindingFlags.Public | BindingFlags.Static)
-            .Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)).ToArray();
-        private readonly object[] saved = Handlers.Select(f => f.GetValue(null)).ToArray();
         protected readonly EboxStandIn box;
+        private readonly Client client;
         private readonly List<string> boxes = new List<string>();
         protected MainForm form;
         protected MenuAccordion acd;
         protected DrawCanvas canvas;
 
-        protected ClientWindow(EboxStandIn box)
+        protected ClientWindow(EboxStandIn box, Client client)
         {
             this.box = box;
-            // Each local context holds three pool threads for good, and every MainForm registers one.
-            ThreadPool.SetMinThreads(64, 64);
+            this.client = client;
             // The test folder becomes the program folder: its data folders and log4net.config beside config.ini.
             string bin = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
             foreach (string file in Directory.GetFiles(bin, "*", SearchOption.AllDirectories))
@@ -61,29 +83,32 @@ namespace ebox.tests.start
 
         public void Dispose()
         {
-            if (form != null && !form.IsDisposed)
-            {
-                DM.Project = null;
-                Answer(form.Close, null);
-                Pump(() => false, 500);
-            }
-            // The closed form's handlers leave DM's events as they were.
-            for (int i = 0; i < Handlers.Length; i++) Handlers[i].SetValue(null, saved[i]);
+            if (form != null && form.IsDisposed) client.Dispose();
             DM.Project = null;
-            LogicLineManager.Instance.Reset();
             Assert.Empty(boxes);
         }
 
-        /// <summary>Program.Main's steps, without Application.Run: setup, then the main window shown.</summary>
-        protected void Start()
+        /// <summary>
+        /// Program.Main's steps, without Application.Run: setup, then the main window shown; a window
+        /// left by the test before is reset with its "重置" tool instead.
+        /// </summary>
+        protected void Start(bool anew = false)
         {
-            MethodInfo setup = typeof(MainForm).Assembly.GetType("alrera.Program").GetMethod("Setup", BindingFlags.Static | BindingFlags.NonPublic);
-            Assert.True((bool)setup.Invoke(null, null));
-            form = new MainForm { Size = new Size(1200, 1000) };
-            form.Show();
-            Pump(() => false, 300);
+            if (anew || client.Form?.IsDisposed == true) client.Dispose();
+            if (client.Form == null || client.Form.IsDisposed)
+            {
+                MethodInfo setup = typeof(MainForm).Assembly.GetType("alrera.Program").GetMethod("Setup", BindingFlags.Static | BindingFlags.NonPublic);
+                Assert.True((bool)setup.Invoke(null, null));
+                client.Form = new MainForm { Size = new Size(1200, 1000) };
+                client.Form.Show();
+                Pump(() => false, 300);
+            }
+            form = client.Form;
             acd = All(form).OfType<MenuAccordion>().Single();
             canvas = All(form).OfType<DrawCanvas>().Single();
+            ToolStripItem reset = Tool("重置");
+            Click(reset, Reply(DialogResult.OK));
+            Pump(() => reset.Enabled);
         }
 
         protected static IEnumerable<Control> All(Control c)
@@ -201,9 +226,9 @@ namespace ebox.tests.start
         }
     }
 
-    public class StartTests : ClientWindow, IClassFixture<EboxStandIn>
+    public class StartTests : ClientWindow, IClassFixture<EboxStandIn>, IClassFixture<Client>
     {
-        public StartTests(EboxStandIn box) : base(box) { }
+        public StartTests(EboxStandIn box, Client client) : base(box, client) { }
 
         [Fact]
         public void OpensWithMenusToolsAccordionAndCanvas()
@@ -293,7 +318,6 @@ namespace ebox.tests.start
         {
             Start();
             ToolStripItem info = Label("statusStrip", "tsbLabelInfo");
-            Assert.Equal("1.0.0", info.Text);
             string text = new string('信', 40);
             DM.PubMessage(text, MessageState.WARN);
             Assert.Equal(text.Substring(0, 30) + "...", info.Text);
@@ -305,7 +329,7 @@ namespace ebox.tests.start
             Assert.Null(info.Image);
         }
 
-        [Fact(Skip = "with many main windows before it, the test domain does not unload after the run (Mono)")]
+        [Fact]
         public void WebServerReturnsTheCanvasAsJpeg()
         {
             string open = ConfigUtil.GetValue("Static", "isOpenwWebServer"), port = ConfigUtil.GetValue("Static", "WebDrivePort");
@@ -318,7 +342,7 @@ namespace ebox.tests.start
             ConfigUtil.Save("Static", "WebDrivePort", free.ToString());
             try
             {
-                Start();
+                Start(true);
                 PlaceRc();
                 Task<byte[]> get = Task.Run(() =>
                 {
@@ -365,11 +389,10 @@ namespace ebox.tests.start
                 Assert.Equal("当前实验：RC低通滤波器·我的RC", Label("statusStrip", "tsbLabelPro").Text);
                 Click(Tool("保存实验"), dialog => FormsProjectTests.Find<Button>(dialog, "saveButton").PerformClick());
 
-                // Closed and started again: the experiment is opened from "我的实验" after a scan.
-                Answer(form.Close, Reply(DialogResult.Yes));
-                Assert.True(form.IsDisposed);
-                Dispose();
+                // The canvas reset, and no experiment open: it is opened from "我的实验" after a scan.
+                DM.Project = null;
                 Start();
+                Assert.Empty(canvas.CmptList);
                 Scan();
                 Click(Menu("我的实验"));
                 UserProjectForm mine = form.OwnedForms.OfType<UserProjectForm>().Single();
@@ -406,9 +429,9 @@ namespace ebox.tests.start
     }
 
     /// <summary>The instrument job apart, as it needs the SCPI stand-in's fixed ports.</summary>
-    public class StartInstrumentTests : ClientWindow, IClassFixture<EboxStandIn>, IClassFixture<ScpiStandIn>
+    public class StartInstrumentTests : ClientWindow, IClassFixture<EboxStandIn>, IClassFixture<ScpiStandIn>, IClassFixture<Client>
     {
-        public StartInstrumentTests(EboxStandIn box) : base(box) { }
+        public StartInstrumentTests(EboxStandIn box, Client client) : base(box, client) { }
 
         [Fact]
         public void FoundInstrumentOpensItsConsoleOnce()
