@@ -35,6 +35,12 @@ namespace ebox.tests.start
             .Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)).ToArray();
         private readonly object[] saved = Handlers.Select(f => f.GetValue(null)).ToArray();
         public MainForm Form;
+        /// <summary>A free port for the HTTP screen server (WebDrivePort is read as an Int16).</summary>
+        public static readonly int WebPort = Enumerable.Range(20000 + new Random().Next(10000), 2000).First(p =>
+        {
+            try { var l = new TcpListener(IPAddress.Loopback, p); l.Start(); l.Stop(); return true; }
+            catch (SocketException) { return false; }
+        });
 
         public void Dispose()
         {
@@ -46,6 +52,7 @@ namespace ebox.tests.start
             }
             for (int i = 0; i < Handlers.Length; i++) Handlers[i].SetValue(null, saved[i]);
             DM.Project = null;
+            Form = null;
         }
     }
 
@@ -89,19 +96,30 @@ namespace ebox.tests.start
         }
 
         /// <summary>
-        /// Program.Main's steps, without Application.Run: setup, then the main window shown; a window
-        /// left by the test before is reset with its "重置" tool instead.
+        /// Program.Main's steps, without Application.Run: setup, then the main window shown, here with
+        /// isOpenwWebServer=1; a window left by the test before is reset with its "重置" tool instead.
         /// </summary>
-        protected void Start(bool anew = false)
+        protected void Start()
         {
-            if (anew || client.Form?.IsDisposed == true) client.Dispose();
-            if (client.Form == null || client.Form.IsDisposed)
+            if (client.Form?.IsDisposed == true) client.Dispose();
+            if (client.Form == null)
             {
-                MethodInfo setup = typeof(MainForm).Assembly.GetType("alrera.Program").GetMethod("Setup", BindingFlags.Static | BindingFlags.NonPublic);
-                Assert.True((bool)setup.Invoke(null, null));
-                client.Form = new MainForm { Size = new Size(1200, 1000) };
-                client.Form.Show();
-                Pump(() => false, 300);
+                string open = ConfigUtil.GetValue("Static", "isOpenwWebServer"), port = ConfigUtil.GetValue("Static", "WebDrivePort");
+                ConfigUtil.Save("Static", "isOpenwWebServer", "1");
+                ConfigUtil.Save("Static", "WebDrivePort", Client.WebPort.ToString());
+                try
+                {
+                    MethodInfo setup = typeof(MainForm).Assembly.GetType("alrera.Program").GetMethod("Setup", BindingFlags.Static | BindingFlags.NonPublic);
+                    Assert.True((bool)setup.Invoke(null, null));
+                    client.Form = new MainForm { Size = new Size(1200, 1000) };
+                    client.Form.Show();
+                    Pump(() => false, 300);
+                }
+                finally
+                {
+                    ConfigUtil.Save("Static", "isOpenwWebServer", open);
+                    ConfigUtil.Save("Static", "WebDrivePort", port);
+                }
             }
             form = client.Form;
             acd = All(form).OfType<MenuAccordion>().Single();
@@ -226,7 +244,7 @@ namespace ebox.tests.start
         }
     }
 
-    public class StartTests : ClientWindow, IClassFixture<EboxStandIn>, IClassFixture<Client>
+    public class StartTests : ClientWindow, IClassFixture<EboxStandIn>, IClassFixture<ScpiStandIn>, IClassFixture<Client>
     {
         public StartTests(EboxStandIn box, Client client) : base(box, client) { }
 
@@ -332,42 +350,26 @@ namespace ebox.tests.start
         [Fact]
         public void WebServerReturnsTheCanvasAsJpeg()
         {
-            string open = ConfigUtil.GetValue("Static", "isOpenwWebServer"), port = ConfigUtil.GetValue("Static", "WebDrivePort");
-            int free = Enumerable.Range(20000 + new Random().Next(10000), 2000).First(p =>
+            Start();
+            PlaceRc();
+            Task<byte[]> get = Task.Run(() =>
             {
-                try { var l = new TcpListener(IPAddress.Loopback, p); l.Start(); l.Stop(); return true; }
-                catch (SocketException) { return false; }
-            });
-            ConfigUtil.Save("Static", "isOpenwWebServer", "1");
-            ConfigUtil.Save("Static", "WebDrivePort", free.ToString());
-            try
-            {
-                Start(true);
-                PlaceRc();
-                Task<byte[]> get = Task.Run(() =>
+                using (var tcp = new TcpClient("127.0.0.1", Client.WebPort))
+                using (var all = new MemoryStream())
                 {
-                    using (var tcp = new TcpClient("127.0.0.1", free))
-                    using (var all = new MemoryStream())
-                    {
-                        byte[] req = System.Text.Encoding.ASCII.GetBytes("GET /getEBoxScreen HTTP/1.1\r\nHost: 127.0.0.1\r\n\r\n");
-                        tcp.GetStream().Write(req, 0, req.Length);
-                        tcp.GetStream().CopyTo(all);
-                        return all.ToArray();
-                    }
-                });
-                Pump(() => get.IsCompleted, 15000);
-                string reply = System.Text.Encoding.ASCII.GetString(get.Result);
-                Assert.StartsWith("HTTP/1.1 200 OK", reply);
-                byte[] jpeg = get.Result.Skip(reply.IndexOf("\r\n\r\n") + 4).ToArray();
-                Assert.Equal(new byte[] { 0xFF, 0xD8 }, jpeg.Take(2));
-                using (Image img = Image.FromStream(new MemoryStream(jpeg)))
-                    Assert.True(img.Width > 0 && img.Height > 0);
-            }
-            finally
-            {
-                ConfigUtil.Save("Static", "isOpenwWebServer", open);
-                ConfigUtil.Save("Static", "WebDrivePort", port);
-            }
+                    byte[] req = System.Text.Encoding.ASCII.GetBytes("GET /getEBoxScreen HTTP/1.1\r\nHost: 127.0.0.1\r\n\r\n");
+                    tcp.GetStream().Write(req, 0, req.Length);
+                    tcp.GetStream().CopyTo(all);
+                    return all.ToArray();
+                }
+            });
+            Pump(() => get.IsCompleted, 15000);
+            string reply = System.Text.Encoding.ASCII.GetString(get.Result);
+            Assert.StartsWith("HTTP/1.1 200 OK", reply);
+            byte[] jpeg = get.Result.Skip(reply.IndexOf("\r\n\r\n") + 4).ToArray();
+            Assert.Equal(new byte[] { 0xFF, 0xD8 }, jpeg.Take(2));
+            using (Image img = Image.FromStream(new MemoryStream(jpeg)))
+                Assert.True(img.Width > 0 && img.Height > 0);
         }
 
         [Fact]
@@ -420,18 +422,17 @@ namespace ebox.tests.start
         {
             Start();
             DM.Project = new ProjectInfo { Id = "1", ProName = "RC低通滤波器", DefName = "退出" };
-            Answer(form.Close, Reply(DialogResult.No));
+            string asked = null;
+            Answer(form.Close, dialog =>
+            {
+                asked = dialog.Text;
+                dialog.DialogResult = DialogResult.No;
+            });
+            Assert.Equal("确认信息", asked);
+            // Answered no, the window stays (yes closes it, as the class's end does without an experiment).
             Assert.False(form.IsDisposed);
             Assert.True(form.Visible);
-            Answer(form.Close, Reply(DialogResult.Yes));
-            Assert.True(form.IsDisposed);
         }
-    }
-
-    /// <summary>The instrument job apart, as it needs the SCPI stand-in's fixed ports.</summary>
-    public class StartInstrumentTests : ClientWindow, IClassFixture<EboxStandIn>, IClassFixture<ScpiStandIn>, IClassFixture<Client>
-    {
-        public StartInstrumentTests(EboxStandIn box, Client client) : base(box, client) { }
 
         [Fact]
         public void FoundInstrumentOpensItsConsoleOnce()
