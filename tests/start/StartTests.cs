@@ -25,7 +25,7 @@ using Xunit;
 namespace ebox.tests.start
 {
     /// <summary>
-    /// The main window of a test class: started by the first test, kept for the next ones, closed at
+    /// The main window of the start tests: started by the first test, kept for the next ones, closed at
     /// the end, when the closed form's handlers leave DM's events as they were. (Every MainForm leaves
     /// a local context behind; with many of them Mono's test domain no longer unloads.)
     /// </summary>
@@ -61,16 +61,16 @@ namespace ebox.tests.start
     /// folder, then MainForm, in local mode with the E-Box and SCPI stand-ins running (needs DISPLAY).
     /// Each test drives it through its menus, tool buttons, accordion and canvas.
     /// </summary>
-    public abstract class ClientWindow : IDisposable
+    public class StartTests : IClassFixture<EboxStandIn>, IClassFixture<ScpiStandIn>, IClassFixture<Client>, IDisposable
     {
-        protected readonly EboxStandIn box;
+        private readonly EboxStandIn box;
         private readonly Client client;
         private readonly List<string> boxes = new List<string>();
-        protected MainForm form;
-        protected MenuAccordion acd;
-        protected DrawCanvas canvas;
+        private MainForm form;
+        private MenuAccordion acd;
+        private DrawCanvas canvas;
 
-        protected ClientWindow(EboxStandIn box, Client client)
+        public StartTests(EboxStandIn box, Client client)
         {
             this.box = box;
             this.client = client;
@@ -99,7 +99,7 @@ namespace ebox.tests.start
         /// Program.Main's steps, without Application.Run: setup, then the main window shown, here with
         /// isOpenwWebServer=1; a window left by the test before is reset with its "重置" tool instead.
         /// </summary>
-        protected void Start()
+        private void Start()
         {
             if (client.Form?.IsDisposed == true) client.Dispose();
             if (client.Form == null)
@@ -129,12 +129,12 @@ namespace ebox.tests.start
             Pump(() => reset.Enabled);
         }
 
-        protected static IEnumerable<Control> All(Control c)
+        private static IEnumerable<Control> All(Control c)
         {
             return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
         }
 
-        protected static void Pump(Func<bool> until, int ms = 10000)
+        private static void Pump(Func<bool> until, int ms = 10000)
         {
             for (int i = 0; i < ms / 20 && !until(); i++) { Application.DoEvents(); Thread.Sleep(20); }
             Application.DoEvents();
@@ -144,7 +144,7 @@ namespace ebox.tests.start
         /// Runs act on the UI thread; a modal box or dialog it opens is handed to answer from inside its
         /// own loop. Without answer, a box is noted (the test fails in Dispose) and closed, never left to hang.
         /// </summary>
-        protected void Answer(Action act, Action<Form> answer)
+        private void Answer(Action act, Action<Form> answer)
         {
             List<Form> before = Application.OpenForms.Cast<Form>().ToList();
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
@@ -165,45 +165,45 @@ namespace ebox.tests.start
             finally { timer.Dispose(); }
         }
 
-        protected static Action<Form> Reply(DialogResult result)
+        private static Action<Form> Reply(DialogResult result)
         {
             return dialog => dialog.DialogResult = result;
         }
 
-        protected ToolStripItem Tool(string text)
+        private ToolStripItem Tool(string text)
         {
             return ToolStrip("toolStrip").Items.Cast<ToolStripItem>().Single(i => i.Text == text);
         }
 
-        protected ToolStrip ToolStrip(string name)
+        private ToolStrip ToolStrip(string name)
         {
             return (ToolStrip)form.Controls.Find(name, true).Single();
         }
 
         /// <summary>An entry of the "系统" menu.</summary>
-        protected ToolStripItem Menu(string text)
+        private ToolStripItem Menu(string text)
         {
             var system = (ToolStripMenuItem)ToolStrip("menuStrip").Items.Cast<ToolStripItem>().Single(i => i.Text == "系统");
             return system.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == text);
         }
 
-        protected ToolStripItem Label(string strip, string name)
+        private ToolStripItem Label(string strip, string name)
         {
             return ToolStrip(strip).Items[name];
         }
 
-        protected void Click(ToolStripItem item, Action<Form> answer = null)
+        private void Click(ToolStripItem item, Action<Form> answer = null)
         {
             Answer(item.PerformClick, answer);
             Application.DoEvents();
         }
 
-        protected AcdItem Item(string group, string text)
+        private AcdItem Item(string group, string text)
         {
             return acd.Groups.Single(g => g.Text == group).Items.Single(i => i.Text == text);
         }
 
-        protected void Scan()
+        private void Scan()
         {
             ToolStripItem scan = Tool("扫描模块");
             Click(scan);
@@ -212,7 +212,7 @@ namespace ebox.tests.start
         }
 
         /// <summary>A click on the item's row, then on the canvas at p.</summary>
-        protected DrawCmpt Place(AcdItem item, Point p)
+        private DrawCmpt Place(AcdItem item, Point p)
         {
             acd.Refresh();
             Rectangle r = item.Bounds;
@@ -224,13 +224,13 @@ namespace ebox.tests.start
             return canvas.CmptList.Last();
         }
 
-        protected static Point At(PointF p)
+        private static Point At(PointF p)
         {
             return Point.Round(p);
         }
 
         /// <summary>R1 and C1 placed from the scanned RC module, R1's pin 2 wired to C1's pin 1 by dragging.</summary>
-        protected DrawLine PlaceRc()
+        private DrawLine PlaceRc()
         {
             Scan();
             DrawCmpt r = Place(Item("1. 阻容模块", "R1 1kΩ"), new Point(200, 150));
@@ -242,11 +242,6 @@ namespace ebox.tests.start
             AccordionWindow.Mouse(canvas, "OnMouseUp", to);
             return canvas.LineList.Single();
         }
-    }
-
-    public class StartTests : ClientWindow, IClassFixture<EboxStandIn>, IClassFixture<ScpiStandIn>, IClassFixture<Client>
-    {
-        public StartTests(EboxStandIn box, Client client) : base(box, client) { }
 
         [Fact]
         public void OpensWithMenusToolsAccordionAndCanvas()
