@@ -445,6 +445,9 @@ namespace ebox.tests.start
             Assert.IsType<DrawDg>(placed);
             RectangleF b = placed.Bounds;
             Point centre = At(new PointF(b.X + b.Width / 2, b.Y + b.Height / 2));
+            List<string> messages = new List<string>();
+            PubMessageHandler log = (msg, state) => { lock (messages) messages.Add(msg); };
+            DM.PubMessageEvent += log;
             try
             {
                 AccordionWindow.Mouse(canvas, "OnMouseDoubleClick", centre);
@@ -453,10 +456,11 @@ namespace ebox.tests.start
                 Pump(() => false, 500);
                 Form console = Application.OpenForms.Cast<Form>().Single(f => f.Name == "RigolDG4000");
                 Assert.Same(form, console.Owner);
-                Assert.EndsWith("已经打开!!!", Label("statusStrip", "tsbLabelInfo").ToolTipText);
+                lock (messages) Assert.Contains(messages, m => m.EndsWith("已经打开!!!"));
             }
             finally
             {
+                DM.PubMessageEvent -= log;
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Name == "RigolDG4000").ToList()) f.Close();
                 Pump(() => false, 300);
             }
