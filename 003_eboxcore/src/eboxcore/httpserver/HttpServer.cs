@@ -108,10 +108,17 @@ namespace eboxcore.httpserver
         /// </summary>
         private void ThreadHandler()
         {
-            while (true)
+            try
             {
-                Socket client = _Listener.Accept();
-                ListQueue.Enqueue(client);
+                while (true)
+                {
+                    Socket client = _Listener.Accept();
+                    ListQueue.Enqueue(client);
+                }
+            }
+            catch (Exception ex) when (ex is SocketException || ex is ObjectDisposedException || ex is NullReferenceException)
+            {
+                // Stop closed the listener: the accept loop ends
             }
         }
 
