@@ -1,16 +1,18 @@
 #!/usr/bin/env bash
 # Runs the whole xunit suite under Mono (build first: dotnet build ebox.sln).
 # Windows tests need a display: DISPLAY must point at an X server (Xvfb).
-# Mono can hang unloading the test domain after the summary (threads the program leaves running):
-# once the summary is printed the runner gets 30 s to exit, then it is stopped and the summary counts.
+# The runner runs beside the tests in bin/Debug without a test domain of its own (-noappdomain): Mono
+# can hang unloading one whose threads wait in native calls (the stand-ins' ports). Once the summary is
+# printed the runner gets 30 s to exit, then it is stopped and the summary counts.
 set -uo pipefail
 cd "$(dirname "$0")"
-runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+tools="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48"
+cp "$tools"/xunit.console.exe "$tools"/xunit.console.exe.config "$tools"/xunit.runner.*.dll bin/Debug/
 export MONO_IOMAP=all
 # Mono's SerialPort opens the serial stand-ins' ptys only with this shim (stubs/serial, README ## serial)
 if make -s -C ../stubs/serial >/dev/null; then export LD_PRELOAD="$PWD/../stubs/serial/libptyshim.so"; fi
 out=$(mktemp)
-mono "$runner" bin/Debug/ebox.tests.dll -parallel none "$@" > "$out" 2>&1 &
+(cd bin/Debug && exec mono xunit.console.exe ebox.tests.dll -noappdomain -parallel none "$@") > "$out" 2>&1 &
 pid=$!
 tail -f --pid=$pid "$out" &
 stopped=0
