@@ -2,10 +2,13 @@
 # Starts the client here: the stand-ins of stubs/ (E-Box on a pty, SCPI instruments, GW serial
 # instruments and capture card, vendor web server) and alrera.exe in local mode, under Xvfb when
 # there is no display. Build first (dotnet build ebox.sln). `./run.sh makecmpt` starts MakeCmpt.
-# The stand-ins end with the client.
+# The stand-ins end with the client. Installs the Debian packages it needs when they are missing.
 set -u
 root=$(cd "$(dirname "$0")" && pwd)
 bin="$root/002_alrera/bin/Debug"
+if ! command -v mono >/dev/null 2>&1 || ! command -v xdg-open >/dev/null 2>&1; then
+  apt-get update && DEBIAN_FRONTEND=noninteractive apt-get install -y mono-complete xvfb libgdiplus gcc make xdg-utils
+fi
 cd "$bin" || exit 1
 pids=()
 trap 'kill "${pids[@]}" 2>/dev/null' EXIT

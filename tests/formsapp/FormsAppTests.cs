@@ -80,6 +80,24 @@ namespace ebox.tests.formsapp
         }
 
         [Fact]
+        public void WebsiteOpensInTheOsOpener()
+        {
+            // xdg-open with no desktop hands the address to $BROWSER, here a script that records it.
+            string script = Path.Combine(TestEnv.Dir, "browser.sh"), log = Path.Combine(TestEnv.Dir, "browser.log");
+            File.WriteAllText(script, "#!/bin/sh\necho \"$1\" > \"$0.tmp\" && mv \"$0.tmp\" '" + log + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + script).WaitForExit();
+            Environment.SetEnvironmentVariable("BROWSER", script);
+            using (var form = new GoWebForm())
+            {
+                form.Show();
+                Find<ListView>(form, "listView").Items[0].Selected = true;
+                Find<Button>(form, "buttonOpen").PerformClick();
+                Assert.True(WebStandIn.Pump(() => File.Exists(log)));
+                Assert.Equal(ConfigUtil.GetValue("Static", "officalWebSite"), File.ReadAllText(log).Trim());
+            }
+        }
+
+        [Fact]
         public void UpgradeStartsOnlyWhenTheServerVersionIsNewer()
         {
             string current = ConfigUtil.GetValue("Static", "version");

@@ -1,7 +1,6 @@
 using eboxcore.util;
 using System;
 using System.ComponentModel;
-using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -34,7 +33,7 @@ namespace alrera.userui
             string url = listView.SelectedItems[0].SubItems[1].Text;
             try
             {
-                Process.Start(url);
+                ProcessUtil.Open(url);
             }
             catch (Exception ex)
             {

@@ -723,7 +723,7 @@ namespace alrera.userui
                             new IdImportForm().Show(this);
                             break;
                         case "officalWebsite":
-                            Process.Start(ConfigUtil.GetValue("Static", "officalWebSite"));
+                            ProcessUtil.Open(ConfigUtil.GetValue("Static", "officalWebSite"));
                             break;
                         case "upgradeOnline":
                             ClientUpgradeForm form = new ClientUpgradeForm();
@@ -1268,7 +1268,7 @@ namespace alrera.userui
             }
 
             // Opened with the shell's default program for the file type.
-            Process.Start(DM.TheoryPath + DM.Project.GuideBook);
+            ProcessUtil.Open(DM.TheoryPath + DM.Project.GuideBook);
         }
 
         private void SchematicDiagram()
@@ -1349,7 +1349,7 @@ namespace alrera.userui
 
         private void toolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            Process.Start(ConfigUtil.GetValue("Static", "officalWebSite"));
+            ProcessUtil.Open(ConfigUtil.GetValue("Static", "officalWebSite"));
         }
 
         private void BuildDrawCanvas()

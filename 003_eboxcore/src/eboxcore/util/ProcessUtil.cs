@@ -1,9 +1,10 @@
+using System;
 using System.Diagnostics;
 
 namespace eboxcore.util
 {
     /// <summary>
-    /// 进程查找与结束
+    /// 进程查找与结束；用系统的默认程序打开网址或文档
     /// </summary>
     public class ProcessUtil
     {
@@ -16,6 +17,17 @@ namespace eboxcore.util
         {
             foreach (Process process in Process.GetProcessesByName(name))
                 process.Kill();
+        }
+
+        /// <summary>
+        /// Windows 上由 shell 打开；Mono 的 shell 打开到不了 Linux 的 xdg-open，所以直接启动它
+        /// </summary>
+        public static void Open(string target)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start(new ProcessStartInfo("xdg-open", "\"" + target + "\"") { UseShellExecute = false });
+            else
+                Process.Start(target);
         }
     }
 }
