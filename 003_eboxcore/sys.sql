@@ -1,6 +1,6 @@
 -- sys.db schema: created by SQLiteHelper when sys.db does not exist in the program folder.
 CREATE TABLE IF NOT EXISTS tb_local_user(id INTEGER PRIMARY KEY AUTOINCREMENT, user_account TEXT, user_name TEXT, user_pwd TEXT);
-CREATE TABLE IF NOT EXISTS tb_local_pro(id INTEGER PRIMARY KEY AUTOINCREMENT, pro_name TEXT, pro_type TEXT, create_by TEXT, create_date TEXT, pro_code TEXT, theory_img TEXT, pro_template TEXT, guide_book TEXT);
+CREATE TABLE IF NOT EXISTS tb_local_pro(id INTEGER PRIMARY KEY AUTOINCREMENT, pro_name TEXT, pro_type TEXT, create_by TEXT, create_date TEXT, pro_code TEXT, theory_img TEXT, pro_template TEXT, guide_book TEXT, monitor_template TEXT);
 CREATE TABLE IF NOT EXISTS tb_local_prod(id INTEGER PRIMARY KEY AUTOINCREMENT, pro_id TEXT, def_name TEXT, content TEXT, completed INTEGER DEFAULT 0, create_by TEXT, create_date TEXT);
 CREATE TABLE IF NOT EXISTS tb_cmpt_module(id INTEGER PRIMARY KEY AUTOINCREMENT, module_type INTEGER, module_name TEXT, theory_img TEXT, icon_img TEXT, create_date TEXT);
 CREATE TABLE IF NOT EXISTS tb_cmpt_item(id INTEGER PRIMARY KEY AUTOINCREMENT, item_type INTEGER, item_name TEXT, theory_img TEXT, icon_img TEXT, item_foot TEXT, item_file TEXT);
@@ -24,4 +24,7 @@ INSERT INTO tb_cmpt_mid(id,module_id,org_id,hardware_id) VALUES(1,1,1,'-41072828
 INSERT INTO tb_cmpt_mid(id,module_id,org_id,hardware_id) VALUES(2,2,1,'-7061644215716871679');
 -- [forms-project] A project to try the experiment dialogs with: its theory picture and guide book are in the
 -- program's theory folder (DM.TheoryPath, shipped from 002_alrera/theory).
-INSERT INTO tb_local_pro(id,pro_name,pro_type,create_by,create_date,pro_code,theory_img,pro_template,guide_book) VALUES(1,'RC低通滤波器','0','1','2026-12-15','RC01','RC01.png','','RC01.txt');
+-- [monitor] Its monitor template (eboxcore.model.MonitorTemplate as JSON): the generator's input signal and the
+-- scope's reading of it on CH1, measured through the instruments a search finds (the last scope and generator
+-- found: the SCPI stand-in's Tek MSO2024B and AFG1022, hence the Tek parameters CH1 and SOURce1).
+INSERT INTO tb_local_pro(id,pro_name,pro_type,create_by,create_date,pro_code,theory_img,pro_template,guide_book,monitor_template) VALUES(1,'RC低通滤波器','0','1','2026-12-15','RC01','RC01.png','','RC01.txt','{"Id":"1","Groups":[{"Id":"1","Name":"输入信号","Items":[{"Id":"1","Name":"信号源频率","DataFormat":0,"Cmd":"DGFreq","Param":"SOURce1","Unit":"Hz"},{"Id":"2","Name":"信号源幅度","DataFormat":0,"Cmd":"DGAmpl","Param":"SOURce1","Unit":"V"},{"Id":"3","Name":"CH1频率","DataFormat":0,"Cmd":"DSFreq","Param":"CH1","Unit":"Hz"},{"Id":"4","Name":"CH1峰峰值","DataFormat":0,"Cmd":"DSPkpk","Param":"CH1","Unit":"V"}]}]}');

@@ -92,6 +92,8 @@ namespace ebox.tests.start
         {
             if (form != null && form.IsDisposed) client.Dispose();
             DM.Project = null;
+            // A null project leaves the monitor tool as the last one set it (MainForm's PickProjectEvent).
+            if (form != null && !form.IsDisposed) Tool("监测点").Enabled = false;
             Assert.Empty(boxes);
         }
 
@@ -399,11 +401,53 @@ namespace ebox.tests.start
                 Application.DoEvents();
                 Assert.True(mine.IsDisposed);
                 Assert.Equal("我的RC", DM.Project.DefName);
+                Assert.True(Tool("监测点").Enabled);
                 Assert.Equal(new[] { "R1", "C1" }, canvas.CmptList.Select(x => x.Name));
                 DrawLine line = canvas.LineList.Single();
                 Assert.Same(canvas.CmptList[0].DrawFoots[1], line.StartFoot);
                 Assert.Same(canvas.CmptList[1].DrawFoots[0], line.EndFoot);
                 Assert.True(Label("toolStrip", "tsbLabelWarn").Available);
+            }
+            finally
+            {
+                DM.Project = null;
+                if (File.Exists(db + ".bak")) File.Copy(db + ".bak", db, true);
+            }
+        }
+
+        [Fact]
+        public void MonitorPointsOfThePickedProjectAreMeasuredAndStored()
+        {
+            string db = Path.Combine(TestEnv.Dir, "sys.db");
+            FormsProjectTests.Seed(db);
+            try
+            {
+                Start();
+                Assert.False(Tool("监测点").Enabled);
+                Click(Menu("选择实验"), dialog =>
+                {
+                    FormsProjectTests.Find<ListView>(dialog, "listView").Items[0].Selected = true;
+                    FormsProjectTests.Find<TextBox>(dialog, "textName").Text = "监测";
+                    FormsProjectTests.Find<Button>(dialog, "buttonOk").PerformClick();
+                });
+                // The generator's output turned on at the instrument (the stand-in's AFG1022, which feeds CH1).
+                using (var afg = new TcpClient("127.0.0.1", 5610))
+                    afg.GetStream().Write(System.Text.Encoding.ASCII.GetBytes("OUTPut1:STATe ON\n"), 0, 17);
+                Click(Tool("监测点"));
+                SaveMonitorForm monitor = form.OwnedForms.OfType<SaveMonitorForm>().Single();
+                Label msg = FormsProjectTests.Find<Label>(monitor, "labelMsg");
+                ListView rows = FormsProjectTests.Find<ListView>(monitor, "listView");
+                FormsProjectTests.Find<Button>(monitor, "buttonUpload").PerformClick();
+                Assert.Equal("请先测量！", msg.Text);
+                FormsProjectTests.Find<Button>(monitor, "buttonMeasure").PerformClick();
+                Pump(() => msg.Text == "测量完成", 20000);
+                Assert.Equal(new[] { "1000", "1", "1" }, rows.Items.Cast<ListViewItem>().Where((r, i) => i != 2).Select(r => r.SubItems[1].Text));
+                Assert.InRange(double.Parse(rows.Items[2].SubItems[1].Text), 990, 1010);
+                FormsProjectTests.Find<Button>(monitor, "buttonUpload").PerformClick();
+                ProjectInfo prod = DBUtil.Instance().GetProd(DM.Project.RecordId);
+                Assert.Equal(1, prod.Completed);
+                Assert.Equal(new[] { "1000", "1" }, JsonUtil.toObj<List<MonitorItemval>>(prod.Content).Take(2).Select(v => v.Val));
+                monitor.Close();
             }
             finally
             {

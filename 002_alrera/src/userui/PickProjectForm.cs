@@ -50,6 +50,7 @@ namespace alrera.userui
             pro.CreateBy = DM.User.Id;
             pro.Content = "";
             pro.Completed = 0;
+            pro.MonitorTemplate = DBUtil.Instance().GetMonitorTemplate(pro.Id);
             DBUtil.Instance().SaveProd(pro);
             DM.Project = pro;
             DialogResult = DialogResult.OK;

@@ -71,6 +71,7 @@ namespace alrera.userui
                 prod.TheoryImg = pro.TheoryImg;
                 prod.GuideBook = pro.GuideBook;
                 prod.ProTemplate = pro.ProTemplate;
+                prod.MonitorTemplate = DBUtil.Instance().GetMonitorTemplate(pro.Id);
             }
             string file = Path.Combine(DM.UserPath, "projectrecord", prod.RecordId + ".tpl");
             if (File.Exists(file))

@@ -7,7 +7,8 @@ namespace eboxcore.util
 {
     /// <summary>
     /// Data access to sys.db in the working directory. Every call builds SQL text with
-    /// string.Format and runs it through SQLiteHelper on the same connection string.
+    /// string.Format (GetMonitorTemplate binds its value as a parameter) and runs it through
+    /// SQLiteHelper on the same connection string.
     /// </summary>
     public class DBUtil
     {
@@ -200,6 +201,15 @@ namespace eboxcore.util
             }
 
             return pros;
+        }
+
+        /// <summary>
+        /// 项目的监测模板（tb_local_pro.monitor_template，JSON），没有时为 null
+        /// </summary>
+        public MonitorTemplate GetMonitorTemplate(string proId)
+        {
+            string json = Convert.ToString(SQLiteHelper.ExecuteScalar(STR_CONNECTION, "select monitor_template from tb_local_pro where id=@p0", proId));
+            return string.IsNullOrEmpty(json) ? null : JsonUtil.toObj<MonitorTemplate>(json);
         }
 
         /// <summary>

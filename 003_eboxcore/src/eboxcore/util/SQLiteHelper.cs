@@ -47,11 +47,18 @@ namespace eboxcore.util
             }
         }
 
-        public static object ExecuteScalar(string conn, string sql)
+        /// <summary>
+        /// values 依次绑定到 sql 中的 @p0、@p1 ...
+        /// </summary>
+        public static object ExecuteScalar(string conn, string sql, params object[] values)
         {
             using (SqliteConnection connection = Open(conn))
             using (SqliteCommand cmd = new SqliteCommand(sql, connection))
+            {
+                for (int i = 0; i < values.Length; i++)
+                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
                 return cmd.ExecuteScalar();
+            }
         }
     }
 }
