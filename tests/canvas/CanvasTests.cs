@@ -46,6 +46,7 @@ namespace ebox.tests.canvas
             canvas.RemoveDrawCmptHandler += c =>
             {
                 events.Add("remove " + c.Type);
+                if (c is DrawSingleSwitch) ((DrawSingleSwitch)c).OnRemoveToCanvas();
                 if (c is DrawDoubleSwitch) ((DrawDoubleSwitch)c).OnRemoveToCanvas();
             };
             canvas.RemoveDrawLineHandler += l => events.Add("unwire");
@@ -237,7 +238,18 @@ namespace ebox.tests.canvas
             Assert.Single(LogicLineManager.Instance.AllocatedLogicLines);
             Assert.True(Key(Keys.Delete));
             Assert.Equal(DrawDoubleSwitchState.Default, dbl.State);
+            Assert.Equal(new[] { "2,2", "5,2" }, dbl.Lines[2].Points);
             Assert.Empty(LogicLineManager.Instance.AllocatedLogicLines);
+        }
+
+        [Fact]
+        public void ClosedSwitchDeletedIsDrawnOpen()
+        {
+            DrawSingleSwitch single = Assert.IsType<DrawSingleSwitch>(Place("singleswitch.json", 3, new[] { 1, 2 }, new PointF(200, 150)));
+            Click(Centre(single));
+            Assert.True(Key(Keys.Delete));
+            Assert.Equal(DrawSingleSwitchState.DisConnect, single.State);
+            Assert.Equal(new[] { "2,1.5", "5,0" }, single.Lines[2].Points);
         }
 
         [Fact]

@@ -76,9 +76,7 @@ namespace eboxdraw.component
 
         public void OnRemoveToCanvas()
         {
-            // Writes the field directly, skipping the setter, so the blade shape is not redrawn on
-            // removal.
-            state = DrawDoubleSwitchState.Default;
+            State = DrawDoubleSwitchState.Default;
             LogicLineVss?.Release();
             LogicLineVss = null;
             DM.SendState = true;

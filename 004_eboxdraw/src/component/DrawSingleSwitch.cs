@@ -81,9 +81,7 @@ namespace eboxdraw.component
 
         public void OnRemoveToCanvas()
         {
-            // Writes the field directly, skipping the setter, so the blade shape is not redrawn on
-            // removal.
-            state = DrawSingleSwitchState.DisConnect;
+            State = DrawSingleSwitchState.DisConnect;
             LogicLineVss?.Release();
             LogicLineVss = null;
             DM.SendState = true;
