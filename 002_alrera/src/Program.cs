@@ -29,6 +29,7 @@ namespace alrera
         internal static bool Setup()
         {
             XmlConfigurator.Configure(new FileInfo("log4net.config"));
+            MessageViewForm.Listen();
             DM.InstrumentConfigPath = Folder("instrument");
             DM.LibaryPath = Folder("libary");
             DM.TheoryPath = Folder("theory");

@@ -336,6 +336,11 @@ namespace ebox.tests.start
             Assert.Equal(text.Substring(0, 30) + "...", info.Text);
             Assert.Equal(Color.Brown, info.ForeColor);
             Assert.NotNull(info.Image);
+            // The history, opened for the first time after it, lists it.
+            info.PerformClick();
+            ListView history = (ListView)Application.OpenForms.OfType<MessageViewForm>().Single().Controls.Find("listView", true).Single();
+            Assert.Equal(text, history.Items[0].SubItems[2].Text);
+            info.PerformClick();
             // Five seconds with no message clear it.
             Pump(() => info.Text == "暂无消息", 8000);
             Assert.Equal("暂无消息", info.Text);

@@ -1,5 +1,6 @@
 using eboxcore.model;
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -17,6 +18,39 @@ namespace alrera.userui
         /// </summary>
         private const int MaxCount = 200;
 
+        /// <summary>
+        /// 本次会话的消息，最新的在前；Program启动时开始记录，窗口创建时全部列出
+        /// </summary>
+        private static readonly List<Tuple<string, string, MessageState>> history = new List<Tuple<string, string, MessageState>>();
+
+        /// <summary>
+        /// Program启动时调用，此后的消息都记入history
+        /// </summary>
+        public static void Listen()
+        {
+            DM.PubMessageEvent -= Record;
+            DM.PubMessageEvent += Record;
+        }
+
+        private static void Record(string msg, MessageState state)
+        {
+            lock (history)
+            {
+                history.Insert(0, Tuple.Create(DateTime.Now.ToString("HH:mm:ss"), msg, state));
+                if (history.Count > MaxCount) history.RemoveAt(MaxCount);
+            }
+        }
+
+        private static ListViewItem NewItem(string time, string msg, MessageState state)
+        {
+            ListViewItem item = new ListViewItem(new string[] {
+                time,
+                state == MessageState.NORMAL ? "信息" : (state == MessageState.WARN ? "警告" : "错误"),
+                msg });
+            item.ForeColor = state == MessageState.NORMAL ? Color.Black : (state == MessageState.WARN ? Color.Brown : Color.Red);
+            return item;
+        }
+
         /// <param name="point">状态栏右端的屏幕坐标，窗口的右下角放在这里</param>
         public MessageViewForm(Point point)
         {
@@ -25,7 +59,11 @@ namespace alrera.userui
             // threads can be marshalled to it.
             var handle = Handle;
             SetPos(point);
-            DM.PubMessageEvent += OnPubMessage;
+            lock (history)
+            {
+                history.ForEach(m => listView.Items.Add(NewItem(m.Item1, m.Item2, m.Item3)));
+                DM.PubMessageEvent += OnPubMessage;
+            }
         }
 
         public void SetPos(Point point)
@@ -41,12 +79,7 @@ namespace alrera.userui
                 BeginInvoke(new Action(() => OnPubMessage(msg, state)));
                 return;
             }
-            ListViewItem item = new ListViewItem(new string[] {
-                DateTime.Now.ToString("HH:mm:ss"),
-                state == MessageState.NORMAL ? "信息" : (state == MessageState.WARN ? "警告" : "错误"),
-                msg });
-            item.ForeColor = state == MessageState.NORMAL ? Color.Black : (state == MessageState.WARN ? Color.Brown : Color.Red);
-            listView.Items.Insert(0, item);
+            listView.Items.Insert(0, NewItem(DateTime.Now.ToString("HH:mm:ss"), msg, state));
             while (listView.Items.Count > MaxCount) listView.Items.RemoveAt(MaxCount);
         }
 
