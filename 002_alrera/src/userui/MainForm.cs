@@ -745,9 +745,9 @@ namespace alrera.userui
                             DialogResult result = MessageBox.Show("确定退出吗？", "提示信息", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                             if (result == DialogResult.Yes)
                             {
-                                // Application.Exit still raises FormClosing, so the
-                                // running-experiment prompt can cancel it.
-                                Application.Exit();
+                                // Close raises FormClosing, so the running-experiment prompt can
+                                // cancel it, and FormClosed, which releases the box.
+                                Close();
                             }
                             break;
                     }
