@@ -8,13 +8,14 @@
 - System requests (to 0): 203 releases the box named in the data, 204 logs the user out (both print a
   line), 205 (UserReconnect) answers the bound box id or "" when there is none, 207 (camera) answers a PNG
   image of the user's box, drawn from its recorded commands. Others answer {"code":500,...}.
-- A user is the frame's session id; its latest link is the one that is served.
+- A user is the frame's session id; its latest link is the one that is served. The users' bound boxes are
+  kept in a state file (--state, default boxes.json beside this file), so a restarted server still has them.
 - On demand, a line "elsewhere <user>" on stdin sends that user's link the "logged in elsewhere" request
   (api 206, no reply asked). With --stdin it ends when its stdin closes (a test's child).
 
-usage: python3 stubs/online/server.py [--config 003_eboxcore/config.ini] [--port N] [--stdin]
+usage: python3 stubs/online/server.py [--config 003_eboxcore/config.ini] [--port N] [--state FILE] [--stdin]
 """
-import argparse, configparser, os, socket, socketserver, struct, sys, threading, time, zlib
+import argparse, configparser, json, os, socket, socketserver, struct, sys, threading, time, zlib
 
 HEAD = struct.Struct('>q19sBiihi')
 API_RELEASE, API_LOGOUT, API_RECONNECT, API_ELSEWHERE, API_CAMERA = 203, 204, 205, 206, 207
@@ -22,6 +23,13 @@ lock = threading.Lock()
 links = {}     # user -> handler of its latest link
 boxes = {}     # user -> bound box id
 records = {}   # box id -> number of commands recorded
+state = None   # file the bound boxes are kept in
+
+
+def keep():
+    """Writes the bound boxes to the state file (called with lock held)."""
+    with open(state, 'w') as f:
+        json.dump(boxes, f)
 
 
 def say(text):
@@ -80,7 +88,9 @@ class Link(socketserver.BaseRequestHandler):
     def answer(self, user, typ, to, api, data):
         if typ & 0x10:
             with lock:
-                boxes.setdefault(user, str(to))
+                if user not in boxes:
+                    boxes[user] = str(to)
+                    keep()
                 records[str(to)] = records.get(str(to), 0) + 1
             say('box %d %d %d %s' % (user, to, api, data.hex()))
             return b''
@@ -89,11 +99,13 @@ class Link(socketserver.BaseRequestHandler):
             with lock:
                 if boxes.get(user) == text:
                     del boxes[user]
+                    keep()
             say('release %d %s' % (user, text))
             return b''
         if api == API_LOGOUT:
             with lock:
                 boxes.pop(user, None)
+                keep()
             say('logout %d' % user)
             return b''
         if api == API_RECONNECT:
@@ -125,8 +137,14 @@ def main():
     parser = argparse.ArgumentParser()
     parser.add_argument('--config', default=os.path.join(here, '..', '..', '003_eboxcore', 'config.ini'))
     parser.add_argument('--port', type=int)
+    parser.add_argument('--state', default=os.path.join(here, 'boxes.json'))
     parser.add_argument('--stdin', action='store_true')
     args = parser.parse_args()
+    global state
+    state = args.state
+    if os.path.exists(state):
+        with open(state) as f:
+            boxes.update((int(user), box) for user, box in json.load(f).items())
     config = configparser.ConfigParser(strict=False, interpolation=None, comment_prefixes=(';',))
     config.read(args.config, encoding='utf-8')
     host = config.get('Online', 'serverIp', fallback='127.0.0.1')

@@ -13,11 +13,12 @@ namespace ebox.tests.online
 {
     /// <summary>
     /// Runs stubs/online/server.py on a free port, which is written to [Online] serverPort of the
-    /// test program folder's config.ini; collects the lines it prints and feeds it stdin commands.
+    /// test program folder's config.ini, its state file in that folder (none at first, kept across
+    /// Stop and Start); collects the lines it prints and feeds it stdin commands.
     /// </summary>
     public sealed class OnlineStandIn : IDisposable
     {
-        private readonly string script;
+        private readonly string script, state = Path.Combine(TestEnv.Dir, "online-boxes.json");
         private readonly List<string> lines = new List<string>();
         private Process process;
 
@@ -32,14 +33,15 @@ namespace ebox.tests.online
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
             ConfigUtil.Save("Online", "serverPort", port.ToString());
+            File.Delete(state);
             Start();
         }
 
         public void Start()
         {
             int before = Count("listening");
-            process = Process.Start(new ProcessStartInfo("python3", string.Format("\"{0}\" --config \"{1}\" --stdin",
-                script, Path.Combine(TestEnv.Dir, "config.ini")))
+            process = Process.Start(new ProcessStartInfo("python3", string.Format("\"{0}\" --config \"{1}\" --state \"{2}\" --stdin",
+                script, Path.Combine(TestEnv.Dir, "config.ini"), state))
             { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardInput = true });
             process.OutputDataReceived += (s, e) => { if (e.Data != null) lock (lines) lines.Add(e.Data); };
             process.BeginOutputReadLine();

@@ -128,8 +128,8 @@ namespace ebox.tests.online
             Assert.True(OnlineStandIn.Wait(() => reconnectReplies.Count == 1));
             Assert.Equal(1, disconnects);
             Assert.Equal(1, server.Count("reconnect 7"));
-            // The restarted server holds no box for the user: "" tells MainForm the box is gone.
-            Assert.Equal("", reconnectReplies[0].DataToString);
+            // The restarted server still holds the box the user commanded, so MainForm keeps it.
+            Assert.Equal("5", reconnectReplies[0].DataToString);
         }
 
         [Fact]
