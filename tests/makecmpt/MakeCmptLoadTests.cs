@@ -2,6 +2,7 @@ extern alias makecmpt;
 
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using eboxdraw.component;
@@ -50,6 +51,26 @@ namespace ebox.tests.makecmpt
             using (var bmp = new Bitmap(200, 200))
             using (var g = Graphics.FromImage(bmp))
                 dev.Draw(g);
+        }
+
+        [Fact]
+        public void SavedBezierLoadsAsLinesAlongItsCurve()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "mk-" + Guid.NewGuid().ToString("N") + ".json");
+            using (var ed = new Editor())
+            {
+                ed.Tool("Bezier");
+                ed.Drag(100, 100, 180, 100);
+                Assert.True(ed.Ink() > 0);
+                ed.Save(path);
+            }
+            // From (100,100) to (180,100), its control points 40 px above each end: in grid units
+            // from the drawing's corner (5,3) it runs from 0,2 to 4,2 and rises to 2,0.5 midway.
+            string[] points = CmptFactory.CreateCmptByJson(File.ReadAllText(path)).Lines.Single().Points;
+            Assert.True(points.Length > 3);
+            Assert.Equal("0,2", points.First());
+            Assert.Equal("4,2", points.Last());
+            Assert.InRange(points.Min(p => float.Parse(p.Split(',')[1], CultureInfo.InvariantCulture)), 0.49f, 0.55f);
         }
     }
 }

@@ -195,11 +195,21 @@ namespace eboxdraw.component
             }
         }
         /// <summary>
-        /// Returns no JSON for this element.
+        /// The component format has no curve: the curve is saved as the line list of its flattened
+        /// path, in the same units as DrawPencil's strokes.
         /// </summary>
         public override object GetJsonStr(SizeF scale)
         {
-            return null;
+            using (GraphicsPath path = new GraphicsPath())
+            {
+                path.AddBezier(startPoint, tangePoint1, tangePoint2, endPoint);
+                path.Flatten();
+                JsonLine jl = new JsonLine();
+                jl.points = path.PathPoints.Select(p => (p.X - Ebox.Tool.DrawUtil.xMin) / scale.Width / Zoom + "," + (p.Y - Ebox.Tool.DrawUtil.yMin) / scale.Height / Zoom).ToArray();
+                jl.stroke = StrokeWidth / Zoom;
+                jl.strokeColor = "#" + Convert.ToString(Stroke.ToArgb(), 16).PadLeft(8, '0').Substring(2, 6);
+                return jl;
+            }
         }
         /// <summary>
         /// The control points are scaled here, but the next Draw before any rotation recomputes
