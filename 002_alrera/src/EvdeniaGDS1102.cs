@@ -498,6 +498,13 @@ namespace alrera
             this.session = session;
             this.describe = describe;
         }
+
+        /// <summary>The size limits are scaled with the layout (FormScale).</summary>
+        protected override void ScaleControl(System.Drawing.SizeF factor, BoundsSpecified specified)
+        {
+            FormScale.ScaleLimits(this, factor);
+            base.ScaleControl(factor, specified);
+        }
         /// <summary>
         /// The order matters. Controls and their arrays are built before the wave-data handler is
         /// attached, so an incoming message finds them in place. Wave updating is switched on only

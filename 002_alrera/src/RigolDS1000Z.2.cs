@@ -170,6 +170,13 @@ namespace alrera
             UI_DSCursor.MStep = 2.0f / 1000.0f;//光标滚轮细调精度
         }
 
+        /// <summary>The size limits are scaled with the layout (FormScale).</summary>
+        protected override void ScaleControl(System.Drawing.SizeF factor, BoundsSpecified specified)
+        {
+            FormScale.ScaleLimits(this, factor);
+            base.ScaleControl(factor, specified);
+        }
+
         /// <summary>
         /// Both panel toggles marshal to the UI thread with Invoke, so they may be called from
         /// network threads.

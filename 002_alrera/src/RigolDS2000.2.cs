@@ -209,6 +209,13 @@ namespace alrera
             UI_DSCursor.MStep = 0.002f;
         }
 
+        /// <summary>The size limits are scaled with the layout (FormScale).</summary>
+        protected override void ScaleControl(System.Drawing.SizeF factor, BoundsSpecified specified)
+        {
+            FormScale.ScaleLimits(this, factor);
+            base.ScaleControl(factor, specified);
+        }
+
 
         private void EnableDSTouchScreen()
         {

@@ -502,6 +502,13 @@ namespace alrera
             // Cursor step per move is set to 0.002 in the cursor's own units.
             UI_DSCursor.MStep = 0.002f;
         }
+
+        /// <summary>The size limits are scaled with the layout (FormScale).</summary>
+        protected override void ScaleControl(System.Drawing.SizeF factor, BoundsSpecified specified)
+        {
+            FormScale.ScaleLimits(this, factor);
+            base.ScaleControl(factor, specified);
+        }
         private void EnableDSTouchScreen()
         {
             // Invoke blocks the calling thread until the UI thread runs the action. Calling this

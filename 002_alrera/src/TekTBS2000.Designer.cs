@@ -2699,6 +2699,7 @@ namespace alrera
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
             this.AutoSize = true;
+            this.ClientSize = new System.Drawing.Size(850, 533);
             this.Controls.Add(this.DSTouchScreen_Panel);
             this.Controls.Add(this.StatusControlStrip);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
