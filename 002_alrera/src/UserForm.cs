@@ -67,11 +67,11 @@ namespace alrera
                 ControlStyles.UserPaint | ControlStyles.ResizeRedraw, true);
         }
 
-        /// <summary>Each set adds one X scale text; they are spread over the grid lines from the left.</summary>
+        /// <summary>Each set adds one X scale text: text i stands (8 - i) divisions right of the grid's centre.</summary>
         public string m_SySscaleX { set { scaleX.Add(value); } }
         /// <summary>Any set empties the X scale texts.</summary>
         public string m_SySscaleX_Clear { set { scaleX.Clear(); } }
-        /// <summary>Each set adds one Y scale text; they are spread over the grid lines from the top.</summary>
+        /// <summary>Each set adds one Y scale text: text i stands (5 - i) divisions above the grid's centre.</summary>
         public string m_SySscaleY { set { scaleY.Add(value); } }
         public string m_SySscaleY_Clear { set { scaleY.Clear(); } }
 
@@ -103,7 +103,8 @@ namespace alrera
             traces.Add(new Trace { X = x, Y = y, Color = color, Width = Math.Max(1, width) });
         }
 
-        public void f_Graph_Refresh() { Invalidate(GraphRect()); }
+        /// <summary>The graph and its scale texts: the consoles refresh the graph after handing new scale texts.</summary>
+        public void f_Graph_Refresh() { Invalidate(); }
         public void f_Left_Refresh() { Invalidate(new Rectangle(0, 0, LeftBand, Height)); }
         public void f_Right_Refresh() { Invalidate(new Rectangle(Width - RightBand, 0, RightBand, Height)); }
         public void f_Top_Refresh() { Invalidate(new Rectangle(0, 0, Width, TopBand())); }
@@ -222,18 +223,30 @@ namespace alrera
             g.Restore(saved);
         }
 
+        /// <summary>
+        /// The consoles build the scale texts by division from the centre: time text i is (8 - i) divisions
+        /// times the scale, less the position, and voltage text i is (5 - i) divisions times the volts per
+        /// division. Each stands at its own division, time rising to the right and voltage upwards; the texts
+        /// beyond the grid are left out.
+        /// </summary>
         private void DrawScale(Graphics g, Font f, Brush b, Rectangle gr)
         {
             using (StringFormat right = new StringFormat { Alignment = StringAlignment.Far, LineAlignment = StringAlignment.Center })
                 for (int i = 0; i < scaleY.Count; i++)
                 {
-                    float y = scaleY.Count > 1 ? gr.Top + gr.Height * i / (float)(scaleY.Count - 1) : gr.Top;
+                    float div = 5 - i;
+                    if (Math.Abs(div) > m_SySlineNumY / 2)
+                        continue;
+                    float y = gr.Top + gr.Height * (0.5f - div / m_SySlineNumY);
                     g.DrawString(scaleY[i], f, b, new RectangleF(0, y - 6, LeftBand - 30, 12), right);
                 }
             using (StringFormat center = new StringFormat { Alignment = StringAlignment.Center })
                 for (int i = 0; i < scaleX.Count; i++)
                 {
-                    float x = scaleX.Count > 1 ? gr.Left + gr.Width * i / (float)(scaleX.Count - 1) : gr.Left;
+                    float div = 8 - i;
+                    if (Math.Abs(div) > m_SySlineNumX / 2)
+                        continue;
+                    float x = gr.Left + gr.Width * (0.5f + div / m_SySlineNumX);
                     g.DrawString(scaleX[i], f, b, new RectangleF(x - 30, gr.Bottom + 2, 60, BottomBand - 2), center);
                 }
         }
