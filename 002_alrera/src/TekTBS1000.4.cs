@@ -676,9 +676,9 @@ namespace alrera
             }
         }
         /// <summary>
-        /// Scale wheel handler. It only moves the stored scale value by one step and clamps it to
-        /// the knob range; nothing is sent from here. A positive delta decreases the value, as with
-        /// the offset knob.
+        /// Scale wheel handler. It moves the stored scale value by one step and clamps it to the
+        /// knob range; the value is the index into RPS.MHorScale, whose time base goes to the
+        /// label and the scope. A positive delta decreases the value, as with the offset knob.
         /// </summary>
         private void HorTimeBaseScaleKnobMouseWheelChange(object sender, MouseEventArgs args)
         {
@@ -702,6 +702,15 @@ namespace alrera
             {
                 RPS.MCurrHorScaleRollValue[j] = UI_HorTimeBaseScaleKnob[j].MinValue;
             }
+            int index = (int)RPS.MCurrHorScaleRollValue[j];
+            UI_HorTimeBaseScaleKnob[j].Value = index;
+            HorTrigRefScale = Convert.ToDouble(RPS.MHorScale[index].clickCmd.Split(',')[1]);
+            RPS.MCurrHorTimeBaseComBox[j] = RPS.MHorScale[index].Text;
+            UI_HorScaleTextLable[j].Text = "M " + RPS.MCurrHorTimeBaseComBox[j];
+            // The offset knob's range follows the time base (its table has the same three steps a decade).
+            HorScaleChangeRefreshHorOffsetUIControls(j, index);
+            HorScaleChanged(RPS.MCurrHorTimeBaseComBox[j], RPS.MCurrHorTimeBaseOffset[j]);
+            SetDSProperty(RPS.MHorScale[index].clickCmd);
         }
         /// <summary>
         /// A click on the offset knob resets the horizontal offset to zero, with the same enable
