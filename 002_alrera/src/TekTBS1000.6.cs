@@ -102,6 +102,10 @@ namespace alrera
                                     RPS.MCurrHorTimeBaseComBox[tmpChannelNo] = InstrumentCovert.MeasDataToG3Unit(Convert.ToDouble(tmpResult1), "s");
 
                                     UI_HorScaleTextLable[tmpChannelNo].Text = "M " + RPS.MCurrHorTimeBaseComBox[tmpChannelNo];
+
+                                    // The time base knob stands at this time base in its own table (RPS.MHorScale).
+                                    int horIndex = RPS.MHorScale.FindIndex(s => Convert.ToDouble(s.clickCmd.Split(',').Last()) == HorTrigRefScale);
+                                    if (horIndex >= 0) UI_HorTimeBaseScaleKnob[tmpChannelNo].Value = RPS.MCurrHorScaleRollValue[tmpChannelNo] = horIndex;
                                 }
 
                                 string RetScaleUnit = "";
@@ -204,6 +208,15 @@ namespace alrera
 
                                         //Get V/div Of This Scale
                                         GetVerScaleForControlOrUI(RPS.MCurrImpInputComboBox[itemChx], RPS.MCurrRatioComboBox[itemChx], 0, strFinal, out MVerScaleRetUnit, 1);                                                                                
+
+                                        // The V/div knob and its label stand at this V/div in the knob's own table
+                                        // (UI_VerChanScale; the index GetVerScaleForControlOrUI returns is into its impedance table).
+                                        int verIndex = UI_VerChanScale[itemChx].FindIndex(s => Convert.ToDouble(s.clickCmd.Split(',').Last()) == Convert.ToDouble(strFinal));
+                                        if (verIndex >= 0)
+                                        {
+                                            UI_ChanVerScaleKnob[itemChx].Value = verIndex;
+                                            UI_VerChanTextLable[itemChx].Text = UI_VerChanScale[itemChx][verIndex].Text;
+                                        }
 
                                         // This must run after the scale is stored, because the
                                         // offset knob range depends on the new V/div value.

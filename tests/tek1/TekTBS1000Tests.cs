@@ -143,7 +143,7 @@ namespace ebox.tests.tek1
             Assert.Equal("AC", Ch1Menu("耦合").SubText);
             Assert.False(Get<Panel>("tableSubPanelLeft").Visible);
 
-            // a probe ratio ("10X") rescales the volts/div list the CH1 scale knob steps through
+            // a probe ratio ("10X") rescales the volts/div list the CH1 scale knob steps through (from 1 V's step, 20 V)
             try
             {
                 ClickRow(Menu("tablePanelLeft"), 3);
@@ -151,9 +151,9 @@ namespace ebox.tests.tek1
                 Pump(() => Query("CH1:PRObe?") == "10", 3000);
                 Assert.Equal("10", Query("CH1:PRObe?"));
                 Wheel(Get<LBKnob>("CH1VerScaleKnob"), -120);
-                Pump(() => Num("CH1:SCAle?") == 0.05, 3000);
-                Assert.Equal(0.05, Num("CH1:SCAle?"));
-                Assert.Equal("50mV", Get<Label>("CH1VerScaleLabel").Text);
+                Pump(() => Num("CH1:SCAle?") == 20, 3000);
+                Assert.Equal(20, Num("CH1:SCAle?"));
+                Assert.Equal("20V", Get<Label>("CH1VerScaleLabel").Text);
             }
             finally
             {
@@ -183,6 +183,20 @@ namespace ebox.tests.tek1
             Assert.Equal(-0.5, Num("TRIGger:MAIn:LEVel?"), 6);
             Assert.Equal(0.0005, Num("HORizontal:MAIn:POSition?"), 9); // half a 1 ms division
             Assert.Equal("CH1 位置:0.2div", Get<Label>("UI_VerChanPosionLabel").Text);
+        }
+
+        [Fact]
+        public void ScaleKnobsStepFromTheScopesSettings()
+        {
+            // the knobs stand at the scope's 1 V and 1 ms: one notch each goes to the next step of its table
+            Pump(() => Get<LBKnob>("HorScaleKnob").Value > 0, 3000);
+            Assert.Equal("1V", Get<Label>("CH1VerScaleLabel").Text);
+            Wheel(Get<LBKnob>("CH1VerScaleKnob"), -120);
+            Wheel(Get<LBKnob>("HorScaleKnob"), -120);
+            Pump(() => Num("HORizontal:MAIn:SCAle?") != 0.001, 3000);
+            Assert.Equal(2, Num("CH1:SCAle?"));
+            Assert.Equal(0.0025, Num("HORizontal:MAIn:SCAle?"), 9);
+            Assert.Equal("M 2.5ms", Get<Label>("HorScaleLabel").Text);
         }
 
         [Fact]
