@@ -501,8 +501,6 @@ namespace alrera
                 String[] strArr = { "CH1", "CH2" };
                 int i = UI_trigSourceComboBox[0].SelectedIndex;
                 CurrTrigSourceComboBox[0] = (String)UI_trigSourceComboBox[0].SelectedItem;//记录人工当前选择的项目
-                // TrigRefSource is the prefix of every later DS_TRIG_LEVEL command, so it must be
-                // set before the level is sent.
                 TrigRefSource = strArr[i];
                 SetDSProperty("DS_TRIG_SOURCE", "EDGE," + strArr[i]);
                 RefreshStatusText("设置【触发信源】为" + UI_trigSourceComboBox[0].Items[i].ToString());
@@ -581,7 +579,7 @@ namespace alrera
                     string strTag = CurrTrigRollValue[0].ToString("G4");
 
                     UI_trigOffsetTextBox[0].Text = Unit;
-                    SetDSProperty("DS_TRIG_LEVEL", TrigRefSource + "," + strTag);
+                    SetDSProperty("DS_TRIG_LEVEL", strTag);
                     if (UI_trigSourceComboBox[0].Text.Contains("CH1"))
                     {
                         //发送完必须再重新计算，之前是在Socket接受地方无限重算
@@ -620,7 +618,7 @@ namespace alrera
                     CurrTrigRollValue[0] = 0;
                     string Unit = InstrumentCovert.MeasDataToG3Unit(0, "V");
                     UI_trigOffsetTextBox[0].Text = Unit;
-                    SetDSProperty("DS_TRIG_LEVEL", TrigRefSource + "," + "0");
+                    SetDSProperty("DS_TRIG_LEVEL", "0");
                     RefreshStatusText("设置【触发电平】为" + Unit);
                     if (UI_trigSourceComboBox[0].Text.Contains("CH1"))
                     {

@@ -678,8 +678,6 @@ namespace alrera
 
                 //更新目标状态 
                 CurrTrigSourceComboBox[0] = (String)(UI_trigSourceComboBox[0].SelectedItem);
-                // TrigRefSource is saved before anything is sent, because later trigger-level
-                // commands use it as their prefix.
                 TrigRefSource = trig_ref_source[index];
 
                 // The source command always carries the EDGE prefix, whatever trigger type is
@@ -781,9 +779,8 @@ namespace alrera
                 string  tmpValueSet = ((float)CurrTrigRollValue[0]).ToString("G4");
 
                 UI_trigOffsetTextBox[0].Text = TrigOffsetString;
-                // The level goes to the source saved last by TrigParaChange. It is not read from
-                // the combo box again.
-                SetDSProperty("DS_TRIG_LEVEL", TrigRefSource + "," + tmpValueSet);
+                // The level alone: the scope applies it to the trigger source DS_TRIG_SOURCE set.
+                SetDSProperty("DS_TRIG_LEVEL", tmpValueSet);
 
                 if (UI_trigSourceComboBox[0].Text.Contains("CH1"))
                 {                     
@@ -829,7 +826,7 @@ namespace alrera
                 string TrigOffsetString = InstrumentCovert.MeasDataToG3Unit(0.0, "V");
                 string tmpValueSet = ((int)0).ToString();
                 UI_trigOffsetTextBox[0].Text = TrigOffsetString;
-                SetDSProperty("DS_TRIG_LEVEL", TrigRefSource + "," + tmpValueSet);
+                SetDSProperty("DS_TRIG_LEVEL", tmpValueSet);
 
                 RefreshStatusText("设置【触发电平】为" + TrigOffsetString);
 

@@ -156,6 +156,14 @@ namespace ebox.tests.tek2
                 Pump(() => Query(scope.Port, "CH1:POSition?") != "0.000000e+00", 5000);
                 Assert.Equal(knob.StepValue, double.Parse(Query(scope.Port, "CH1:POSition?"), CultureInfo.InvariantCulture), 4);
 
+                // so does the trigger level knob: the scope takes the level the console shows
+                for (int i = 0; i < 2; i++, Thread.Sleep(300))
+                    wheel.Invoke(scope.Get<LBSoft.IndustrialCtrls.Knobs.LBKnob>("Trig_lbKnob"), new object[] { new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120) });
+                float level = scope.Get<float[]>("CurrTrigRollValue")[0];
+                Assert.NotEqual(0, level);
+                Pump(() => Query(scope.Port, "TRIGger:MAIn:LEVel?") != "0.000000e+00", 5000);
+                Assert.Equal(level, double.Parse(Query(scope.Port, "TRIGger:MAIn:LEVel?"), CultureInfo.InvariantCulture), 4);
+
                 scope.Select("HorTimeBaseComboBox", "2ms");
                 Pump(() => Query(scope.Port, "HORizontal:MAIn:SCAle?") == "0.002", 5000);
                 Assert.Equal(0.002, double.Parse(Query(scope.Port, "HORizontal:MAIn:SCAle?"), CultureInfo.InvariantCulture));
