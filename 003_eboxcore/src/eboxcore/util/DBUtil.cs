@@ -499,7 +499,7 @@ namespace eboxcore.util
                  break;
             }
             //mt item
-            sql = string.Format("select m.id id,m.item_id item_id,m.display_name display_name,m.proval proval,m.unit unit,m.foots foots,t.item_type item_type,t.item_name item_name,t.theory_img theory_img,t.icon_img icon_img,t.item_file,m.open_vcc open_vcc,m.open_vee open_vee,m.open_gnd open_gnd from tb_cmpt_mt m left join tb_cmpt_item t on m.item_id=t.id where m.module_id={0}", cmpt.Module.Id);
+            sql = string.Format("select m.id id,m.display_name display_name,m.proval proval,m.unit unit,m.foots foots,t.item_type item_type,t.item_name item_name,t.theory_img theory_img,t.icon_img icon_img,t.item_file,m.open_vcc open_vcc,m.open_vee open_vee,m.open_gnd open_gnd from tb_cmpt_mt m left join tb_cmpt_item t on m.item_id=t.id where m.module_id={0}", cmpt.Module.Id);
             // DataRow column lookup ignores case, so the uppercase names find the lowercase
             // aliases. An mt row with no matching item gives DBNull for ITEM_TYPE, and
             // Convert.ToInt32 throws InvalidCastException on it.
@@ -519,7 +519,7 @@ namespace eboxcore.util
                 };
                 CmptItem item = new CmptItem
                 {
-                    Id = Convert.ToInt32(dr["ITEM_ID"]),
+                    Id = Convert.ToInt32(SQLiteHelper.ExecuteScalar(STR_CONNECTION, "select item_id from tb_cmpt_mt where id=@p0", mt.Id)),
                     ItemType = Convert.ToInt32(dr["ITEM_TYPE"]),
                     ItemName = Convert.ToString(dr["ITEM_NAME"]),
                     TheoryImg = Convert.ToString(dr["THEORY_IMG"]),

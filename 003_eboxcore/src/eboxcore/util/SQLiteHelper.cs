@@ -47,11 +47,16 @@ namespace eboxcore.util
             }
         }
 
-        public static object ExecuteScalar(string conn, string sql)
+        /// <summary>args are bound to @p0, @p1 ... in their order.</summary>
+        public static object ExecuteScalar(string conn, string sql, params object[] args)
         {
             using (SqliteConnection connection = Open(conn))
             using (SqliteCommand cmd = new SqliteCommand(sql, connection))
+            {
+                for (int i = 0; i < args.Length; i++)
+                    cmd.Parameters.AddWithValue("@p" + i, args[i]);
                 return cmd.ExecuteScalar();
+            }
         }
     }
 }
