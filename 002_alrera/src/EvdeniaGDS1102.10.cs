@@ -18,15 +18,13 @@ namespace alrera
         //消息线程返回函数
         /// <summary>
         /// Applies the reply lines of one 610 request (resp.Data, a MsgPack list of
-        /// "rc;FUNC;params;reply") to the controls, and returns the channel indexes of its DS_GET_CHAN
-        /// lines.
+        /// "rc;FUNC;params;reply") to the controls.
         /// </summary>
-        private List<int> MsgReadCfgFun(object sender, eboxsocket.tcp.TCPMessage e)
+        private void MsgReadCfgFun(object sender, eboxsocket.tcp.TCPMessage e)
         {
             // The parse runs on the socket thread. Only the control updates below are marshalled
             // to the UI thread.
             List<string> list = e.Data.Deserialize<List<string>>();
-            List<int> chans = new List<int>();
             // Invoke blocks the socket thread until the whole batch has been applied, so replies
             // are never applied out of order.
             this.Invoke(new Action(() =>
@@ -51,7 +49,6 @@ namespace alrera
                                 // "CH1" gives index 0 and "CH2" gives index 1. A channel text that
                                 // is not numeric after "CH" is removed throws FormatException.
                                 int itenChxGet = Convert.ToInt16(_s[2].Replace("CH", "")) - 1;
-                                chans.Add(itenChxGet);
                                 tmpGetState = InstrumentCovert.MeasDataToCheckError(_s[3], out itemGetState);
 
                                 // A reply that parses as a measurement error turns the channel
@@ -333,7 +330,6 @@ namespace alrera
                     }
                 }
             }));
-            return chans;
         }
 
         /// <summary>

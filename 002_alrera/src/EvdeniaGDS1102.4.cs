@@ -172,11 +172,74 @@ namespace alrera
             msg.Response += (resp => {
                 if (resp != null)
                 {
-                    // 处理返回数据, 更新界面; a channel that is on triggers a full vertical query,
-                    // which is sent for setVerChan, not for this index.
-                    foreach (int index in MsgReadCfgFun(this, resp))
-                        if (CurrSwitchButtonStatue[index])
-                            VerChangeToRefreshUIcontrol(index);
+                    MsgReadCfgFun(this, resp); // the other reply lines, the channel labels and the wave refresh (611)
+                    // 处理返回数据
+                    var list = resp.Data.Deserialize<List<string>>();
+
+                    // 更新界面
+                    Invoke(new Action(() =>
+                    {        
+                            for (int i = 0; i < list.Count(); i++)
+                            {
+                                // Each reply line is read as status;command;source;value, and the
+                                // checks below index up to info[3], so a line with fewer than four
+                                // fields throws.
+                                string[] info = list[i].Split(';');
+                                // Only lines whose status field contains "0" are handled; lines
+                                // whose value mentions ERROR in any case are skipped.
+                                if (info[0].Contains("0"))
+                                {
+                                    if (!info[3].ToUpper().Contains("ERROR"))
+                                    {
+                                        switch (info[1])
+                                        {
+                                            case "DS_GET_CHAN":
+                                                {
+                                                    string str = "";
+                                                    string err = "";
+
+                                                    // Get List Index
+                                                    int index = Convert.ToInt16(info[2].Replace("CH", "")) - 1;
+
+                                                    // Indicate string
+                                                    err = InstrumentCovert.MeasDataToCheckError(info[3], out str);
+                                                    if (err == "MeasError")  // irresponse or response error
+                                                    {
+                                                        CurrSwitchButtonStatue[index] = false;
+                                                        UI_switchbutton[index].Checked = CurrSwitchButtonStatue[index];
+                                                    }
+                                                    if (err == "ok")
+                                                    {
+                                                        // "1" and "ON" are tested before "0" and "OFF", so a
+                                                        // value holding both is taken as on.
+                                                        if(str.Contains("1") || str.Contains("ON"))  //==1
+                                                        {
+                                                            CurrSwitchButtonStatue[index] = true;
+                                                            UI_switchbutton[index].Checked = CurrSwitchButtonStatue[index];
+                                                        }
+                                                        else if(str.Contains("0") || str.Contains("OFF"))// ==0
+                                                        {
+                                                            CurrSwitchButtonStatue[index] = false;
+                                                            UI_switchbutton[index].Checked = CurrSwitchButtonStatue[index];
+                                                        }
+                                                    }
+                                                    // A channel that is on triggers a full vertical
+                                                    // query, which is sent for setVerChan, not for this
+                                                    // index.
+                                                    if (CurrSwitchButtonStatue[index])
+                                                    {
+                                                        VerChangeToRefreshUIcontrol(index);
+                                                       
+                                                    }
+                                                    break;
+                                                }
+                                        }
+                                    }                               
+                                }
+                            }
+                        
+                    }));
+                    
                 }
             });
             MessageContext.Instance.Send(msg);
@@ -220,11 +283,66 @@ namespace alrera
             msg.Response += (resp => {
                 if (resp != null)
                 {
-                    // 处理返回数据, 更新界面; a channel that is on triggers a full vertical query,
-                    // which is sent for setVerChan, not for this index.
-                    foreach (int index in MsgReadCfgFun(this, resp))
-                        if (CurrSwitchButtonStatue[index])
-                            VerChangeToRefreshUIcontrol(index);
+                    MsgReadCfgFun(this, resp); // the other reply lines, the channel labels and the wave refresh (611)
+                    // 处理返回数据
+                    var list = resp.Data.Deserialize<List<string>>();
+
+                    // 更新界面
+                    Invoke(new Action(() =>
+                    {
+
+                         for (int i = 0; i < list.Count(); i++)
+                         {
+                            string[] info = list[i].Split(';');
+                            if (info[0].Contains("0"))
+                            {
+                                if (!info[3].ToUpper().Contains("ERROR"))
+                                {
+                                    switch (info[1])
+                                    {
+                                        case "DS_GET_CHAN":
+                                            {
+                                                string str = "";
+                                                string err = "";
+
+                                                // Get List Index
+                                                int index = Convert.ToInt16(info[2].Replace("CH", "")) - 1;
+
+                                                // Indicate string
+                                                err = InstrumentCovert.MeasDataToCheckError(info[3], out str);
+                                                if (err == "MeasError")  // irresponse or response error
+                                                {
+                                                    CurrSwitchButtonStatue[index] = false;
+                                                    UI_switchbutton[index].Checked = CurrSwitchButtonStatue[index];
+                                                }
+                                                if (err == "ok")
+                                                {
+                                                    if (str.Contains("1") || str.Contains("ON"))  //==1
+                                                    {
+                                                        CurrSwitchButtonStatue[index] = true;
+                                                        UI_switchbutton[index].Checked = CurrSwitchButtonStatue[index];
+                                                    }
+                                                    else if (str.Contains("0") || str.Contains("OFF"))// ==0
+                                                    {
+                                                        CurrSwitchButtonStatue[index] = false;
+                                                        UI_switchbutton[index].Checked = CurrSwitchButtonStatue[index];
+                                                    }
+                                                    // Here the vertical refresh only follows an "ok"
+                                                    // reply, unlike the two-argument GetDSProperty where
+                                                    // a MeasError reply also reaches this check.
+                                                    if (CurrSwitchButtonStatue[index])
+                                                    {
+                                                        VerChangeToRefreshUIcontrol(index);
+                                                    }
+                                                }
+                                                break;
+                                            }
+                                    }
+                                }
+                            }
+                         }
+                    }));
+
                 }
             });
             MessageContext.Instance.Send(msg);
@@ -440,8 +558,62 @@ namespace alrera
             msg.Response += (resp => {
                 if (resp != null)
                 {
-                    // 处理返回数据, 更新界面
-                    MsgReadCfgFun(this, resp);
+                    MsgReadCfgFun(this, resp); // the other reply lines, the channel labels and the wave refresh (611)
+                    // 处理返回数据
+                    var list = resp.Data.Deserialize<List<string>>();
+
+                    // 更新界面
+                    Invoke(new Action(() =>
+                    {
+
+                        for (int i = 0; i < list.Count(); i++)
+                        {
+                            string[] info = list[i].Split(';');
+                            if (info[0].Contains("0"))
+                            {
+                                if (!info[3].ToUpper().Contains("ERROR"))
+                                {
+                                    switch (info[1])
+                                    {
+                                        // Only the display state in the reply is handled; the
+                                        // other replies in the batch fall through the switch.
+                                        case "DS_GET_CHAN":
+                                            {
+                                                string str = "";
+                                                String err = "";
+
+                                                // Get List Index
+                                                int chanIndex = Convert.ToInt16(info[2].Replace("CH", "")) - 1;
+
+                                                // Indicate string
+                                                err = InstrumentCovert.MeasDataToCheckError(info[3], out str);
+                                                if (err == "MeasError")  // irresponse or response error
+                                                {
+                                                    CurrSwitchButtonStatue[chanIndex] = false;
+                                                    UI_switchbutton[chanIndex].Checked = CurrSwitchButtonStatue[chanIndex];
+                                                }
+                                                if (err == "ok")
+                                                {
+                                                    if (str.Contains("1") || str.Contains("ON"))  //==1
+                                                    {
+                                                        CurrSwitchButtonStatue[chanIndex] = true;
+                                                        UI_switchbutton[chanIndex].Checked = CurrSwitchButtonStatue[chanIndex];
+                                                    }
+                                                    else if (str.Contains("0") || str.Contains("OFF"))// ==0
+                                                    {
+                                                        CurrSwitchButtonStatue[chanIndex] = false;
+                                                        UI_switchbutton[chanIndex].Checked = CurrSwitchButtonStatue[chanIndex];
+                                                    }
+                                                }
+                                                break;
+                                            }
+                                    }
+                                }
+                            }
+                        }
+
+                    }));
+
                 }
             });
             MessageContext.Instance.Send(msg);
