@@ -31,12 +31,23 @@ namespace capturecard.serial
         private static ConcurrentQueue<TCPMessage> SendQueue = new ConcurrentQueue<TCPMessage>();
 
         public Action<TCPMessage> Response;
+        private SerialDataReceivedEventHandler serialDataReceiveHandler;
+        private Thread sendThread;
         private bool isLock = true;
+        private bool DoWell = false;
 
         private CardSerialContext()
         {
             devConfigID = ConfigUtil.GetValue("Static", "CardID");
-            devPortName = DevManager.GetPortName(devConfigID);
+            int port = DevManager.GetPortNum(devConfigID);
+            if (port != -1)
+            {
+                devPortName = "COM" + Convert.ToString(port);
+            }
+            else
+            {
+                devPortName = "";
+            }
             serialPort = new SerialPort();
             // Large buffers let a whole waveform reply sit in the driver until the receive handler
             // reads it in one piece.
@@ -44,11 +55,13 @@ namespace capturecard.serial
             serialPort.WriteBufferSize = 1024000;
             serialPort.BaudRate = Convert.ToInt32("115200", 10);
             serialPort.Encoding = System.Text.Encoding.GetEncoding("GB2312");
+            serialDataReceiveHandler = new SerialDataReceivedEventHandler(SerialDataReceived);
             System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
 
             // The send loop never exits; any exception is logged and the next message is taken.
             Task.Factory.StartNew(() =>
             {
+                sendThread = Thread.CurrentThread;
                 while (true)
                 {
                     try
@@ -67,35 +80,33 @@ namespace capturecard.serial
                         if (msg != null)
                         {
                             art = new AutoResetEvent(false);
+                            DoWell = false;
                             CurrMessage = msg;
                             if (!SerialSend(CurrMessage.Data))
                             {
                                 // Send failure answers the caller straight away with the fixed
                                 // two-byte error reply and moves on without waiting.
-                                ToResponese(CurrMessage.ParseResponse(new byte[] { 255, 239 }));
+                                Response(CurrMessage.ParseResponse(new byte[] { 255, 239 }));
                                 art = null;
                                 continue;
                             }
-                            // Each reply must arrive within two seconds; after that a timeout reply
-                            // is sent without signalling art, and leftover input is drained so it is
-                            // not read as the next reply.
-                            byte[] reply = SerialRead(DateTime.Now.AddSeconds(2));
-                            if (reply != null)
-                            {
-                                ToResponese(CurrMessage.ParseResponse(reply));
-                            }
-                            else
+                            // Mono never raises DataReceived: the handler is started here and reads the reply as it comes.
+                            Task.Factory.StartNew(() => SerialDataReceived(serialPort, null));
+                            // Each reply must arrive within two seconds; after that the handler is
+                            // detached, a timeout reply is sent without signalling art, and
+                            // leftover input is drained so it is not read as the next reply.
+                            if (!art.WaitOne(TimeSpan.FromSeconds(2)))
                             {
                                 LogUtil.Debug(CardSerialContext.Instance, "采集卡响应：超时" + msg.Uuid);
+                                serialPort.DataReceived -= serialDataReceiveHandler;
                                 ToResponese(CurrMessage.ParseResponse(new byte[] { 255, 223 }), false);
-                                // Mono's Read waits for input when asked for 0 bytes, so an empty
-                                // buffer is left alone.
                                 int r_len = serialPort.BytesToRead;
-                                if (r_len != 0)
-                                {
-                                    byte[] r_buff = new byte[r_len];
-                                    int read_len = serialPort.Read(r_buff, 0, r_len);
-                                }
+                                byte[] r_buff = new byte[r_len];
+                                // Mono's Read waits for input when asked for 0 bytes, so an empty buffer is left alone.
+                                int read_len = r_len == 0 ? 0 : serialPort.Read(r_buff, 0, r_len);
+                                // Setting DoWell stops a receive handler still polling for this
+                                // message.
+                                DoWell = true;
                             }
                         }
 
@@ -143,21 +154,23 @@ namespace capturecard.serial
         /// <param name="data"></param>
         public bool SerialSend(byte[] data)
         {
+            if (devPortName == "")
+                return false;
             try
             {
                 if (!serialPort.IsOpen)
                 {
-                    // Looked up again at each open, so a card plugged in later is found.
-                    devPortName = DevManager.GetPortName(devConfigID);
-                    if (devPortName == "")
+                    int port = DevManager.GetPortNum(devConfigID);
+                    if (port == -1)
                         return false;
+                    devPortName = DevManager.GetPortName(devConfigID);
                     serialPort.PortName = devPortName;
                     serialPort.Open();
                 }
                 int recBytes = serialPort.BytesToRead; //读取串口缓存中的数据，并计算数量
-                // A low nibble of 0 in byte 2 means stale input is cleared before writing, so it
-                // cannot be taken as this reply.
-                if ((data[2] & 0x0F) == 0) //清除缓存
+                // A low nibble of 0 in byte 2 means stale input is cleared before the handler is
+                // attached, so it cannot be taken as this reply.
+                if ((data[2] & 0x0F) == 0) //清除缓存，必须写在SerialPort_DataReceived之前
                 {
                     if (recBytes != 0)
                     {
@@ -175,6 +188,9 @@ namespace capturecard.serial
                         al.Add(data[i]);
                     }
                     byte[] src_buffer = (byte[])al.ToArray(typeof(byte));
+                    // The handler is attached on every send and detached once a reply or timeout
+                    // is handled, so one message is served at a time.
+                    serialPort.DataReceived += serialDataReceiveHandler; //串口接受数据 
                     //发送
                     if ((data[2] & 0xF0) == 0x10)//wifi重启命令
                     {
@@ -190,44 +206,107 @@ namespace capturecard.serial
             return false;
         }
 
-        /// <summary>
-        /// Polls the port for the reply of CurrMessage until the deadline (Mono never raises
-        /// DataReceived) and returns exactly the expected length, or null when it is not complete
-        /// in time.
-        /// </summary>
-        private byte[] SerialRead(DateTime deadline)
+        private void SerialDataReceived(object sender, SerialDataReceivedEventArgs e)
         {
+            int rec_len = 0;
             bool haveLen = false; // 有数据长度标识
             List<byte> rec_buff = new List<byte>(); //存放收到的数据
-            // Expected reply length comes from the first two header bytes of the message being
-            // served.
-            int payload_len = bytesToInt(CurrMessage.Data, 0);
-            // A low nibble of 1 means the card reports a fixed length, so the reader waits until
-            // that many bytes are buffered and reads them in one go.
-            if (((CurrMessage.Data[2] & 0x0F) == 1)) //配置为上报数据长度
+            try
             {
-                haveLen = true;
+                // Expected reply length comes from the first two header bytes of the message being
+                // served.
+                int payload_len = bytesToInt(CurrMessage.Data, 0);
+                // A low nibble of 1 means the card reports a fixed length, so the handler waits
+                // until that many bytes are buffered and reads them in one go.
+                if (((CurrMessage.Data[2] & 0x0F) == 1)) //配置为上报数据长度
+                {
+                    haveLen = true;
+                }
+                else
+                {
+                    haveLen = false;
+                }
+
+                if (haveLen) //配置为上报数据长度
+                {
+                    while (!DoWell)
+                    {
+                        rec_len = serialPort.BytesToRead;
+                        if (rec_len <= 0) //串口中的数据为空
+                        {
+
+                        }
+                        else if (rec_len < payload_len) //串口中的数据长度小于要读取的字节数
+                        {
+
+                        }
+                        else
+                        {
+                            byte[] data_buff = new byte[payload_len];
+                            int read_len = serialPort.Read(data_buff, 0, payload_len);
+                            rec_buff.AddRange(data_buff);
+                            if (rec_buff.Count >= payload_len)
+                            {
+                                DoWell = true;
+                                byte[] rec_buffer = rec_buff.ToArray();
+                                if (rec_buff.Count > payload_len)
+                                {
+                                    rec_buffer = rec_buff.Take(payload_len).ToArray();  //丢弃多余数据
+                                }
+                                // Busy-waits until the send loop leaves Running (blocked in
+                                // art.WaitOne) so the art.Set in ToResponese is seen by the wait.
+                                while (sendThread != null && sendThread.ThreadState == ThreadState.Running)
+                                {
+                                }
+                                serialPort.DataReceived -= serialDataReceiveHandler;
+                                ToResponese(CurrMessage.ParseResponse(rec_buffer));
+                                break;
+                            }
+
+                        }
+
+                    }
+                }
+                else //不带数据长度，下位机通过空闲时间来判定是否包结束，多次读取缓存直到没有了为止，此方法数据会很不稳定有问题,推荐使用长度
+                {
+
+                    while (!DoWell)
+                    {
+                        int reclen = serialPort.BytesToRead;
+                        if (reclen <= 0)
+                        {
+
+                        }
+                        else
+                        {
+                            byte[] data_buff = new byte[reclen];
+                            int read_len = serialPort.Read(data_buff, 0, reclen);
+                            rec_buff.AddRange(data_buff);
+                            if (rec_buff.Count >= payload_len)
+                            {
+                                DoWell = true;
+                                byte[] rec_buffer = rec_buff.ToArray();
+                                if (rec_buff.Count > payload_len)
+                                {
+                                    rec_buffer = rec_buff.Take(payload_len).ToArray();
+                                }
+                                while (sendThread != null && sendThread.ThreadState == ThreadState.Running)
+                                {
+
+                                }
+                                serialPort.DataReceived -= serialDataReceiveHandler;
+                                ToResponese(CurrMessage.ParseResponse(rec_buffer));
+                                break;
+                            }
+
+                        }
+                    }
+                }
             }
-            while (DateTime.Now < deadline)
+            catch (Exception ex)
             {
-                int rec_len = serialPort.BytesToRead;
-                if (rec_len <= 0 || (haveLen && rec_len < payload_len)) //串口中的数据为空或长度不足
-                {
-                    Thread.Sleep(5);
-                    continue;
-                }
-                // Without a length flag the card ends a packet by falling idle, so the buffer is
-                // read repeatedly until enough has come (不带数据长度，推荐使用长度).
-                byte[] data_buff = new byte[haveLen ? payload_len : rec_len];
-                int read_len = serialPort.Read(data_buff, 0, data_buff.Length);
-                rec_buff.AddRange(data_buff.Take(read_len));
-                if (rec_buff.Count >= payload_len)
-                {
-                    //丢弃多余数据
-                    return rec_buff.Take(payload_len).ToArray();
-                }
+                LogUtil.Error(CardSerialContext.Instance, ex.Message);
             }
-            return null;
         }
 
 
