@@ -68,14 +68,10 @@ namespace alrera.userui
             BuildToolBar(config.Tools);
             BuildLeftAccordion();
             BuildDrawCanvas();
-            // Only ONLINE has a server to ask for a newer client.
-            if (DM.LoginState == LoginState.ONLINE)
+            Task.Factory.StartNew(() =>
             {
-                Task.Factory.StartNew(() =>
-                {
-                    CheckClientUpdate();
-                });
-            }
+                CheckClientUpdate();
+            });
         }
 
         private void CheckClientUpdate()
