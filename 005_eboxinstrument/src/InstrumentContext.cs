@@ -640,8 +640,8 @@ namespace eboxinstrument
             #region modify
 
             Dictionary<string, byte[]> retdata = new Dictionary<string, byte[]>();
-            retdata["Address"] = Encoding.GetEncoding("utf-8").GetBytes(Address[0]);
-            retdata["Factory"] = Encoding.GetEncoding("utf-8").GetBytes(Factory[0]);
+            retdata["Address"] = Encoding.GetEncoding("utf-8").GetBytes(EquipControl.CurrDSAddress);
+            retdata["Factory"] = Encoding.GetEncoding("utf-8").GetBytes(EquipControl.CurrDSFactory);
             retdata["WaveCmd"] = Encoding.GetEncoding("utf-8").GetBytes(WaveCmd);
             // Checked in this order. If none match, the reply has only Address, Factory and
             // WaveCmd, with no data key.
@@ -710,8 +710,8 @@ namespace eboxinstrument
             #region modify 
 
             Dictionary<string, byte[]> retdata = new Dictionary<string, byte[]>();
-            retdata["Address"] = Encoding.GetEncoding("utf-8").GetBytes(Address[0]);
-            retdata["Factory"] = Encoding.GetEncoding("utf-8").GetBytes(Factory[0]);
+            retdata["Address"] = Encoding.GetEncoding("utf-8").GetBytes(EquipControl.CurrDSAddress);
+            retdata["Factory"] = Encoding.GetEncoding("utf-8").GetBytes(EquipControl.CurrDSFactory);
             retdata["WaveCmd"] = Encoding.GetEncoding("utf-8").GetBytes(ImageCmd);
 
 
