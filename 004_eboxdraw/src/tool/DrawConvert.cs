@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Globalization;
 
 namespace eboxdraw.tool
 {
@@ -11,17 +10,18 @@ namespace eboxdraw.tool
             string[] xy=s.Split(',');
             // Both parts are rounded to the nearest whole number, so "1.6,2.4" gives (2,2); a
             // string without a comma fails on xy[1].
-            Point p = new Point((int)Math.Round(Convert.ToSingle(xy[0], CultureInfo.InvariantCulture)), (int)Math.Round(Convert.ToSingle(xy[1], CultureInfo.InvariantCulture)));
+            Point p = new Point((int)Math.Round(Convert.ToSingle(xy[0])), (int)Math.Round(Convert.ToSingle(xy[1])));
             return p;
         }
 
         /// <summary>
-        /// Expects "x,y"; parts are read with the invariant culture (decimal point).
+        /// Expects "x,y"; parts are read with the current culture, so a comma decimal separator
+        /// would split the number itself.
         /// </summary>
         public static PointF ToPointF(string s)
         {
             string[] xy = s.Split(',');
-            PointF p = new PointF(Convert.ToSingle(xy[0], CultureInfo.InvariantCulture), Convert.ToSingle(xy[1], CultureInfo.InvariantCulture));
+            PointF p = new PointF(Convert.ToSingle(xy[0]), Convert.ToSingle(xy[1]));
             return p;
         }
 
@@ -51,7 +51,7 @@ namespace eboxdraw.tool
             string[] xy = s.Split(',');
             // Here the rounding happens before scaling, so "1.6,2" with squre 10 gives (20,20)
             // rather than (16,20).
-            Point p = new Point((int)Math.Round(Convert.ToSingle(xy[0], CultureInfo.InvariantCulture))*squre, (int)Math.Round(Convert.ToSingle(xy[1], CultureInfo.InvariantCulture))*squre);
+            Point p = new Point((int)Math.Round(Convert.ToSingle(xy[0]))*squre, (int)Math.Round(Convert.ToSingle(xy[1]))*squre);
             return p;
         }
 
@@ -61,7 +61,7 @@ namespace eboxdraw.tool
         public static PointF ToPointF(string s, int squre)
         {
             string[] xy = s.Split(',');
-            PointF p = new PointF(Convert.ToSingle(xy[0], CultureInfo.InvariantCulture)*squre, Convert.ToSingle(xy[1], CultureInfo.InvariantCulture)*squre);
+            PointF p = new PointF(Convert.ToSingle(xy[0])*squre, Convert.ToSingle(xy[1])*squre);
             return p;
         }
 
@@ -94,14 +94,14 @@ namespace eboxdraw.tool
         public static SizeF ToSizeF(string s)
         {
             string[] wh = s.Split(',');
-            SizeF size = new SizeF(Convert.ToSingle(wh[0], CultureInfo.InvariantCulture), Convert.ToSingle(wh[1], CultureInfo.InvariantCulture));
+            SizeF size = new SizeF(Convert.ToSingle(wh[0]), Convert.ToSingle(wh[1]));
             return size;
         }
 
         public static SizeF ToSizeF(string s,int Squre)
         {
             string[] wh = s.Split(',');
-            SizeF size = new SizeF(Convert.ToSingle(wh[0], CultureInfo.InvariantCulture)*Squre, Convert.ToSingle(wh[1], CultureInfo.InvariantCulture)*Squre);
+            SizeF size = new SizeF(Convert.ToSingle(wh[0])*Squre, Convert.ToSingle(wh[1])*Squre);
             return size;
         }
 

@@ -116,7 +116,7 @@ namespace eboxcore.httpserver
                     ListQueue.Enqueue(client);
                 }
             }
-            catch (Exception ex) when (ex is SocketException || ex is ObjectDisposedException || ex is NullReferenceException)
+            catch (Exception ex) when (ex is SocketException || ex is ObjectDisposedException)
             {
                 // Stop closed the listener: the accept loop ends
             }
