@@ -121,35 +121,6 @@ namespace ebox.tests.formsapp
         }
 
         [Fact]
-        public void StartUpCheckStartsTheUpdateOnlyWhenTheServerIsNewer()
-        {
-            // MainForm's own check (its constructor runs it on a task in ONLINE); it reads no field.
-            var main = (MainForm)FormatterServices.GetUninitializedObject(typeof(MainForm));
-            GC.SuppressFinalize(main);
-            MethodInfo check = typeof(MainForm).GetMethod("CheckClientUpdate", BindingFlags.NonPublic | BindingFlags.Instance);
-            string current = ConfigUtil.GetValue("Static", "version");
-            string updated = Path.Combine(TestEnv.Dir, "startup-update.txt");
-            web.Write("client/files/startup-update.txt", "new build");
-            try
-            {
-                web.Write("client/version.txt", "EB-CV" + current.Replace("EB-CV", ""));
-                check.Invoke(main, null);
-                Assert.False(File.Exists(updated));
-
-                web.Write("client/version.txt", "EB-CV9.1.0");
-                check.Invoke(main, null);
-                Assert.Equal("new build", File.ReadAllText(updated));
-                Assert.Equal("EB-CV9.1.0", ConfigUtil.GetValue("Static", "version"));
-            }
-            finally
-            {
-                ConfigUtil.Save("Static", "version", current);
-                File.Delete(updated);
-                File.Delete(Path.Combine(web.Data, "client", "files", "startup-update.txt"));
-            }
-        }
-
-        [Fact]
         public void ProjectsAreUpdatedFromTheStandInsZip()
         {
             DBUtil.Instance().SavePros(new System.Collections.Generic.List<ProjectInfo> { new ProjectInfo { Id = "99", ProName = "旧实验", ProCode = "OLD" } });

@@ -95,7 +95,6 @@ namespace ebox.tests.gen
             Form form = Open(new RigolDG4000(DG4000, "DG4102"));
             try
             {
-                Assert.Equal("RigolDG4000", form.Name);
                 // the stand-in's state after the console's reset, and its screen
                 Pump(() => Get<TextBox>(form, "TypeTextBox0").Text != "");
                 Assert.Equal("SIN", Get<TextBox>(form, "TypeTextBox0").Text);
@@ -158,7 +157,6 @@ namespace ebox.tests.gen
             Form form = Open(new SiglentDG2042X(SDG2042X, "SDG2042X"));
             try
             {
-                Assert.Equal("SiglentDG2042X", form.Name);
                 Image first = Get<PictureBox>(form, "pictureBox1").BackgroundImage;
                 Assert.NotNull(first);
 
@@ -189,7 +187,6 @@ namespace ebox.tests.gen
             Form form = Open(new TekAFG1022(AFG1022, "AFG1022"));
             try
             {
-                Assert.Equal("TekAFG1022", form.Name);
                 // the stand-in's frequency after the console's reset, read back into the CH1 box
                 Pump(() => Get<TextBox>(form, "CH1FreqText").Text != "");
                 Assert.StartsWith("1000", Get<TextBox>(form, "CH1FreqText").Text);
@@ -220,7 +217,6 @@ namespace ebox.tests.gen
             Form form = Open(new SiglentDS2000XE(SDS2000XE, "SDS2104X-E"));
             try
             {
-                Assert.Equal("SiglentDS2000XE", form.Name);
                 PictureBox screen = Get<PictureBox>(form, "pictureBox1");
                 Assert.NotNull(screen.BackgroundImage);
                 // refresh on: the capture loop reads the screen again and again

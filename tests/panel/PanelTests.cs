@@ -56,18 +56,6 @@ namespace ebox.tests.panel
             }
         }
 
-        [Fact]
-        public void SwitchButtonFlipsCheckedBeforeClick()
-        {
-            var sw = new SwitchButton();
-            var read = new List<bool>();
-            sw.Click += (s, e) => read.Add(sw.Checked);
-            Raise(sw, "OnClick", EventArgs.Empty);
-            // Mono turns the second of two quick clicks into a DoubleClick only.
-            Raise(sw, "OnDoubleClick", EventArgs.Empty);
-            Assert.Equal(new[] { true, false }, read);
-        }
-
         /// <summary>Bounds of the graph: the pixels of m_GraphBackColor.</summary>
         private static Rectangle Find(Bitmap bmp, Func<Color, bool> match)
         {

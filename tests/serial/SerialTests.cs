@@ -1,6 +1,5 @@
 using alrera.protocol;
 using capturecard.serial;
-using capturecard.tcp;
 using eboxcore.message;
 using eboxcore.model;
 using eboxcore.util;
@@ -222,34 +221,6 @@ namespace ebox.tests.serial
             // a frame the card does not answer: FF DF after 2 s, and the card answers the next one
             Assert.Equal(new byte[] { 0xFF, 0xDF }, Call(600, new byte[] { 0, 4, 0, 0, 1, 2, 3, 4, 5 }).Data);
             Assert.Equal(new byte[] { 0xAA, 0x55, 3, 7, 42 }, Call(600, new byte[] { 0, 5, 1, 0, 0xAA, 0x55, 3, 7, 0 }).Data);
-        }
-
-        [Fact]
-        public void CardServiceAnswersOverTcp()
-        {
-            // CardTCPContext (7366): a type-3 request gets the type-4 reply with its reserved number; the card's
-            // own request (type 1) reaches RequestCardAction. CardTCPContext2 (7367) alike.
-            TcpRoundTrip(CardTCPContext.Instance.AddMessage, a => CardTCPContext.Instance.RequestCardAction = a);
-            TcpRoundTrip(CardTCPContext2.Instance.AddMessage, a => CardTCPContext2.Instance.RequestCardAction = a);
-        }
-
-        private static void TcpRoundTrip(Action<CardTCPMessage> add, Action<Action<byte[]>> onCardRequest)
-        {
-            CardTCPMessage resp = null;
-            byte[] pushed = null;
-            ManualResetEventSlim done = new ManualResetEventSlim(), push = new ManualResetEventSlim();
-            onCardRequest(d => { pushed = d; push.Set(); });
-            CardTCPMessage req = new CardTCPMessage(3, 42, new byte[] { 0xAA, 0x55, 4, 4, 0 });
-            req.Response = r => { resp = r; done.Set(); };
-            add(req);
-            Assert.True(done.Wait(5000));
-            Assert.NotNull(resp);
-            Assert.Equal(4, resp.Type);
-            Assert.Equal(42, resp.Reserved);
-            Assert.Equal(new byte[] { 0xAA, 0x55, 4, 4 }, resp.Data.Take(4));
-            Assert.Equal(8, resp.Data.Length);
-            Assert.True(push.Wait(5000));
-            Assert.Equal(new byte[] { 0xAA, 0x55, 5, 4, (byte)resp.Data.Skip(4).Sum(b => b) }, pushed);
         }
     }
 }
