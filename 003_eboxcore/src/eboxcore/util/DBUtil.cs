@@ -7,8 +7,8 @@ namespace eboxcore.util
 {
     /// <summary>
     /// Data access to sys.db in the working directory. Every call builds SQL text with
-    /// string.Format (GetMonitorTemplate binds its value as a parameter) and runs it through
-    /// SQLiteHelper on the same connection string.
+    /// string.Format (the newer queries, GetMonitorTemplate and GetCmptInfo's item id, bind their
+    /// values as parameters) and runs it through SQLiteHelper on the same connection string.
     /// </summary>
     public class DBUtil
     {
