@@ -151,8 +151,15 @@ namespace ebox.tests.visa
 
         private static Dictionary<string, byte[]> NextFrame(List<IMessage> frames, string factory, string address)
         {
-            Thread.Sleep(300); // a refresh pass still running ends first
-            lock (frames) frames.Clear();
+            // a refresh pass still running ends first: a second with no frame (a late one would carry the
+            // address asked for next, EquipControl.CurrDSAddress)
+            bool quiet;
+            do
+            {
+                lock (frames) frames.Clear();
+                Thread.Sleep(1000);
+                lock (frames) quiet = frames.Count == 0;
+            } while (!quiet);
             Call(510, Request(factory, address, "Refresh,1", "Time,2", "CHAN1,1"));
             try
             {
