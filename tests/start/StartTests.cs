@@ -437,7 +437,8 @@ namespace ebox.tests.start
                 });
                 // The generator's output turned on at the instrument (the stand-in's AFG1022, which feeds CH1).
                 using (var afg = new TcpClient("127.0.0.1", 5610))
-                    afg.GetStream().Write(System.Text.Encoding.ASCII.GetBytes("OUTPut1:STATe ON\n"), 0, 17);
+                using (var scpi = new StreamWriter(afg.GetStream()))
+                    scpi.Write("OUTPut1:STATe ON\n");
                 Click(Tool("监测点"));
                 SaveMonitorForm monitor = form.OwnedForms.OfType<SaveMonitorForm>().Single();
                 Label msg = FormsProjectTests.Find<Label>(monitor, "labelMsg");
