@@ -71,7 +71,9 @@ namespace capturecard.serial
                         if (SendQueue.IsEmpty)
                         {
                             isLock = true;
-                            sendArt.WaitOne();
+                            Thread.MemoryBarrier();
+                            if (SendQueue.IsEmpty)
+                                sendArt.WaitOne();
                             isLock = false;
                         }
                         TCPMessage msg = null;
@@ -154,7 +156,7 @@ namespace capturecard.serial
         /// <param name="data"></param>
         public bool SerialSend(byte[] data)
         {
-            if (devPortName == "")
+            if (devPortName == "" && DevManager.GetPortNum(devConfigID) == -1)
                 return false;
             try
             {
@@ -202,7 +204,10 @@ namespace capturecard.serial
                     return true;
                 }
             }
-            catch { }
+            catch
+            {
+                serialPort.DataReceived -= serialDataReceiveHandler;
+            }
             return false;
         }
 
