@@ -179,9 +179,8 @@ namespace capturecard.serial
         public void AddMsgToSerialQueue(TCPMessage message)
         {
             SendQueue.Enqueue(message);
-            // isLock is true only while the worker is blocked on sendArt, so the signal is raised
-            // just when the worker needs waking.
-            if (isLock) sendArt.Set();
+            // The signal is always raised; a wake-up with an empty queue simply loops back to wait.
+            sendArt.Set();
             Console.WriteLine("SendQueue.Count:" + SendQueue.Count);
         }
 
