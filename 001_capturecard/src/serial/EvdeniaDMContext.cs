@@ -36,8 +36,8 @@ namespace capturecard.serial
 
                     try
                     {
-                        // The task sleeps only when the queue is empty; producers signal only
-                        // while isLock is true.
+                        // The task sleeps only when the queue is empty; producers signal after
+                        // every enqueue.
                         if (SendQueue.IsEmpty)
                         {
                             isLock = true;
@@ -55,7 +55,10 @@ namespace capturecard.serial
                             art = new AutoResetEvent(false);        //进行控制命令操作时：让收发不能异步，会丢指令发送                          
                             byte[] bret;
                             //先发送指令
-                            bret = SendCmdAndMoreRead(TempValue.Data);
+                            lock (o)
+                            {
+                                bret = SendCmdAndMoreRead(TempValue.Data);
+                            }
                             // Each message's command list runs to the end on this task before the
                             // next message is dequeued.
                             ToResponese(TempValue.ParseResponse(bret));
@@ -204,8 +207,7 @@ namespace capturecard.serial
         public void AddMsgToSerialQueue(TCPMessage message)
         {
             SendQueue.Enqueue(message);
-            if (isLock)
-                sendArt.Set();
+            sendArt.Set();
         }
         static AutoResetEvent art = null;
         static AutoResetEvent sendArt = new AutoResetEvent(false);
@@ -244,7 +246,7 @@ namespace capturecard.serial
         public void GetIDN(string portName, out string idn)
         {
             idn = "";
-            // Only IDN queries take this lock; the sender task uses the port without it.
+            // IDN queries and the sender task both take this lock around port use.
             lock (o)
             {
                 EvdeniaDSRead(portName, "*IDN?", out idn);

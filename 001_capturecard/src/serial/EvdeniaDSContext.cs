@@ -216,7 +216,7 @@ namespace capturecard.serial
             // The time the message was queued is stamped here, before it is enqueued.
             message.SendTime = InstrumentCovert.GetTimestamp();
             SendQueue.Enqueue(message);
-            if (isLock) sendArt.Set();
+            sendArt.Set();
         }
 
         private void ToResponese(TCPMessage msg, bool artSet = true)
