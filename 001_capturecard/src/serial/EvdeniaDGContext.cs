@@ -60,7 +60,11 @@ namespace capturecard.serial
                         if (tmsg != null)
                         {
                             art = new AutoResetEvent(false);
-                            byte[] res = SendCmdAndMoreRead(tmsg.Data);
+                            byte[] res;
+                            lock (o)
+                            {
+                                res = SendCmdAndMoreRead(tmsg.Data);
+                            }
                             ToResponese(tmsg.ParseResponse(res));
                             art = null;
                         }
@@ -211,7 +215,8 @@ namespace capturecard.serial
         public void GetIDN(string portName, out string idn)
         {
             idn = "";
-            // The lock serialises identification queries that are made outside the worker thread.
+            // The lock is shared with the worker thread, so identification queries and queued
+            // commands do not use the port at the same time.
             lock (o)
             {
                 EvdeniaRead(portName, "*IDN?", out idn);

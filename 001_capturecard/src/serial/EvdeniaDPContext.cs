@@ -37,8 +37,8 @@ namespace capturecard.serial
 
                     try
                     {
-                        // The task sleeps only on an empty queue; AddMsgToSerialQueue signals when
-                        // isLock says it may be sleeping.
+                        // The task sleeps only on an empty queue; AddMsgToSerialQueue signals on
+                        // every message it adds.
                         if (SendQueue.IsEmpty)
                         {
                             isLock = true;
@@ -56,7 +56,10 @@ namespace capturecard.serial
                             art = new AutoResetEvent(false);        //进行控制命令操作时：让收发不能异步，会丢指令发送                          
                             byte[] bret;
                             //先发送指令
-                            bret = SendCmdAndMoreRead(TempValue.Data);
+                            lock (o)
+                            {
+                                bret = SendCmdAndMoreRead(TempValue.Data);
+                            }
                             // Runs the whole command list synchronously on this task, so serial
                             // writes and reads of one message never interleave with another.
                             ToResponese(TempValue.ParseResponse(bret));
@@ -208,8 +211,7 @@ namespace capturecard.serial
         public void AddMsgToSerialQueue(TCPMessage message)
         {
             SendQueue.Enqueue(message);
-            if (isLock)
-                sendArt.Set();
+            sendArt.Set();
         }
         static AutoResetEvent art = null;
         static AutoResetEvent sendArt = new AutoResetEvent(false);
@@ -248,8 +250,8 @@ namespace capturecard.serial
         public void GetIDN(string portName, out string idn)
         {
             idn = "";
-            // The lock covers only IDN queries; queued commands on the sender task use the same
-            // port without it.
+            // The lock is shared with the sender task, so IDN queries and queued commands do not
+            // use the port at the same time.
             lock (o)
             {
                 EvdeniaDSRead(portName, "*IDN?", out idn);

@@ -92,7 +92,11 @@ namespace capturecard.serial
                         {
                             var more = true;
                             art = new AutoResetEvent(false);
-                            byte[] res = SendCmdAndMoreRead(tmsg.Data, out more);
+                            byte[] res;
+                            lock (o)
+                            {
+                                res = SendCmdAndMoreRead(tmsg.Data, out more);
+                            }
                             // When more is false (wave data), the data has already gone out
                             // through DM.ReceiveDSWaveDataEvent, so no normal response is sent.
                             if (more)
