@@ -49,7 +49,9 @@ namespace capturecard.tcp
             catch
             {
                 // A failed connect is reported and swallowed, so the caller does not see an
-                // exception and socket may still be non-null but unconnected.
+                // exception; socket is left null so a later Send connects again.
+                socket?.Close();
+                socket = null;
                 DM.PubMessage("无法连接到采集卡！", MessageState.Warn);
             }
         }
@@ -96,6 +98,7 @@ namespace capturecard.tcp
             int messagehead = 0;
             byte[] messbody = null;
             int readhadsize = 0;
+            Socket sock = socket;
             while (true)
             {
                 try
@@ -105,15 +108,17 @@ namespace capturecard.tcp
                         byte[] responseBuffer = new byte[9];
                         // The header is read only when all 9 bytes are buffered, so a header is
                         // never split across reads.
-                        if (socket.Available < responseBuffer.Length)
+                        if (sock.Available < responseBuffer.Length)
                         {
+                            if (sock.Poll(0, SelectMode.SelectRead) && sock.Available == 0)
+                                throw new SocketException((int)SocketError.ConnectionReset);
                             Thread.Sleep(10);
                             continue;
                         }
                         // Header layout: bytes 0-3 body length, byte 4 mode, bytes 5-8 head value,
                         // both integers big-endian; the reversal converts them on little-endian
                         // hosts.
-                        socket.Receive(responseBuffer, responseBuffer.Length, SocketFlags.None);
+                        sock.Receive(responseBuffer, responseBuffer.Length, SocketFlags.None);
                         var buffArray = responseBuffer.Skip(0).Take(4).ToArray();
 
                         receiveMode = responseBuffer[4];
@@ -134,7 +139,7 @@ namespace capturecard.tcp
                         if (messbody == null)
                             messbody = new byte[receiveLen];
 
-                        int len = socket.Available;
+                        int len = sock.Available;
                         if (len > 0)
                         {
 
@@ -144,7 +149,7 @@ namespace capturecard.tcp
                                 len = receiveLen - readhadsize;
 
                             byte[] dataBuffer = new byte[len];
-                            socket.Receive(dataBuffer);
+                            sock.Receive(dataBuffer);
                             Array.Copy(dataBuffer, 0, messbody, readhadsize, len);
                             readhadsize += len;
                         }
@@ -166,9 +171,9 @@ namespace capturecard.tcp
                 catch (Exception ex)
                 {
                     LogUtil.Debug(this, ex.Message);
-                    if (socket != null)
-                        socket.Close();
-                    socket = null;
+                    if (sock != null)
+                        sock.Close();
+                    Interlocked.CompareExchange(ref socket, null, sock);
                     return;
                 }
             }
