@@ -95,7 +95,8 @@ namespace capturecard.tcp
                         if (SendQueue.IsEmpty)
                         {
                             isLock = true;
-                            sendArt.WaitOne();
+                            Thread.MemoryBarrier();
+                            if (SendQueue.IsEmpty) sendArt.WaitOne();
                             isLock = false;
 
                         }
@@ -103,19 +104,19 @@ namespace capturecard.tcp
                         SendQueue.TryDequeue(out item);
                         // Kept statically so the reply handler knows which request's callback to
                         // invoke.
+                        // A new event per request stops a late reply from releasing a later
+                        // request.
+                        art = new AutoResetEvent(false);
                         request = item;
                         if (!Disposed)
                         {
                             tcpClient.Send(item);
-                            // A new event per request stops a late reply from releasing a later
-                            // request.
-                            art = new AutoResetEvent(false);
                             // Timeout is in seconds; on expiry the request's callback receives
                             // null.
                             if (!art.WaitOne(TimeSpan.FromSeconds(item.Timeout)))
                             {
                                 //超时
-                                request?.Response?.Invoke(null);
+                                Interlocked.Exchange(ref request, null)?.Response?.Invoke(null);
                             }
 
                         }
@@ -143,7 +144,10 @@ namespace capturecard.tcp
 
         public void ResponseToBox(CardTCPMessage resp)
         {
-            request?.Response?.Invoke(resp);
+            var pending = Interlocked.Exchange(ref request, null);
+            if (pending == null)
+                return;
+            pending.Response?.Invoke(resp);
             // Wakes the sender task so it can move to the next queued request.
             art.Set();  
         }
