@@ -65,13 +65,13 @@ namespace alrera
                 case "Sweep2_Start_FreqTextBox":
                     double currSetSweep2MarkFreqStart = System.Convert.ToDouble(this.Sweep2_Start_FreqTextBox.Text);
                     double currSetSweep2MarkFreqStop = System.Convert.ToDouble(this.Sweep2_Stop_FreqTextBox.Text);
-                    this.DGSweep.Sweep1MarkFreq = new RigolDGProperty(currSetSweep2MarkFreqStart, currSetSweep2MarkFreqStop, 1, "Hz", 550, "Sweep2MarkFreq", this.Sweep2_Mark_Freq_TextboBox);
+                    this.DGSweep.Sweep2MarkFreq = new RigolDGProperty(currSetSweep2MarkFreqStart, currSetSweep2MarkFreqStop, 1, "Hz", 550, "Sweep2MarkFreq", this.Sweep2_Mark_Freq_TextboBox);
                     break;
 
                 case "Sweep2_Stop_FreqTextBox":
                     double currSetSweep2MarkFreqStart1 = System.Convert.ToDouble(this.Sweep2_Start_FreqTextBox.Text);
                     double currSetSweep2MarkFreqStop1 = System.Convert.ToDouble(this.Sweep2_Stop_FreqTextBox.Text);
-                    this.DGSweep.Sweep1MarkFreq = new RigolDGProperty(currSetSweep2MarkFreqStart1, currSetSweep2MarkFreqStop1, 1, "Hz", 550, "Sweep2MarkFreq", this.Sweep2_Mark_Freq_TextboBox);
+                    this.DGSweep.Sweep2MarkFreq = new RigolDGProperty(currSetSweep2MarkFreqStart1, currSetSweep2MarkFreqStop1, 1, "Hz", 550, "Sweep2MarkFreq", this.Sweep2_Mark_Freq_TextboBox);
                     break;
                     #endregion
                 // All other boxes need only the value check and store done above.
