@@ -328,12 +328,10 @@ namespace alrera
                             this.Invoke((Action)(() =>
                             {
                                 MemoryStream stream = new MemoryStream(ImageByte);
-                                DisDGimage = Image.FromStream(stream);
+                                using (Image decoded = Image.FromStream(stream)) DisDGimage = new Bitmap(decoded);
                                 this.pictureBox1.BackgroundImage = DisDGimage;
-                                // The stream is disposed right after Image.FromStream even though
-                                // GDI+ images normally need their source stream kept open; any
-                                // change here should be checked against redraws of the background
-                                // image.
+                                // The decoded image is copied into a Bitmap of its own, so the
+                                // stream can be disposed while the background image lives on.
                                 stream.Dispose();
                             }));
                             
@@ -673,7 +671,7 @@ namespace alrera
                     {
                         byte[] data = resp.Data;
                         MemoryStream stream = new MemoryStream(data);
-                        DisDGimage = Image.FromStream(stream);
+                        using (Image decoded = Image.FromStream(stream)) DisDGimage = new Bitmap(decoded);
                         this.pictureBox1.BackgroundImage = DisDGimage;
                         stream.Dispose();
                     }));

@@ -227,7 +227,7 @@ namespace alrera
                             this.Invoke(new Action(() =>
                             {
                                 MemoryStream stream = new MemoryStream(imageData);
-                                DisDGimage = Image.FromStream(stream);
+                                using (Image decoded = Image.FromStream(stream)) DisDGimage = new Bitmap(decoded);
                                 pictureBox1.BackgroundImage = DisDGimage;
                                 stream.Dispose();
                             }));
@@ -299,7 +299,7 @@ namespace alrera
                                             {
                                                 byte[] getimageData = resp0.Data;
                                                 MemoryStream streamread = new MemoryStream(getimageData);
-                                                DisDGimage = Image.FromStream(streamread);
+                                                using (Image decoded = Image.FromStream(streamread)) DisDGimage = new Bitmap(decoded);
                                                 pictureBox1.BackgroundImage = DisDGimage;
                                                 streamread.Dispose();
                                             }));

@@ -109,7 +109,7 @@ namespace alrera
             this.Invoke(new Action(() =>
             {
                 MemoryStream stream = new MemoryStream(imageData);
-                DisDSimage = Image.FromStream(stream);
+                using (Image decoded = Image.FromStream(stream)) DisDSimage = new Bitmap(decoded);
                 pictureBox1.BackgroundImage = DisDSimage;
                 stream.Dispose();
             }));
