@@ -548,11 +548,15 @@ namespace alrera {
             string amplTextBox0 = AmplTextBox0.Text.Trim();
             amplTextBox0 = InstrumentCovert.CheckDataValid(amplTextBox0);
             bool CheckRtnValue = InstrumentCovert.MeasDataToDouble(amplTextBox0, out CurDgTranVol);
-            // Inverse of the RMS handler: 5 V peak-to-peak gives 5 / 2.828 ≈ 1.768 V RMS. The two
-            // handlers feed each other, so writing the RMS box here runs
-            // AmplRmsTextBox0_TextChanged, which writes back to this box.
+            // Inverse of the RMS handler: 5 V peak-to-peak gives 5 / 2.828 ≈ 1.768 V RMS. The
+            // RMS handler is detached while the RMS box is written here, so
+            // AmplRmsTextBox0_TextChanged does not write back to this box.
             if (CheckRtnValue) 
+            {
+                AmplRmsTextBox0.TextChanged -= AmplRmsTextBox0_TextChanged;
                 AmplRmsTextBox0.Text = (CurDgTranVol / 2.828).ToString("G4");
+                AmplRmsTextBox0.TextChanged += AmplRmsTextBox0_TextChanged;
+            }
         }
         private void AmplTextBox1_TextChanged(object sender, EventArgs e)
         {
@@ -561,10 +565,14 @@ namespace alrera {
             string amplTextBox1 = AmplTextBox1.Text.Trim();
             amplTextBox1 = InstrumentCovert.CheckDataValid(amplTextBox1);
             bool CheckRtnValue = InstrumentCovert.MeasDataToDouble(amplTextBox1, out CurDgTranVol);
-            // Same inverse conversion for channel 2. It re-enters AmplRmsTextBox1_TextChanged in
+            // Same inverse conversion for channel 2, with AmplRmsTextBox1_TextChanged detached in
             // the same way.
             if (CheckRtnValue)
+            {
+                AmplRmsTextBox1.TextChanged -= AmplRmsTextBox1_TextChanged;
                 AmplRmsTextBox1.Text = (CurDgTranVol / 2.828).ToString("G4");
+                AmplRmsTextBox1.TextChanged += AmplRmsTextBox1_TextChanged;
+            }
         }
 
 

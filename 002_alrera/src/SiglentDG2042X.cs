@@ -1357,9 +1357,8 @@ namespace alrera
             {
                 // 2.828 approximates 2√2, the ratio of a sine's peak-to-peak value to its RMS
                 // value, so typing 1 here puts "2.828" in the amplitude box. Writing AmplTextBox0
-                // raises its TextChanged, which writes back into this box. The exchange stops once
-                // a round trip produces the same text, because TextBox raises no event for an
-                // unchanged value.
+                // raises its TextChanged, which writes back into this box with this handler
+                // detached, so the exchange stops there.
                 AmplTextBox0.Text = (ampRms * 2.828).ToString("G4");
             }
         }
@@ -1387,9 +1386,11 @@ namespace alrera
             if (ret)
             {
                 // This is the inverse of the RMS handler: 2.828 gives "1". "G4" keeps four
-                // significant digits, so 5 gives "1.768", and 1.768 × 2.828 formats back to "5",
-                // which ends the exchange.
+                // significant digits, so 5 gives "1.768". The RMS handler is detached meanwhile,
+                // so it does not write back into the amplitude box being typed in.
+                AmplRmsTextBox0.TextChanged -= AmplRmsTextBox0_TextChanged;
                 AmplRmsTextBox0.Text = (amp / 2.828).ToString("G4");
+                AmplRmsTextBox0.TextChanged += AmplRmsTextBox0_TextChanged;
             }
         }
         //幅度改变1
@@ -1402,7 +1403,9 @@ namespace alrera
             if (ret)
             {
                 // Same conversion as for channel 0, between AmplTextBox1 and AmplRmsTextBox1.
+                AmplRmsTextBox1.TextChanged -= AmplRmsTextBox1_TextChanged;
                 AmplRmsTextBox1.Text = (amp / 2.828).ToString("G4");
+                AmplRmsTextBox1.TextChanged += AmplRmsTextBox1_TextChanged;
             }
         }
 
