@@ -224,8 +224,7 @@ namespace alrera
                                                         }
                                                     }
                                                     // A channel that is on triggers a full vertical
-                                                    // query, which is sent for setVerChan, not for this
-                                                    // index.
+                                                    // query for this channel.
                                                     if (CurrSwitchButtonStatue[index])
                                                     {
                                                         VerChangeToRefreshUIcontrol(index);
@@ -534,20 +533,19 @@ namespace alrera
         }
 
         /// <summary>
-        /// The index parameter is not used to build the query; every command names the channel held
-        /// in setVerChan.
+        /// Every command names the channel given by the index parameter (0 is CH1).
         /// </summary>
         void VerChangeToRefreshUIcontrol(int index)
         {
             string cmd = "";
-            cmd += "DS_GET_CHAN" + "," + "CH" + setVerChan + ";";        //	***显示状态
-            cmd += "DS_VER_GET_COUP"+ ","+ "CH" + setVerChan +";";        //	***耦合方式  
-            cmd += "DS_VER_GET_BW"+ ","+ "CH" + setVerChan +";";         //	***带宽值     
-            cmd += "DS_VER_GET_PROBe"+ ","+ "CH" + setVerChan +";";     //	***探头衰减系数 
-            cmd += "DS_VER_GET_IMP"+ ","+ "CH" + setVerChan +";";       //	***输入阻抗值  
-            cmd += "DS_VER_GET_INVert" + ",CH" + setVerChan + ";";    //	***波形反向
-            cmd += "DS_VER_GET_SCALe" + "," + "CH" + setVerChan + ";";        //	***通道垂直尺寸   
-            cmd += "DS_VER_GET_OFFSET"+ ","+ "CH" + setVerChan +";";     //	***通道垂直底位置 
+            cmd += "DS_GET_CHAN" + "," + "CH" + (index + 1) + ";";        //	***显示状态
+            cmd += "DS_VER_GET_COUP"+ ","+ "CH" + (index + 1) +";";        //	***耦合方式  
+            cmd += "DS_VER_GET_BW"+ ","+ "CH" + (index + 1) +";";         //	***带宽值     
+            cmd += "DS_VER_GET_PROBe"+ ","+ "CH" + (index + 1) +";";     //	***探头衰减系数 
+            cmd += "DS_VER_GET_IMP"+ ","+ "CH" + (index + 1) +";";       //	***输入阻抗值  
+            cmd += "DS_VER_GET_INVert" + ",CH" + (index + 1) + ";";    //	***波形反向
+            cmd += "DS_VER_GET_SCALe" + "," + "CH" + (index + 1) + ";";        //	***通道垂直尺寸   
+            cmd += "DS_VER_GET_OFFSET"+ ","+ "CH" + (index + 1) +";";     //	***通道垂直底位置 
             
             string function2 = cmd;
             // cmd is never empty here because the lines above always append text, so this return

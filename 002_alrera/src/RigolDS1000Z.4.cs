@@ -510,14 +510,14 @@ namespace alrera
         {
             string FunctionHead = "";
 
-            // The query targets setVerChan, not the index argument. Six queries go in one request,
-            // joined by ';'.
-            FunctionHead = FunctionHead + "DS_VER_GET_COUP,CH" + setVerChan + ";";
-            FunctionHead = FunctionHead + "DS_VER_GET_BW,CH" + setVerChan + ";";
-            FunctionHead = FunctionHead + "DS_VER_GET_PROBe,CH" + setVerChan + ";";
-            FunctionHead = FunctionHead + "DS_VER_GET_INVert,CH" + setVerChan + ";";
-            FunctionHead = FunctionHead + "DS_VER_GET_SCALe,CH" + setVerChan + ";";
-            FunctionHead = FunctionHead + "DS_VER_GET_OFFSET,CH" + setVerChan + ";";
+            // The query targets the channel given by the index argument. Six queries go in one
+            // request, joined by ';'.
+            FunctionHead = FunctionHead + "DS_VER_GET_COUP,CH" + (index + 1) + ";";
+            FunctionHead = FunctionHead + "DS_VER_GET_BW,CH" + (index + 1) + ";";
+            FunctionHead = FunctionHead + "DS_VER_GET_PROBe,CH" + (index + 1) + ";";
+            FunctionHead = FunctionHead + "DS_VER_GET_INVert,CH" + (index + 1) + ";";
+            FunctionHead = FunctionHead + "DS_VER_GET_SCALe,CH" + (index + 1) + ";";
+            FunctionHead = FunctionHead + "DS_VER_GET_OFFSET,CH" + (index + 1) + ";";
             string function = FunctionHead;
             // This drops the trailing ';' so GetCmdObject does not create an empty last command.
             function = function.Substring(0, function.Length - 1);

@@ -627,17 +627,16 @@ namespace alrera
         private void VerChangeToRefreshUIcontrol(int index)
         {
             string _cmd = "";
-            // These queries use setVerChan, not the index parameter, so the channel asked about is
-            // whatever setVerChan holds when this runs. Every query ends with ';', which leaves an
-            // empty last entry after GetCmdObject splits the string.
-            _cmd = _cmd + "DS_GET_CHAN,CH" + setVerChan + ";"; //所有垂直设置
-            _cmd = _cmd + "DS_VER_GET_COUP,CH" + setVerChan + ";";
-            _cmd = _cmd + "DS_VER_GET_BW,CH" + setVerChan + ";";
-            _cmd = _cmd + "DS_VER_GET_PROBe,CH" + setVerChan + ";";
-            _cmd = _cmd + "DS_VER_GET_IMP,CH" + setVerChan + ";";
-            _cmd = _cmd + "DS_VER_GET_INVert,CH" + setVerChan + ";";
-            _cmd = _cmd + "DS_VER_GET_SCALe,CH" + setVerChan + ";";
-            _cmd = _cmd + "DS_VER_GET_OFFSET,CH" + setVerChan + ";";
+            // These queries name the channel given by the index parameter. Every query ends with
+            // ';', which leaves an empty last entry after GetCmdObject splits the string.
+            _cmd = _cmd + "DS_GET_CHAN,CH" + (index + 1) + ";"; //所有垂直设置
+            _cmd = _cmd + "DS_VER_GET_COUP,CH" + (index + 1) + ";";
+            _cmd = _cmd + "DS_VER_GET_BW,CH" + (index + 1) + ";";
+            _cmd = _cmd + "DS_VER_GET_PROBe,CH" + (index + 1) + ";";
+            _cmd = _cmd + "DS_VER_GET_IMP,CH" + (index + 1) + ";";
+            _cmd = _cmd + "DS_VER_GET_INVert,CH" + (index + 1) + ";";
+            _cmd = _cmd + "DS_VER_GET_SCALe,CH" + (index + 1) + ";";
+            _cmd = _cmd + "DS_VER_GET_OFFSET,CH" + (index + 1) + ";";
             string _tempCmd = _cmd;
             // The empty check can never succeed because the string always gets eight queries
             // appended above. Only the CmdList validity check can stop the send here.

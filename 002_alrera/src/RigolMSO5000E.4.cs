@@ -499,14 +499,14 @@ namespace alrera
         private void VerChangeToRefreshUIcontrol(int index)
         {
             string functionStr = "";
-            // The queries are built from setVerChan rather than index. They are joined with ';' so
+            // The queries name the channel given by index. They are joined with ';' so
             // all six are sent in one request.
-            functionStr = functionStr + "DS_VER_GET_COUP," + "CH" + setVerChan + ";";
-            functionStr = functionStr + "DS_VER_GET_BW," + "CH" + setVerChan + ";";
-            functionStr = functionStr + "DS_VER_GET_PROBe," + "CH" + setVerChan + ";";
-            functionStr = functionStr + "DS_VER_GET_INVert," + "CH" + setVerChan + ";";
-            functionStr = functionStr + "DS_VER_GET_SCALe," + "CH" + setVerChan + ";";
-            functionStr = functionStr + "DS_VER_GET_OFFSET," + "CH" + setVerChan + ";";
+            functionStr = functionStr + "DS_VER_GET_COUP," + "CH" + (index + 1) + ";";
+            functionStr = functionStr + "DS_VER_GET_BW," + "CH" + (index + 1) + ";";
+            functionStr = functionStr + "DS_VER_GET_PROBe," + "CH" + (index + 1) + ";";
+            functionStr = functionStr + "DS_VER_GET_INVert," + "CH" + (index + 1) + ";";
+            functionStr = functionStr + "DS_VER_GET_SCALe," + "CH" + (index + 1) + ";";
+            functionStr = functionStr + "DS_VER_GET_OFFSET," + "CH" + (index + 1) + ";";
             string cmd = functionStr;
             if (functionStr == "") return;
             if (!InstrumentCovert.CheckEboxVaild())

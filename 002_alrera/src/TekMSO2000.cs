@@ -551,14 +551,14 @@ namespace alrera
         void VerChangeToRefreshUIcontrol(int index)
         {
             string cmdbuf = "";
-            // setVerChan picks the channel to query; index is that channel's position in the control arrays.
-            cmdbuf += "DS_GET_CHAN,CH" + setVerChan + ";";
-            cmdbuf += "DS_VER_GET_COUP,CH" + setVerChan + ";";
-            cmdbuf += "DS_VER_GET_BW,CH" + setVerChan + ";";
-            cmdbuf += "DS_VER_GET_PROBe,CH" + setVerChan + ";";
-            cmdbuf += "DS_VER_GET_INVert,CH" + setVerChan + ";";
-            cmdbuf += "DS_VER_GET_SCALe,CH" + setVerChan + ";";
-            cmdbuf += "DS_VER_GET_OFFSET,CH" + setVerChan + ";";
+            // index picks the channel to query and its place in the control arrays.
+            cmdbuf += "DS_GET_CHAN,CH" + (index + 1) + ";";
+            cmdbuf += "DS_VER_GET_COUP,CH" + (index + 1) + ";";
+            cmdbuf += "DS_VER_GET_BW,CH" + (index + 1) + ";";
+            cmdbuf += "DS_VER_GET_PROBe,CH" + (index + 1) + ";";
+            cmdbuf += "DS_VER_GET_INVert,CH" + (index + 1) + ";";
+            cmdbuf += "DS_VER_GET_SCALe,CH" + (index + 1) + ";";
+            cmdbuf += "DS_VER_GET_OFFSET,CH" + (index + 1) + ";";
             string function = cmdbuf;
             if (cmdbuf == "")
                 return;
