@@ -713,7 +713,7 @@ namespace alrera
         {
             if (m.Msg == WM_SYSCOMMAND)
             {
-                if (m.WParam.ToInt64() == SC_MAXIMIZE)
+                if ((m.WParam.ToInt64() & 0xFFF0) == SC_MAXIMIZE)
                 {//双击最大化按钮 
                     if (StateMaxMin)
                     {
@@ -744,7 +744,7 @@ namespace alrera
                         MeasDisplay_GroupBox.Size = new Size(MeasDisplay_GroupBox.MaximumSize.Width, MeasDisplay_GroupBox.MaximumSize.Height);
                         int screen_width = Screen.GetWorkingArea(this).Width;
                         int screen_height = Screen.GetWorkingArea(this).Height;
-                        this.Left = screen_width - this.Width;
+                        this.Left = screen_width - this.MaximumSize.Width;
                         this.Top = this.Height / 40;
                         this.Size = new Size(this.MaximumSize.Width, this.MaximumSize.Height);
                     }

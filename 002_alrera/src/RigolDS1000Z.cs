@@ -350,7 +350,7 @@ namespace alrera
       		{   
       			// WParam is widened to 64 bits before the compare so the check behaves the same in
       			// 32-bit and 64-bit processes.
-      			if (m.WParam.ToInt64() == SC_MAXIMIZE)
+      			if ((m.WParam.ToInt64() & 0xFFF0) == SC_MAXIMIZE)
       			{
       				// StateMaxMin records which layout is showing: true for enlarged, false for
       				// compact. Each click flips it, so the button toggles instead of maximizing.
@@ -398,11 +398,11 @@ namespace alrera
 	      				this.Hor_GroupBox.Size = new Size(Hor_GroupBox.MaximumSize.Width, Hor_GroupBox.MaximumSize.Height);
 	      				this.Trig_GroupBox.Size = new Size(Trig_GroupBox.MaximumSize.Width, Trig_GroupBox.MaximumSize.Height);
 	      				this.MeasDisplay_GroupBox.Size = new Size(MeasDisplay_GroupBox.MaximumSize.Width, MeasDisplay_GroupBox.MaximumSize.Height);
-                        // The placement uses the same rule as the compact branch, so both layouts
-                        // stay anchored to the right side of the screen.
+                        // Left uses the enlarged width, so the enlarged form's right edge meets the
+                        // right side of the screen.
                         int w = System.Windows.Forms.Screen.GetWorkingArea(this).Width;
         				int h = System.Windows.Forms.Screen.GetWorkingArea(this).Height;
-                        this.Left = w - this.Width;
+                        this.Left = w - this.MaximumSize.Width;
         				this.Top = this.Height/40;
 	      				// The form's MaximumSize is the enlarged layout. The window keeps a normal
 	      				// state and is only resized, so later restore or maximize commands still

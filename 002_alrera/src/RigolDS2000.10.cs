@@ -30,7 +30,7 @@ namespace alrera
             {
                 // Returning before base.WndProc swallows the maximize command, so Windows never
                 // maximizes the form itself. Only the sizes set below apply.
-                if (m.WParam.ToInt64() == SC_MAXIMIZE) //双击标题栏
+                if ((m.WParam.ToInt64() & 0xFFF0) == SC_MAXIMIZE) //双击标题栏
                 {
                     // StateMaxMin records which layout is current. It flips on every maximize
                     // command, so the two branches always alternate.
@@ -70,9 +70,9 @@ namespace alrera
                             this.MeasDisplay_GroupBox.Size = new Size(MeasDisplay_GroupBox.MaximumSize.Width, MeasDisplay_GroupBox.MaximumSize.Height);
                             int width_Screen = Screen.GetWorkingArea(this).Width;
                             int height_Screen = Screen.GetWorkingArea(this).Height;
-                            // As in the shrink branch, the position uses the width and height from
-                            // before the resize on line 72.
-                            this.Left = width_Screen - this.Width;
+                            // Left uses the enlarged width, so the right edge meets the working
+                            // area; Top uses the height from before the resize below.
+                            this.Left = width_Screen - this.MaximumSize.Width;
                             this.Top = this.Height / 40;
                             this.Size = new Size(this.MaximumSize.Width, this.MaximumSize.Height);
                         #endregion

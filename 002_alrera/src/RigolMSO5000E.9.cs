@@ -31,7 +31,7 @@ namespace alrera
         {
             if (m.Msg == WM_SYSCOMMAND)
             {
-                if (m.WParam.ToInt64() == SC_MAXIMIZE)//Maximize:放大
+                if ((m.WParam.ToInt64() & 0xFFF0) == SC_MAXIMIZE)//Maximize:放大
                 {
                     if(StateMaxMin)
                     {
@@ -63,7 +63,7 @@ namespace alrera
                         MeasDisplay_GroupBox.Size = new Size(MeasDisplay_GroupBox.MaximumSize.Width, MeasDisplay_GroupBox.MaximumSize.Height);
                         int WorkingAreaWidth = System.Windows.Forms.Screen.GetWorkingArea(this).Width;
                         int WorkingAreaHeight = System.Windows.Forms.Screen.GetWorkingArea(this).Height;
-                        this.Left = WorkingAreaWidth - this.Width;
+                        this.Left = WorkingAreaWidth - this.MaximumSize.Width;
                         this.Top = this.Height / 40;
                         this.Size = new Size(this.MaximumSize.Width, this.MaximumSize.Height);
                   }
