@@ -114,11 +114,10 @@ namespace alrera
 
                                 String tmpHorGetScaleToUI;
                                 // This still runs with the raw reply when it was a measurement
-                                // error. A return value of -1 leaves the whole handler with
-                                // return, not just this case, so any later records in the batch
-                                // are dropped.
+                                // error. A return value of -1 ends only this case, so later
+                                // records in the batch are still applied.
                                 int retStatueGetHorScale = GetHorScaleForControlOrUI(0, itemHorGetScale, "", out tmpHorGetScaleToUI, 1);
-                                if (retStatueGetHorScale == -1) return;
+                                if (retStatueGetHorScale == -1) break;
                                 // The horizontal offset controls are refreshed after the scale,
                                 // because the offset range depends on the current timebase scale.
                                 HorScaleChangeRefreshHorOffsetUIControls(0, retStatueGetHorScale);

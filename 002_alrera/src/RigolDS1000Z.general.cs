@@ -108,11 +108,11 @@ namespace alrera
                                         string strHor;
                                         // Runs even when the reply failed, so strFinalScale can
                                         // still be empty here; an index of -1 from the lookup ends
-                                        // the whole batch delegate, not just this case, so any
-                                        // later results in the same snapshot are never applied.
+                                        // only this case, so later results in the same snapshot
+                                        // are still applied.
                                         int itemHor = GetHorScaleForControlOrUI(0, strFinalScale, "", out strHor, 1);
                                         if (itemHor == -1)
-                                            return;
+                                            break;
                                         HorScaleChangeRefreshHorOffsetUIControls(0, itemHor);
                                         //表格模式开启的情况，要连上位机软件同步时间基准刻度
                                         HorScaleChangeRefreshUIHorOffset(item_tmp_timebase);

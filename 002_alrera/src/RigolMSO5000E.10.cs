@@ -37,8 +37,6 @@ namespace alrera
                 Thread.Sleep(mCheckDSReturnDataThreadTime);
                 List<string> list = GetDSRetuenInstruementRetValue();
 
-                // A return inside the lambda ends the current batch only, and the outer loop keeps
-                // polling.
                 Action checkReturnValues = () =>
                 {
                     for (int i = 0; i < list.Count(); i++)
@@ -128,7 +126,7 @@ namespace alrera
                                         // timebase.
                                         int idItem = GetHorScaleForControlOrUI(0, strFinal, "", out strUiTimeBase, 1);
                                         if (idItem == -1)
-                                            return;
+                                            break;
                                         HorScaleChangeRefreshHorOffsetUIControls(0, idItem);
                                         // This runs after the scale is applied so that the offset
                                         // display is recomputed against the new timebase.
