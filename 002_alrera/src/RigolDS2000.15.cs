@@ -108,7 +108,7 @@ namespace alrera
                             int indexForHorScale = GetHorScaleForControlOrUI(0, scaleValueTmp, "", out tmpStrForScale, 1);
                             // 移动更新提示框信息。
                             if (indexForHorScale == -1)
-                                return;
+                                break;
                        
                             // The offset controls are rebuilt from the scale index before the
                             // offset display is refreshed, because the allowed offset range
