@@ -446,6 +446,8 @@ namespace alrera
                 if (DisplayXYMode)
                 {
                     //xy 波形显示
+                    if (eboxcmd.Contains("MATH") && wave.Keys.Contains("WaveMathData"))
+                        DSWaveData.MMATHScreenData = wave["WaveMathData"];
                     Byte[] xdata = new Byte[0];
                     Byte[] ydata = new Byte[0];
                     Byte[] xnewdata = new Byte[0];
