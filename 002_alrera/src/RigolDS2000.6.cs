@@ -173,12 +173,11 @@ namespace alrera
                                                                  "10"
                                                              };
 
-            // Entry three is "0.020", which repeats entry two, while the paired display list shows
-            // "50mV" at that index. The value sent and the label shown therefore differ at that
-            // position.
+            // Entry three is "0.050", which matches the "50mV" label that the paired display list
+            // shows at that index.
             string[] allver_200ratio_verRatioArray_1 = new string[]
                                                         { "0.010","0.020",
-                                                                 "0.020", "0.10", "0.20",
+                                                                 "0.050", "0.10", "0.20",
                                                                  "0.50", "1.0", "2.0","5.0",
                                                                  "10", "20","50","100"
                                                         };
@@ -996,7 +995,7 @@ namespace alrera
                 }
                 AutoTimeStamp = InstrumentCovert.GetTimestamp();
                 // The button stays disabled until the error-check reply arrives. If no reply ever
-                // comes, or the reply is null, the button stays disabled.
+                // comes, the button stays disabled.
                 AutoButton.Enabled = false;
 
                 // 设置状态栏的显示
@@ -1019,8 +1018,9 @@ namespace alrera
                 {
                     if (resp == null)
                     {
-                        // A null response returns before the Invoke, so AutoButton is never
-                        // re-enabled for this request.
+                        // A null response re-enables AutoButton and returns without reading
+                        // any data.
+                        this.Invoke(new Action(() => { AutoButton.Enabled = true; }));
                         return;
                     }
                     var data = resp.Data;

@@ -521,8 +521,8 @@ namespace alrera
                             new Action
                             (() =>
                             {
-                                // Auto is re-enabled only when a non-null response arrives. The
-                                // button stays disabled if the box never replies.
+                                // Auto is re-enabled when a response arrives; a null one (the
+                                // request timed out) re-enables it below.
                                 AutoButton.Enabled = true;
 
                                 for (int i = 0; i < ((respvalue.Count())); i++)
@@ -558,6 +558,10 @@ namespace alrera
                             }
                             )
                         );
+                    }
+                    else
+                    {
+                        this.Invoke(new Action(() => { AutoButton.Enabled = true; }));
                     }
                 }));
                 alrera.protocol.MessageContext.Instance.Send(reqmsg);
