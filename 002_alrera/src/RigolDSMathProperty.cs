@@ -113,7 +113,8 @@ namespace alrera
             if (!System.Text.RegularExpressions.Regex.IsMatch(value, @"^[+-]?\d+[.]?\d*$"))
             {
                 MessageBox.Show("格式不合法！", "提示信息");
-                Ctrl.Text = GetText();
+                if (Ctrl != null)
+                    Ctrl.Text = GetText();
             }
             else
             {
@@ -123,12 +124,14 @@ namespace alrera
                 if (v > Max)
                 {
                     Value = Max;
-                    Ctrl.Text = GetText();
+                    if (Ctrl != null)
+                        Ctrl.Text = GetText();
                 }
                 else if (v < Min)
                 {
                     Value = Min;
-                    Ctrl.Text = GetText();
+                    if (Ctrl != null)
+                        Ctrl.Text = GetText();
                 }
                 else
                 {
@@ -152,7 +155,8 @@ namespace alrera
             if (!System.Text.RegularExpressions.Regex.IsMatch(value, @"^[+-]?\d+[.]?\d*$"))
             {
                 MessageBox.Show("格式不合法！", "提示信息");
-                Ctrl.Text = GetText();
+                if (Ctrl != null)
+                    Ctrl.Text = GetText();
             }
             else
             {
