@@ -118,6 +118,8 @@ namespace alrera
                 // still update their stored data first.
                 if (this.DisplayXYMode)
                 {
+                    if (Cmd.Contains("MATH") && wave.Keys.Contains("WaveMathData"))
+                        DSWaveData.MMATHScreenData = wave["WaveMathData"];
                     byte[] xdata = new byte[0];
                     byte[] ydata = new byte[0];
                     byte[] xnewdata = new byte[0];
