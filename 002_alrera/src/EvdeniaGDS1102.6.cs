@@ -76,7 +76,7 @@ namespace alrera
             string[] pRatio2x = { "0.00002", "0.00004", "0.00010", "0.0002", "0.0004", "0.0010", "0.002", "0.004", "0.01", "0.02" ,
             "0.04" ,
             "0.1",
-            "0.12",
+            "0.2",
             };
             // Each numeric table is the base 1 mV…10 V series scaled by the probe ratio. Example:
             // ratio 0.05 gives 0.001 × 0.05 = 0.00005 as the first entry.
@@ -209,7 +209,7 @@ namespace alrera
             string[] pRatio2mV = { "20uV", "40uV", "100uV", "200uV", "400uV", "1mV", "2mV", "4mV", "10mV", "20mV" ,
             "40mV",
             "100mV",
-            "120mV",
+            "200mV",
             };
             string[] pRatio5Uv = { "50uV", "100uV", "250uV", "500uV", "1mV", "2.5mV", "5mV", "10mV", "25mV", "50mV" };
             string[] pRatio5mV = { "50uV", "100uV", "250uV", "500uV", "1mV", "2.5mV", "5mV", "10mV", "25mV", "50mV" ,

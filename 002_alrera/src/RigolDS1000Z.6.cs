@@ -29,7 +29,7 @@ namespace alrera
             string[] scale10uLongArray = new string[] { "0.00001", "0.00002", "0.00005", "0.0001", "0.0002", "0.0005", "0.001", "0.002", "0.005", "0.01", "0.02", "0.05", "0.1" };
 
             string[] scale20uArray = new string[] { "0.00002", "0.00004", "0.00010", "0.0002", "0.0004", "0.0010", "0.002", "0.004", "0.01", "0.02" };
-            string[] scale20uLongArray = new string[] { "0.00002", "0.00004", "0.00010", "0.0002", "0.0004", "0.0010", "0.002", "0.004", "0.01", "0.02", "0.04", "0.1", "0.12" };
+            string[] scale20uLongArray = new string[] { "0.00002", "0.00004", "0.00010", "0.0002", "0.0004", "0.0010", "0.002", "0.004", "0.01", "0.02", "0.04", "0.1", "0.2" };
 
             string[] scale50uArray = new string[] { "0.00005", "0.00010", "0.00025", "0.0005", "0.0010", "0.0025", "0.005", "0.01", "0.025", "0.05" };
             string[] scale50uLongArray = new string[] { "0.00005", "0.00010", "0.00025", "0.0005", "0.0010", "0.0025", "0.005", "0.01", "0.025", "0.05", "0.1", "0.25", "0.5" };
@@ -87,7 +87,7 @@ namespace alrera
             string[] ui10uVLongArray = new string[] { "10uV", "20uV", "50uV", "100uV", "200uV", "500uV", "1mV", "2mV", "5mV", "10mV", "20mV", "50mV", "100mV" };
 
             string[] ui20uVArray = new string[] { "20uV", "40uV", "100uV", "200uV", "400uV", "1mV", "2mV", "4mV", "10mV", "20mV" };
-            string[] ui20uVLongArray = new string[] { "20uV", "40uV", "100uV", "200uV", "400uV", "1mV", "2mV", "4mV", "10mV", "20mV", "40mV", "100mV", "120mV" };
+            string[] ui20uVLongArray = new string[] { "20uV", "40uV", "100uV", "200uV", "400uV", "1mV", "2mV", "4mV", "10mV", "20mV", "40mV", "100mV", "200mV" };
 
             string[] ui50uVArray = new string[] { "50uV", "100uV", "250uV", "500uV", "1mV", "2.5mV", "5mV", "10mV", "25mV", "50mV" };
             string[] ui50uVLongArray = new string[] { "50uV", "100uV", "250uV", "500uV", "1mV", "2.5mV", "5mV", "10mV", "25mV", "50mV", "100mV", "250mV", "500mV" };

@@ -56,14 +56,13 @@ namespace alrera
                                                                  "0.02"
                                                                  };
 
-            // This list ends at "0.12", not at a doubling step.
-            // Formart_2000_OMEG_verRatioArray0_02 ends at "120mV" to match it, so a change to one
-            // list needs the same change to the other.
+            // Formart_2000_OMEG_verRatioArray0_02 ends at "200mV" to match this list's "0.2", so a
+            // change to one list needs the same change to the other.
             string[] allver_7500ratio_verRatioArrayII__0_02= new string[]
                                                              {  "0.00002","0.00004",
                                                                  "0.00010","0.0002", "0.0004",
                                                                  "0.0010", "0.002", "0.004","0.01",
-                                                                 "0.02","0.04", "0.1","0.12"
+                                                                 "0.02","0.04", "0.1","0.2"
                                                               };
 
             string[] allver_100000ratio_verRatioArrayIII__0_05 = new string[]
@@ -474,7 +473,7 @@ namespace alrera
             string[] Formart_2000_OMEG_verRatioArray0_02 = new string[] { "20uV","40uV",
                                                                      "100uV", "200uV", "400uV",
                                                                      "1mV", "2mV", "4mV","10mV",
-                                                                     "20mV", "40mV","100mV", "120mV",
+                                                                     "20mV", "40mV","100mV", "200mV",
                                                                     };
 
             string[] Formart_2000_OMEG_verRatioArray0_05= new string[] { "50uV","100uV",

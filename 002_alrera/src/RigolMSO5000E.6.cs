@@ -42,7 +42,7 @@ namespace alrera
             string[] scale50_0_02 = new string[] { "0.00002", "0.00004", "0.00010", "0.0002", "0.0004",
                 "0.0010", "0.002", "0.004", "0.01", "0.02" };
             string[] scale1M_0_02 = new string[] { "0.00002", "0.00004", "0.00010", "0.0002", "0.0004",
-                "0.0010", "0.002", "0.004", "0.01", "0.02", "0.04", "0.1", "0.12" };
+                "0.0010", "0.002", "0.004", "0.01", "0.02", "0.04", "0.1", "0.2" };
             string[] scale50_0_05 = new string[] { "0.00005", "0.00010", "0.00025", "0.0005", "0.0010",
                 "0.0025", "0.005", "0.01", "0.025", "0.05" };
             string[] scale1M_0_05 = new string[] { "0.00005", "0.00010", "0.00025", "0.0005", "0.0010",
@@ -128,7 +128,7 @@ namespace alrera
             string[] uiScale50_0_02 = new string[] { "20uV", "40uV", "100uV", "200uV", "400uV",
                 "1mV", "2mV", "4mV", "10mV", "20mV" };
             string[] uiScale1M_0_02 = new string[] { "20uV", "40uV", "100uV", "200uV", "400uV",
-                "1mV", "2mV", "4mV", "10mV", "20mV", "40mV", "100mV", "120mV" };
+                "1mV", "2mV", "4mV", "10mV", "20mV", "40mV", "100mV", "200mV" };
             string[] uiScale50_0_05 = new string[] { "50uV", "100uV", "250uV", "500uV", "1mV",
                 "2.5mV", "5mV", "10mV", "25mV", "50mV" };
             string[] uiScale1M_0_05 = new string[] { "50uV", "100uV", "250uV", "500uV", "1mV",
@@ -483,8 +483,8 @@ namespace alrera
                 var reqMsg = TCPMessage.ReqMessageEbox(Convert.ToInt32(DM.Ebox.Id),
                         512, GetCmdObject("DS_GET_SYSERROE"), true);
                 // This callback arrives off the UI thread, so every control change below goes
-                // through Invoke. AutoButton is re-enabled only when a non-null response comes
-                // back. With a null response or no reply at all, the button stays disabled.
+                // through Invoke. AutoButton is re-enabled when any response comes back, null
+                // included. With no reply at all, the button stays disabled.
                 reqMsg.Response += (resp) =>
                 {
                     if (resp != null)
@@ -528,6 +528,10 @@ namespace alrera
                                 }
                             }
                         }));
+                    }
+                    else
+                    {
+                        this.Invoke(new Action(() => { AutoButton.Enabled = true; }));
                     }
                 };
                 protocol.MessageContext.Instance.Send(reqMsg);
