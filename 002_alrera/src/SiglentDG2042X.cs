@@ -250,10 +250,10 @@ namespace alrera
         /// </summary>
         private void ManualGetDGImage()
         {
-            // Only the screen response below re-enables the group box. The early return that
-            // follows, or a status reply whose lines fail both checks, leaves it disabled.
+            // The screen response below re-enables the group box, as does the early return that
+            // follows. A status reply whose lines fail both checks leaves it disabled.
             DisEnableSiglentDG2042XForm();
-            if (!InstrumentCovert.CheckEboxVaild()) { return; }
+            if (!InstrumentCovert.CheckEboxVaild()) { EnableSiglentDG2042XForm(); return; }
             // The command string "DG_GET_SYSERROE" is sent as written. The reply is a list of
             // lines with ';'-separated fields.
             byte[] data = GetCmdObject("DG_GET_SYSERROE");
