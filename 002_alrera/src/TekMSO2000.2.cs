@@ -461,11 +461,12 @@ namespace alrera
             string[] verScaleImpFITRatioP10 = { "0.002", "0.005", "0.01", "0.02", "0.05", "0.1", "0.2", "0.5", "1", "2", "5" };
             string[] verScaleImpFITRatioP20 = { "0.004", "0.01", "0.02", "0.04", "0.1", "0.2", "0.4", "1.0", "2", "4", "10" };
             string[] verScaleImpFITRatioP50 = { "0.01", "0.025", "0.05", "0.10", "0.25", "0.5", "1.0", "2.5", "5", "10", "25" };
-            string[] verScaleImpFITRatioP100 = { "0.02", "0.02", "0.1", "0.2", "0.5", "1", "2", "5", "10", "20", "50" };
+            string[] verScaleImpFITRatioP100 = { "0.02", "0.05", "0.1", "0.2", "0.5", "1", "2", "5", "10", "20", "50" };
             string[] verScaleImpFITRatioP200 = { "0.04", "0.1", "0.2", "0.4", "1", "2", "4", "10", "20", "40", "100" };
             string[] verScaleImpFITRatioP500 = { "0.1", "0.25", "0.5", "1", "2.5", "5", "10", "25", "50", "100", "250" };
             string[] verScaleImpFITRatioP1000 = { "0.2", "0.5", "1", "2", "5", "10", "20", "50", "100", "200", "500" };
             string[] verScaleImpFITRatioP2000 = { "0.4", "1", "2", "4", "10", "20", "40", "100", "200", "400", "1000" };
+            string[] verScaleImpFITRatioP5000 = { "1", "2.5", "5", "10", "25", "50", "100", "250", "500", "1000", "2500" };
             string[] verScaleImpFITRatioP10000 = { "2", "5", "10", "20", "50", "100", "200", "500", "1000", "2000", "5000" };
 
 
@@ -562,6 +563,7 @@ namespace alrera
                     verUiScale = (string[])UIImpFITP2000.Clone();
                     break;
                 case "500":
+                    verScale = (string[])verScaleImpFITRatioP5000.Clone();
                     verUiScale = (string[])UIImpFITP5000.Clone();
                     break;
                 case "1000":
@@ -637,6 +639,7 @@ namespace alrera
                     verUiScale = (string[])UIImpFITP2000.Clone();
                     break;
                 case "500X":
+                    verScale = (string[])verScaleImpFITRatioP5000.Clone();
                     verUiScale = (string[])UIImpFITP5000.Clone();
                     break;
                 case "1000X":
@@ -686,8 +689,8 @@ namespace alrera
                         var Data = MsgPackUtils.Deserialize<List<string>>(resp.Data);
                         this.Invoke((Action)delegate
                         {
-                            // The Auto button is re-enabled only inside this callback, and only
-                            // when a non-null response arrives.
+                            // The Auto button is re-enabled inside this callback once a response
+                            // arrives.
                             AutoButton.Enabled = true;
                             for (int i = 0; i < Data.Count(); i++)
                             {
@@ -715,6 +718,13 @@ namespace alrera
                                     }
                                 }
                             }
+                        });
+                    }
+                    else
+                    {
+                        this.Invoke((Action)delegate
+                        {
+                            AutoButton.Enabled = true;
                         });
                     }
                 };
