@@ -411,7 +411,7 @@ namespace alrera
             string verscale = UI_verScaleComboBox[specifychx].Text;
             // An empty vertical scale leaves the Y labels unchanged.
             if (verscale == "") return;
-            string strvernum = Regex.Replace(verscale, @"[^0-9]+", "");
+            string strvernum = Regex.Replace(verscale, @"[^0-9.]+", "");
             string strverch = verscale.Replace(strvernum, "");
 
             // The Y readings use the same centre-relative scheme as X, with DisLineNumY divisions

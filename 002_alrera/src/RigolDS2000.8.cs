@@ -595,7 +595,7 @@ namespace alrera
             if (verScaleText == "")
                 return;
 
-            string verscalevalue = System.Text.RegularExpressions.Regex.Replace(verScaleText, "[^0-9]+", "");
+            string verscalevalue = System.Text.RegularExpressions.Regex.Replace(verScaleText, "[^0-9.]+", "");
             string verscaleunit = verScaleText.Replace(verscalevalue, "");
 
             AY_Label.Text = Convert.ToDouble((UI_DSCursor.MDisAY - 0.5) * RigolDS2Para.DisLineNumY * Convert.ToDouble(verscalevalue)).ToString("G4") + verscaleunit;

@@ -490,9 +490,9 @@ namespace alrera
             string verScaleText = UI_verScaleComboBox[chanIndex].Text;
             if (verScaleText == "") return;
 
-            // The vertical scale is split the same way as the time base. For example, "200mV"
-            // gives "200" and "mV".
-            string cursorVDisplayValue = System.Text.RegularExpressions.Regex.Replace(verScaleText, "[^0-9]+", "");
+            // The vertical scale is split the same way as the time base, but keeps its decimal
+            // point. For example, "2.5mV" gives "2.5" and "mV".
+            string cursorVDisplayValue = System.Text.RegularExpressions.Regex.Replace(verScaleText, "[^0-9.]+", "");
             string cursorVDisplayUnit = verScaleText.Replace(cursorVDisplayValue, "");
 
             AY_Label.Text = ((UI_DSCursor.MDisAY - 0.5) * DSPara.DisLineNumY * Convert.ToDouble(cursorVDisplayValue)).ToString("G4") + cursorVDisplayUnit;

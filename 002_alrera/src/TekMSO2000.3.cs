@@ -211,14 +211,14 @@ public partial class TekMSO2000 : Form
                     // 通道偏移改变垂直刷新触发单元
                     VerScaleAndOffsetChangeRefreshTrigUIControls(chaninx, 0);
                     // 重新计算设置
-                    if (UI_trigSourceComboBox[0].Text.Contains("CH1"))
+                    if (UI_trigSourceComboBox[0].Text.Contains("CH1") && chaninx == 0)
                     {
-                        // The trigger zero level is only recalculated when CH1 or CH2 is the
-                        // trigger source; any other source leaves the trigger display untouched.
+                        // The trigger zero level is only recalculated when the edited channel is
+                        // the trigger source; any other source leaves the trigger display untouched.
                         CaleTrigZeroLevel(0, CurrVerRollValue[chaninx]);
                         RefreshTrigLevelDisplay(0, (float)Convert.ToDouble(tempx), UI_tirgLevellbKnob[0].MaxValue, UI_tirgLevellbKnob[0].MinValue);
                     }
-                    else if (UI_trigSourceComboBox[0].Text.Contains("CH2"))
+                    else if (UI_trigSourceComboBox[0].Text.Contains("CH2") && chaninx == 1)
                     {
                         CaleTrigZeroLevel(1, CurrVerRollValue[chaninx]);
                         RefreshTrigLevelDisplay(1, (float)Convert.ToDouble(tempx), UI_tirgLevellbKnob[0].MaxValue, UI_tirgLevellbKnob[0].MinValue);
@@ -333,8 +333,8 @@ public partial class TekMSO2000 : Form
             string strTimeBase = UI_horTimeBaseComboBox[0].Text;
             if (strTimeBase == "") return;
             // The timebase text is split into digits and the leftover unit, e.g. "500us" gives 500
-            // and "us". Decimal points are stripped, so "2.5ms" becomes 25.
-            string strTimeNum = Regex.Replace(strTimeBase, "[^0-9]+", "");
+            // and "us". Decimal points are kept, so "2.5ms" becomes 2.5.
+            string strTimeNum = Regex.Replace(strTimeBase, "[^0-9.]+", "");
             string strTimeUnit = strTimeBase.Replace(strTimeNum, "");
             // 光标显示
             AX_Label.Text = ((UI_DSCursor.MDisAX - 0.5) * TekMSO2Para.DisLineNumX * Convert.ToDouble(strTimeNum)).ToString("G4") + strTimeUnit;
@@ -360,7 +360,7 @@ public partial class TekMSO2000 : Form
 
             string tempVerScale = UI_verScaleComboBox[chanindex].Text; 
             if (tempVerScale == "") return;
-            string strSacleNum = Regex.Replace(tempVerScale, "[^0-9]+", "");
+            string strSacleNum = Regex.Replace(tempVerScale, "[^0-9.]+", "");
             string strSacleUnit = tempVerScale.Replace(strSacleNum, "");
 
             // Voltage readouts use the same centred fraction, scaled by the vertical divisions and

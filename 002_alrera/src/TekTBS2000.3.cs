@@ -176,14 +176,14 @@ namespace alrera
                     VerScaleAndOffsetChangeRefreshTrigUIControls(indexChan, 0);
 
                     // Only trigger source combo 0 is checked. The trigger zero level is recomputed
-                    // only when its text names CH1 or CH2, and the limits always come from trigger
-                    // knob 0.
-                    if (UI_trigSourceComboBox[0].Text.Contains("CH1"))
+                    // only when its text names the edited channel, and the limits always come from
+                    // trigger knob 0.
+                    if (UI_trigSourceComboBox[0].Text.Contains("CH1") && indexChan == 0)
                     {
                         CaleTrigZeroLevel(0, CurrVerRollValue[indexChan]);
                         RefreshTrigLevelDisplay(0, (float)Convert.ToDouble(offsetstrTosend), UI_tirgLevellbKnob[0].MaxValue, UI_tirgLevellbKnob[0].MinValue);
                     }
-                    else if (UI_trigSourceComboBox[0].Text.Contains("CH2"))
+                    else if (UI_trigSourceComboBox[0].Text.Contains("CH2") && indexChan == 1)
                     {
                         CaleTrigZeroLevel(1, CurrVerRollValue[indexChan]);
                         RefreshTrigLevelDisplay(1, (float)Convert.ToDouble(offsetstrTosend), UI_tirgLevellbKnob[0].MaxValue, UI_tirgLevellbKnob[0].MinValue);
