@@ -40,9 +40,8 @@ namespace alrera
          
 
             UI_VerChanOffset[0] = RPS.MVerChan1Offset;
-            // Both offset slots are filled from MVerChan1Offset, so channel 2 reads channel 1's
-            // offset table here.
-            UI_VerChanOffset[1] = RPS.MVerChan1Offset;
+            // Each offset slot is filled from its own channel's offset table.
+            UI_VerChanOffset[1] = RPS.MVerChan2Offset;
 
             UI_ChanVerScaleKnob[0] = CH1VerScaleKnob;
             UI_ChanVerScaleKnob[1] = CH2VerScaleKnob;
