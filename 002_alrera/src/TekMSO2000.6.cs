@@ -111,10 +111,10 @@ namespace alrera
                                 string tmpScale = "";
                                 int retflag = GetHorScaleForControlOrUI(itemChx, strResult, "", out tmpScale, 1);
 
-                                // This is a return, not a break. When the scale cannot be mapped,
-                                // every record after this one in the batch is dropped.
+                                // When the scale cannot be mapped, only this record is left;
+                                // the records after it in the batch are still handled.
                                 if (retflag == -1)
-                                    return;
+                                    break;
 
                                 // Order matters: the offset controls are refreshed from the new
                                 // scale first, then the offset display, then the cursor readouts

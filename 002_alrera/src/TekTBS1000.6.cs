@@ -113,7 +113,7 @@ namespace alrera
                                 // the helper also receives the error case.
                                 int CheckHorLabelNum = GetHorScaleForControlOrUI(tmpChannelNo, tmpResult1, "", out RetScaleUnit, 1);
                                 if (CheckHorLabelNum == -1)
-                                    return;
+                                    break;
                                 //Refresh Ofset ComboBox Items
                                 HorScaleChangeRefreshHorOffsetUIControls(tmpChannelNo, CheckHorLabelNum);
 

@@ -157,10 +157,10 @@ namespace alrera
                                 // The index lookup runs even after MeasError, with strFinal as
                                 // returned by the converter.
                                 int iCurrHorTimeBaseComBoxItemIndex = GetHorScaleForControlOrUI(0, strFinal, "", out s2CurrHorTimeBaseCollection, 1);
-                                // An unknown timebase returns from the whole method, not just the
-                                // case, so any later replies in this batch are dropped.
+                                // An unknown timebase leaves just this case; later replies in
+                                // this batch are still handled.
                                 if (iCurrHorTimeBaseComBoxItemIndex == -1)
-                                    return;
+                                    break;
                                 // The offset controls are rebuilt for the new scale before the
                                 // offset display is refreshed. The cursor readouts then use both.
                                 HorScaleChangeRefreshHorOffsetUIControls(0, iCurrHorTimeBaseComBoxItemIndex);
