@@ -684,8 +684,9 @@ namespace alrera
                                         UI_verOffsetTextBox[itemChx].Text = InstrumentCovert.MeasDataToG3Unit(Convert.ToDouble(strResult), "V");
                                         CurrVerRollValue[itemChx] = (float)Convert.ToDouble(strResult);
 
-                                        // Unlike the live handler, the first-load path does not
-                                        // recalculate the trigger zero level from the offset.
+                                        // As in the live handler, the first-load path recalculates
+                                        // the trigger zero level from the offset.
+                                        this.CaleTrigZeroLevel(itemChx, CurrVerRollValue[itemChx]);
                                         VerScaleAndOffsetChangeRefreshTrigUIControls(itemChx, 0);
                                     }
 

@@ -655,12 +655,13 @@ namespace alrera
                                     }
                                     if (tmpFunState == "ok")
                                     {
-                                        // Unlike the other handler, the trigger zero level is not
-                                        // recomputed here. Only the trigger controls are
+                                        // As in the other handler, the trigger zero level is
+                                        // recomputed here before the trigger controls are
                                         // refreshed.
                                         UI_verOffsetTextBox[itemChx].Tag = Convert.ToDouble(strFinal);
                                         UI_verOffsetTextBox[itemChx].Text = InstrumentCovert.MeasDataToG3Unit(Convert.ToDouble(strFinal), "V");
                                         CurrVerRollValue[itemChx] = (float)Convert.ToDouble(strFinal);
+                                        CaleTrigZeroLevel(itemChx, CurrVerRollValue[itemChx]);
                                         VerScaleAndOffsetChangeRefreshTrigUIControls(itemChx, 0);
                                     }
                                     // This runs for both outcomes and redraws from the text that
