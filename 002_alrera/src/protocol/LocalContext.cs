@@ -169,7 +169,14 @@ namespace alrera.protocol
                         if ((message.Type & 0x01) == 0) ReqPool.TryAdd(message.Uuid, message);
                         if (ApiRequestMapping.ContainsKey(message.Api))
                         {
-                            ApiRequestMapping[message.Api].Invoke(ApiRequestHandlerObj, new object[] { message });
+                            try
+                            {
+                                ApiRequestMapping[message.Api].Invoke(ApiRequestHandlerObj, new object[] { message });
+                            }
+                            catch (Exception ex)
+                            {
+                                LogUtil.Error(this, ex.Message);
+                            }
                         }
                         else
                         {
@@ -235,7 +242,8 @@ namespace alrera.protocol
                         if (InstrumentMsgQueue.IsEmpty)
                         {
                             isLock = true;
-                            sendArt.WaitOne();
+                            Thread.MemoryBarrier();
+                            if (InstrumentMsgQueue.IsEmpty) sendArt.WaitOne();
                             isLock = false;
                         }
                         TCPMessage message = null;
