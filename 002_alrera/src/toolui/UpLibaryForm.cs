@@ -28,6 +28,8 @@ namespace alrera.toolui
             label1.Visible = true;
             Info("正在下载文件... ");
             progressBar1.Visible = true;
+            button1.Enabled = false;
+            button2.Enabled = false;
             Task.Factory.StartNew(() =>
             {
                 // The URL is the second ",$"-separated part of the config value, with orgId
@@ -35,6 +37,11 @@ namespace alrera.toolui
                 if (!HttpUtil.Download(ConfigUtil.GetValue("upLibary", false).Split(new string[] { ",$" }, StringSplitOptions.None)[1] + "?orgId=" + ConfigUtil.GetValue("Static", "orgId"), locaPath))
                 {
                     Error("文件下载失败！");
+                    this.Invoke(new Action(() =>
+                    {
+                        button1.Enabled = true;
+                        button2.Enabled = true;
+                    }));
                     return;
                 }
                 upgrade(locaPath);
@@ -48,11 +55,23 @@ namespace alrera.toolui
                 label1.ForeColor = Color.Black;
                 label1.Visible = true;
                 progressBar1.Visible = true;
+                string locaPath = DM.TempPath + Guid.NewGuid().ToString().Replace("-", "") + ".zip";
+                try
+                {
+                    File.Copy(openFileDialog.FileName, locaPath);
+                }
+                catch (Exception ex)
+                {
+                    Error("更新失败！" + ex.Message);
+                    return;
+                }
+                button1.Enabled = false;
+                button2.Enabled = false;
                 Task.Factory.StartNew(() =>
                 {
-                    // upgrade deletes the zip it is given, so the file chosen here is removed
-                    // after the update.
-                    upgrade(openFileDialog.FileName);
+                    // upgrade deletes the zip it is given, so a temp copy of the chosen file is
+                    // passed and the user's file is kept.
+                    upgrade(locaPath);
                 });
             }
         }
@@ -106,6 +125,8 @@ namespace alrera.toolui
                 this.Invoke(new Action(() =>
                 {
                     progressBar1.Visible = false;
+                    button1.Enabled = true;
+                    button2.Enabled = true;
                 }));
                 File.Delete(zipFile);
             }
