@@ -110,12 +110,12 @@ namespace alrera.usercontrol
                 if (OffsetV > _Height - this.ClientSize.Height)
                     OffsetV = _Height - this.ClientSize.Height;
                 g.DrawLine(scrollPen
-                    , new Point(this.Location.X + this.ClientSize.Width - 2 * (isHoverScroll ? 2 : 1), this.Location.Y + OffsetV + 3)
-                    , new Point(this.Location.X + this.ClientSize.Width - 2 * (isHoverScroll ? 2 : 1), this.Location.Y + vscrollLength + OffsetV - 3));
+                    , new Point(this.ClientSize.Width - 2 * (isHoverScroll ? 2 : 1), OffsetV + 3)
+                    , new Point(this.ClientSize.Width - 2 * (isHoverScroll ? 2 : 1), vscrollLength + OffsetV - 3));
                 // This is the hit area for hover and drag. It is rebuilt on every paint and keeps
                 // its last value while the bar is not drawn.
                 scrollRect = new Rectangle(
-                    new Point(this.Location.X + this.ClientSize.Width - 3 * (isHoverScroll ? 2 : 1), this.Location.Y + OffsetV + 3),
+                    new Point(this.ClientSize.Width - 3 * (isHoverScroll ? 2 : 1), OffsetV + 3),
                     new Size(3 * (isHoverScroll ? 2 : 1), vscrollLength)
                     );
                 
@@ -126,8 +126,8 @@ namespace alrera.usercontrol
                 if (hscrollLength < HscrollMinLength)
                     hscrollLength = HscrollMinLength;
                 g.DrawLine(scrollPen
-                    , new Point(this.Location.X, this.Location.Y + this.ClientSize.Height - 3)
-                    , new Point(this.Location.X + hscrollLength, this.Location.Y + this.ClientSize.Height - 3));
+                    , new Point(0, this.ClientSize.Height - 3)
+                    , new Point(hscrollLength, this.ClientSize.Height - 3));
             }
         }
         protected override void WndProc(ref Message m)
