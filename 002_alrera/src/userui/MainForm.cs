@@ -1023,7 +1023,7 @@ namespace alrera.userui
             var monitorForm = new SaveMonitorForm(DM.Project.MonitorTemplate, drawCanvas, toolItem);
             monitorForm.StartPosition = FormStartPosition.Manual;
             monitorForm.Location =
-                this.PointToScreen(new Point(Location.X + this.Width - monitorForm.Width - 10, Location.Y + 60));
+                new Point(Location.X + this.Width - monitorForm.Width - 10, Location.Y + 60);
             monitorForm.Show(this);
         }
 
