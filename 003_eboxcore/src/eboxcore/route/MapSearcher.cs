@@ -212,7 +212,7 @@ namespace eboxcore.route
             System.Text.StringBuilder str = new System.Text.StringBuilder();
             str.Append("path:");
             int index = 0;
-            foreach (var node in path)
+            foreach (var node in path ?? new List<T>())
             {
                 str.Append(node);
                 if (++index < path.Count)
