@@ -102,12 +102,11 @@ namespace eboxcore.util
         /// <returns></returns>
         public static double ChinaRound(double value, int decimals)
         {
-            // For negatives, 5·10^-(decimals+1) is added before rounding. With decimals=2, 0.005
-            // is added, so -1.235 becomes -1.230 and rounds to -1.23 instead of away from zero to
-            // -1.24.
+            // For negatives, a half is rounded up toward zero. With decimals=1, -1.25 rounds to
+            // -1.2 instead of away from zero to -1.3.
             if(value< 0)
             {
-                return System.Math.Round(value + 5 / System.Math.Pow(10, decimals + 1), decimals, System.MidpointRounding.AwayFromZero);  // 五后非零位进一（四舍五入）
+                return System.Math.Floor(value * System.Math.Pow(10, decimals) + 0.5) / System.Math.Pow(10, decimals);  // 五后非零位进一（四舍五入）
             }
             else
             {
