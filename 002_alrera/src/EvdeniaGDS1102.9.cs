@@ -416,10 +416,17 @@ namespace alrera
                 if (foldPath != "")
                 {
                     
+                    try
+                    {
                         // The timestamp gives each export its own file name, at second resolution.
                         csvWaveData.ExportCsvData(dt, foldPath, "示波器波形数据" + DateTime.Now.ToLocalTime().ToString("yyyy-MM-dd-HHmmss"));
                        
                         this.Invoke(new Action(() => { MessageBox.Show(this, "数据导出成功！", "信息提示"); }));
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(this, "数据导出失败！" + ex.Message, "信息提示");
+                    }
                        
                 }
             }

@@ -649,8 +649,15 @@ namespace alrera
             {
                 // The file name carries a second-resolution timestamp, so two exports to the same
                 // folder within one second get the same name.
-                csvWaveData.ExportCsvData(dt, dirPath, "示波器波形数据" + DateTime.Now.ToLocalTime().ToString("yyyy-MM-dd-HHmmss"));
-                RefreshStatusTextAndPubMssage("数据导出成功!");
+                try
+                {
+                    csvWaveData.ExportCsvData(dt, dirPath, "示波器波形数据" + DateTime.Now.ToLocalTime().ToString("yyyy-MM-dd-HHmmss"));
+                    RefreshStatusTextAndPubMssage("数据导出成功!");
+                }
+                catch (Exception ex)
+                {
+                    RefreshStatusTextAndPubMssage("数据导出失败!" + ex.Message);
+                }
             }
 
             DSWaveData.MUpdataRun = true;   //bool

@@ -311,8 +311,15 @@ namespace alrera
                 // the same name.
                 if (strPath != "")
                 {
-                    csvWaveData.ExportCsvData(dt, strPath, "示波器波形数据" + DateTime.Now.ToLocalTime().ToString("yyyy-MM-dd-HHmmss"));
-                    RefreshStatusTextAndPubMssage("数据导出成功!");
+                    try
+                    {
+                        csvWaveData.ExportCsvData(dt, strPath, "示波器波形数据" + DateTime.Now.ToLocalTime().ToString("yyyy-MM-dd-HHmmss"));
+                        RefreshStatusTextAndPubMssage("数据导出成功!");
+                    }
+                    catch (Exception ex)
+                    {
+                        RefreshStatusTextAndPubMssage("数据导出失败!" + ex.Message);
+                    }
                 }
                 DSWaveData.MUpdataRun = true;
                 EnableDSTouchScreen();

@@ -173,8 +173,15 @@ namespace alrera
             {
                 // The file name is stamped to the second, so two exports in the same second
                 // produce the same name.
-                csvWaveData.ExportCsvData(dt, savepath, "示波器波形数据" + DateTime.Now.ToLocalTime().ToString("yyyy-MM-dd-HHmmss"));
-                RefreshStatusTextAndPubMssage("数据导出成功!");
+                try
+                {
+                    csvWaveData.ExportCsvData(dt, savepath, "示波器波形数据" + DateTime.Now.ToLocalTime().ToString("yyyy-MM-dd-HHmmss"));
+                    RefreshStatusTextAndPubMssage("数据导出成功!");
+                }
+                catch (Exception ex)
+                {
+                    RefreshStatusTextAndPubMssage("数据导出失败!" + ex.Message);
+                }
             }
             DSWaveData.MUpdataRun = true;
             EnableDSTouchScreen();

@@ -183,8 +183,15 @@ namespace alrera
             {
                 // The file name carries the local time to the second, so two exports in the same
                 // second use the same name.
-                csvWaveData.ExportCsvData(dt, foldPath, "示波器波形数据" + DateTime.Now.ToLocalTime().ToString("yyyy-MM-dd-HHmmss"));
-                RefreshStatusTextAndPubMssage("数据导出成功!");
+                try
+                {
+                    csvWaveData.ExportCsvData(dt, foldPath, "示波器波形数据" + DateTime.Now.ToLocalTime().ToString("yyyy-MM-dd-HHmmss"));
+                    RefreshStatusTextAndPubMssage("数据导出成功!");
+                }
+                catch (Exception ex)
+                {
+                    RefreshStatusTextAndPubMssage("数据导出失败!" + ex.Message);
+                }
             }
             DSWaveData.MUpdataRun = true;//重新更新图
             EnableDSTouchScreen();

@@ -24,15 +24,15 @@ namespace eboxcore.util
             StreamWriter sw=new StreamWriter( new FileStream(path,FileMode.CreateNew),Encoding.UTF8);
             try
             {
-                // Each cell is written as its ToString() text joined by commas. Nothing is quoted
-                // or escaped.
+                // Each cell is written as its ToString() text joined by commas. Data cells holding a
+                // comma, quote or line break are quoted, with inner quotes doubled.
                 for (i = 0; i <= dt.Columns.Count - 1; i++)
                 {
                     sTitle.Append(dt.Columns[i].ColumnName);
                     sTitle.Append(",");
                 }
                 // This drops the trailing comma. With no columns the length is 0, Remove throws,
-                // and the catch below only closes the writer.
+                // and the catch below closes the writer and rethrows.
                 sTitle.Remove(sTitle.Length - 1, 1);
                 sw.WriteLine(sTitle);
                 //数据循环打印，做法与字段打印相似
@@ -41,7 +41,7 @@ namespace eboxcore.util
                     sData.Remove(0, sData.Length);
                     for (i = 0; i <= dt.Columns.Count - 1; i++)
                     {
-                        sData.Append(row[i].ToString());
+                        sData.Append(CsvField(row[i].ToString()));
                         sData.Append(",");
                     }
                     sData.Remove(sData.Length - 1, 1); 
@@ -52,7 +52,17 @@ namespace eboxcore.util
             catch (Exception)
             {
                 sw.Close();
+                throw;
             }
+        }
+
+        private static string CsvField(string s)
+        {
+            if (s.IndexOfAny(new[] { ',', '"', '\r', '\n' }) < 0)
+            {
+                return s;
+            }
+            return "\"" + s.Replace("\"", "\"\"") + "\"";
         }
     }
 }
