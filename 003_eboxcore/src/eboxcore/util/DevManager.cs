@@ -94,14 +94,15 @@ namespace eboxcore.util
                         {
                             foreach (System.Management.ManagementObject mo_PnPE in moc_PnPE)
                             {
-                                string strName = ((string)mo_PnPE["Name"]);
+                                string strName = ((string)mo_PnPE["Name"]) ?? "";
                                 // Takes the text inside the first parentheses of the device name:
                                 // "USB-SERIAL CH340 (COM55)" gives COM55, then 55. A name without
-                                // parentheses gives "" and Convert.ToInt32 throws.
+                                // parentheses gives "", and the result is then -1.
                                 string strPortNum = SubstringSingle(strName, "\\(", "\\)").ToUpper().Replace("COM", "");
                                 // Returns on the first PnP entity, and further matches are
                                 // ignored.
-                                return System.Convert.ToInt32(strPortNum);
+                                int portNum;
+                                return int.TryParse(strPortNum, out portNum) ? portNum : -1;
                             }
                         }
                     }
@@ -137,7 +138,7 @@ namespace eboxcore.util
                         {
                             foreach (System.Management.ManagementObject mo_PnPE in moc_PnPE)
                             {
-                                string strName = ((string)mo_PnPE["Name"]);
+                                string strName = ((string)mo_PnPE["Name"]) ?? "";
                                 // The result is upper-cased. A device name without parentheses
                                 // yields "", the same as no device found.
                                 return SubstringSingle(strName, "\\(", "\\)").ToUpper();
