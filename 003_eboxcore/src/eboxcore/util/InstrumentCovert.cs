@@ -1207,23 +1207,23 @@ namespace eboxcore.util
             if (Math.Abs(val) >= 1E+6)
             {
                 // G2 keeps two significant digits. Example: 0.0456 gives "46m".
-                retString = RemoveZero((Convert.ToDecimal(val) / 1000000).ToString("G2")) + "M" + unit;
+                retString = RemoveZero(ToG2Plain(Convert.ToDecimal(val) / 1000000)) + "M" + unit;
             }
             else if (Math.Abs(val) >= 1E+3)
             {
-                retString = RemoveZero((Convert.ToDecimal(val) / 1000).ToString("G2")) + "k" + unit;
+                retString = RemoveZero(ToG2Plain(Convert.ToDecimal(val) / 1000)) + "k" + unit;
             }
             else if (Math.Abs(val) >= 1E+0)
             {
-                retString = RemoveZero((Convert.ToDecimal(val)).ToString("G2")) + unit;
+                retString = RemoveZero(ToG2Plain(Convert.ToDecimal(val))) + unit;
             }
             else if (Math.Abs(val) >= 1E-3)
             {
-                retString = RemoveZero((Convert.ToDecimal(val) * 1000).ToString("G2")) + "m" + unit;
+                retString = RemoveZero(ToG2Plain(Convert.ToDecimal(val) * 1000)) + "m" + unit;
             }
             else if (Math.Abs(val) >= 1E-6)
             {
-                retString = RemoveZero((Convert.ToDecimal(val) * 1000000).ToString("G2")) + "u" + unit;
+                retString = RemoveZero(ToG2Plain(Convert.ToDecimal(val) * 1000000)) + "u" + unit;
             }
             else
                 retString = "0" + unit;
@@ -1253,23 +1253,23 @@ namespace eboxcore.util
 
             if (tmpS.Equals("M"))
             {
-                retString = RemoveZero((Convert.ToDecimal(val) / 1000000).ToString("G2"));
+                retString = RemoveZero(ToG2Plain(Convert.ToDecimal(val) / 1000000));
             }
             else if (tmpS.Equals("k"))
             {
-                retString = RemoveZero((Convert.ToDecimal(val) / 1000).ToString("G2"));
+                retString = RemoveZero(ToG2Plain(Convert.ToDecimal(val) / 1000));
             }
             else if (tmpS.Equals(""))
             {
-                retString = RemoveZero((Convert.ToDecimal(val)).ToString("G2"));
+                retString = RemoveZero(ToG2Plain(Convert.ToDecimal(val)));
             }
             else if (tmpS.Equals("m"))
             {
-                retString = RemoveZero((Convert.ToDecimal(val) * 1000).ToString("G2"));
+                retString = RemoveZero(ToG2Plain(Convert.ToDecimal(val) * 1000));
             }
             else if (tmpS.Equals("u"))
             {
-                retString = RemoveZero((Convert.ToDecimal(val) * 1000000).ToString("G2"));
+                retString = RemoveZero(ToG2Plain(Convert.ToDecimal(val) * 1000000));
             }
             else
                 retString = "";
@@ -1404,6 +1404,11 @@ namespace eboxcore.util
                 retString = "";
 
             return retString;
+        }
+
+        private static string ToG2Plain(decimal d)
+        {
+            return decimal.Parse(d.ToString("G2"), System.Globalization.NumberStyles.Float).ToString();
         }
 
         private static string RemoveZero(string val)
@@ -1885,13 +1890,13 @@ namespace eboxcore.util
             int orgLen = yVector.Length;
             int compLen = 2000;
             byte[] compYVector = new byte[compLen];
-            // Integer division: with fewer than 2000 samples the step is 0, and every output point
-            // repeats sample 0. An empty input throws.
+            // Integer division: with fewer than 2000 samples the step is 0, so the output points
+            // are spread proportionally over the input instead. An empty input throws.
             int samplestep = orgLen / compLen;
 
             for (int i = 0; i < compLen; ++i)
             {
-                compYVector[i] = yVector[samplestep * i];
+                compYVector[i] = yVector[samplestep > 0 ? samplestep * i : i * orgLen / compLen];
             }
             return compYVector;
         }
@@ -2169,9 +2174,14 @@ namespace eboxcore.util
             // us. It does only one step, so 2,000,000 ns becomes 2000 us.
             if (u.Contains("s"))
             {
-                // ns, us and ms are checked before the bare "s", since each of them also contains
+                // ps, ns, us and ms are checked before the bare "s", since each of them also contains
                 // "s".
-                if (u.Contains("ns") && Math.Abs(v) >= 1000)
+                if (u.Contains("ps") && Math.Abs(v) >= 1000)
+                {
+                    newV = v * (double)1 / (double)1000;
+                    newU = "ns";
+                }
+                else if (u.Contains("ns") && Math.Abs(v) >= 1000)
                 {
                     newV = v * (double)1 / (double)1000;
                     newU = "us";
@@ -2301,6 +2311,7 @@ namespace eboxcore.util
             {
                 result = true;
                 retValue = "";
+                return;
             }
 
             val1 = val1.Replace("rms", "").Replace("\n", "");
@@ -2311,7 +2322,7 @@ namespace eboxcore.util
                 retValue = "";
             }
 
-            val2 = val2.Replace("rms", "").Replace("\n", "");
+            val2 = (val2 ?? "").Replace("rms", "").Replace("\n", "");
 
             // Prefixed suffixes are tested before the bare unit, so "ms" is found before "s" and
             // "mv" before "v".
@@ -2595,6 +2606,8 @@ namespace eboxcore.util
                     tmpV = tmpV / 1000;
                 else if (unit.StartsWith("M"))
                     tmpV = tmpV / 1000 / 1000;
+                else if (unit.StartsWith("G"))
+                    tmpV = tmpV / 1000 / 1000 / 1000;
                 // The value goes through decimal and the "0.############" format, so it prints
                 // without exponent notation and with at most 12 decimals.
                 decimal decD = Convert.ToDecimal(decimal.Parse(tmpV.ToString(), System.Globalization.NumberStyles.Float));
