@@ -281,11 +281,11 @@ namespace eboxinstrument
             GetMoreDescribe(SessionAndDescribe);
 
             var cmdList = MonitorConvert.FromCommonObj(MsgPackUtils.Deserialize<List<Dictionary<string, byte[]>>>(cmdData));
-            // Any exception stops the loop silently. Entries not yet reached keep whatever Data
-            // and Code they were deserialized with, and the list is still returned.
-            try
+            // An exception marks only the current entry as failed, with null Data and code 400,
+            // and the list is still returned.
+            for (int i = 0; i < cmdList.Count; i++)
             {
-                for (int i = 0; i < cmdList.Count; i++)
+                try
                 {
                     string Session = "";
                     string description = "";
@@ -377,8 +377,8 @@ namespace eboxinstrument
                         cmdList[i].Code = ConvertErrorCode(-2);
                     }
                 }
+                catch { cmdList[i].Data = null; cmdList[i].Code = ConvertErrorCode(-1); }
             }
-            catch { }
             DM.IsStopRefresh = true;
             cmdData = JsonUtil.ObjToBinary(cmdList);
 
@@ -1646,7 +1646,6 @@ namespace eboxinstrument
             System.Drawing.Image image = null;
             System.IO.MemoryStream ms = new System.IO.MemoryStream(data);
             image = System.Drawing.Image.FromStream(ms);
-            ms.Dispose();
            
             using (System.Drawing.Image original = image)
             {               
@@ -1663,6 +1662,7 @@ namespace eboxinstrument
                         copyBitmap.Save(curms, myImageCodecInfo, myEncoderParameters);
                         myEncoderParameters.Dispose();
                         myEncoderParameter.Dispose();
+                        ms.Dispose();
                         return curms.ToArray();
                     }
                 }
