@@ -145,7 +145,7 @@ namespace DrawTools {
             // Saved before anything else, because the drag in Canvas_MouseMove measures its first
             // offset from this point.
             mouseDownPoint = e.Location;
-            wkMouseDown(sender, e);
+            if (wkMouseDown != null) wkMouseDown(sender, e);
             if (e.Button == MouseButtons.Left) {
                 // A drag starts only on a component already marked by hovering in
                 // Canvas_MouseMove; pressing elsewhere does not hit-test.
