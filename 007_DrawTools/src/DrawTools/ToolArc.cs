@@ -92,8 +92,10 @@ namespace DrawTools
         public override void OnMouseMove(DrawArea drawArea, MouseEventArgs e)
         {
             drawArea.Cursor = Cursor;
-            // Start and end follow the cursor until their click fixes them; this dereferences arc,
-            // so a move before any press would throw.
+            // Start and end follow the cursor until their click fixes them; with no arc in
+            // progress there is nothing to follow.
+            if (arc == null)
+                return;
             if (arc.isFirst)
             {
                 arc.startP = (PointF)e.Location;
