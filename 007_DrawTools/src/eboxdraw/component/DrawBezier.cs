@@ -45,6 +45,7 @@ namespace eboxdraw.component
                     this.tangePoint1 = bezierList[1];
                     this.tangePoint2 = bezierList[2];
                     this.endPoint = bezierList[3];
+                    isFirst = true;
                     Invalidate();
                 }                    
                 }
@@ -77,8 +78,8 @@ namespace eboxdraw.component
             get { return _angleB; }
             set
             {
-                // Roate receives the difference, but Draw rotates by the absolute angle, measured
-                // from the current (possibly already rotated) points.
+                // Roate receives the difference, and Draw rotates the current (possibly already
+                // rotated) points by that pending difference.
                 Roate(value - angle);
 
                 _angleB = value;
@@ -86,6 +87,7 @@ namespace eboxdraw.component
             }
         }
         private int _angleB;
+        private int _roateDelta;
         protected DrawBezier()
         {
             Initialize();
@@ -125,11 +127,12 @@ namespace eboxdraw.component
                 {
                     // All points rotate about startPoint, which stays fixed; isFirst then stops
                     // Init from undoing the rotation.
-                    endPoint = Ebox.Tool.DrawUtil.getRoatePoint2(startPoint, endPoint, angle);
-                    tangePoint1 = Ebox.Tool.DrawUtil.getRoatePoint2(startPoint, tangePoint1, angle);
-                    tangePoint2 = Ebox.Tool.DrawUtil.getRoatePoint2(startPoint, tangePoint2, angle);
+                    endPoint = Ebox.Tool.DrawUtil.getRoatePoint2(startPoint, endPoint, _roateDelta);
+                    tangePoint1 = Ebox.Tool.DrawUtil.getRoatePoint2(startPoint, tangePoint1, _roateDelta);
+                    tangePoint2 = Ebox.Tool.DrawUtil.getRoatePoint2(startPoint, tangePoint2, _roateDelta);
                     bezierList = new PointF[4] { startPoint, tangePoint1, tangePoint2, endPoint };
                     isRoate = false;
+                    _roateDelta = 0;
                     isFirst = true;
 
                 }
@@ -163,15 +166,14 @@ namespace eboxdraw.component
             tangePoint2.Y = eP.Y + radius;
         }
         /// <summary>
-        /// Uses bezierList; before the first Draw it is null, the region build throws, and hit
-        /// tests return false.
+        /// Uses the four current curve points, so the region follows moves and resizes.
         /// </summary>
         public void creatBezierRegion()
         {
             if (BezierPath != null)return;
             BezierPath = new GraphicsPath();
             BezierPen = new Pen(Color.Black, 20 * Zoom);
-            BezierPath.AddBeziers(bezierList);
+            BezierPath.AddBeziers(new PointF[4] { startPoint, tangePoint1, tangePoint2, endPoint });
             BezierPath.Widen(BezierPen);
             BezierRegion = new Region(BezierPath);
         }
@@ -335,6 +337,7 @@ namespace eboxdraw.component
             _angleB = _angle;
             if (360 <= _angleB)
                 _angleB %= 360;
+            _roateDelta += _angleB;
             isRoate = true;
 
         }
