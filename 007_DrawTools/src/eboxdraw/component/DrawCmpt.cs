@@ -212,7 +212,7 @@ namespace eboxdraw.component
             // At 180 degrees the box maps exactly onto itself.
             if (Direct == CmptDirect.UP)
             {
-                g.TranslateTransform(DrawConvert.ToSizeF(size, Squre).Width * scale, 0);
+                g.TranslateTransform(DrawConvert.ToSizeF(size, Squre).Height * scale, 0);
                 g.RotateTransform(90);
             }
             else if (Direct == CmptDirect.RIGHT)
@@ -222,7 +222,7 @@ namespace eboxdraw.component
             }
             else if (Direct == CmptDirect.DOWN)
             {
-                g.TranslateTransform(0, DrawConvert.ToSizeF(size, Squre).Height * scale);
+                g.TranslateTransform(0, DrawConvert.ToSizeF(size, Squre).Width * scale);
                 g.RotateTransform(270);
             }
             // Scaling comes after rotation, so every coordinate below is in unscaled grid pixels.
@@ -239,7 +239,8 @@ namespace eboxdraw.component
                     if (File.Exists(Application.StartupPath + "\\ExtCmpt\\" + eimg.Url))
                     {
                         PointF imgpoint = DrawConvert.ToPointF(eimg.Location);
-                        g.DrawImage(System.Drawing.Image.FromFile(Application.StartupPath + "\\ExtCmpt\\" + eimg.Url), new RectangleF(imgpoint.X * Squre, imgpoint.Y * Squre, eimg.Width * Squre, eimg.Height * Squre));
+                        using (System.Drawing.Image img = System.Drawing.Image.FromFile(Application.StartupPath + "\\ExtCmpt\\" + eimg.Url))
+                            g.DrawImage(img, new RectangleF(imgpoint.X * Squre, imgpoint.Y * Squre, eimg.Width * Squre, eimg.Height * Squre));
                     }
                 }
             }
@@ -452,7 +453,7 @@ namespace eboxdraw.component
         {
             // Integer division drops partial turns, so 135 counts as one quarter turn.
             int direct = angle / 90;
-            Direct = (CmptDirect)(((int)this.direct + direct) % 3);
+            Direct = (CmptDirect)(((int)this.direct + direct) % 4);
         }
 
         public override void Roate(CmptDirect direct)
