@@ -456,9 +456,8 @@ namespace eboxdraw.component
             string[] points = new string[4];
             for (int i = 0; i < points.Length; i++)
             {
-                // These points are divided by the scale only and not by Zoom, unlike
-                // GetRightJsonStr.
-                points[i] = ((diodeRight[i].X - xMin) / scale.Width) + "," + ((diodeRight[i].Y - yMin) / scale.Height);
+                // These points are divided by the scale and by Zoom, as in GetRightJsonStr.
+                points[i] = ((diodeRight[i].X - xMin) / scale.Width / Zoom) + "," + ((diodeRight[i].Y - yMin) / scale.Height / Zoom);
             }
             line.Points = points;
             line.Stroke = StrokeWidth / Zoom;
@@ -469,9 +468,8 @@ namespace eboxdraw.component
               JsonRect rect = new JsonRect();
             float xMin = DrawUtil.xMin;
             float yMin = DrawUtil.yMin;
-            // The caption location is divided by the scale only, while its width and height are
-            // also divided by Zoom.
-            rect.location = ((textLocation.X - xMin) / scale.Width) + "," + ((textLocation.Y - yMin) / scale.Height);
+            // The caption location, width and height are divided by the scale and by Zoom.
+            rect.location = ((textLocation.X - xMin) / scale.Width / Zoom) + "," + ((textLocation.Y - yMin) / scale.Height / Zoom);
             rect.width = textRecWidth / scale.Width / Zoom;
             rect.height = textRecHeight / scale.Height / Zoom;
             return rect;
@@ -482,9 +480,9 @@ namespace eboxdraw.component
              float xMin = DrawUtil.xMin;
             float yMin = DrawUtil.yMin;
             rect.Location = ((textLocation.X - xMin) / scale.Width) + "," + ((textLocation.Y - yMin) / scale.Height);
-            // Width and height are divided by Zoom only, not by the scale.
-            rect.Width = textRecWidth  / Zoom;
-            rect.Height = textRecHeight  / Zoom;
+            // Width and height are divided by the scale and by Zoom.
+            rect.Width = textRecWidth / scale.Width / Zoom;
+            rect.Height = textRecHeight / scale.Height / Zoom;
 
             return rect;
         }

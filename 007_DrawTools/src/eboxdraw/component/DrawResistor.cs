@@ -417,9 +417,9 @@ namespace eboxdraw.component
             float xmin = DrawUtil.xMin;
             float ymin = DrawUtil.yMin;
             rect.Location = (textLocation.X - xmin) / scale.Width + "," + (textLocation.Y - ymin) / scale.Height;
-            // Width and height are divided by Zoom only, not by scale.
-            rect.Width = textRecWidth/ Zoom;
-            rect.Height = textRecHeight / Zoom; ;
+            // Width and height are divided by scale and Zoom.
+            rect.Width = textRecWidth/scale.Width/Zoom;
+            rect.Height = textRecHeight/scale.Height/Zoom; ;
             return rect;
         }
     }

@@ -402,10 +402,10 @@ namespace eboxdraw.component
             Elnoren.Draw.Rect rect = new Elnoren.Draw.Rect();
             float x = DrawUtil.xMin;
             float y = DrawUtil.yMin;
-            // Unlike the JSON form, the size here is divided by Zoom only, not by scale.
+            // As in the JSON form, the size is divided by scale and Zoom.
             rect.Location = (this.textLocation.X - x) / scale.Width  / Zoom + "," + (this.textLocation.Y - y) / scale.Height / Zoom;
-            rect.Width = this.textRecWidth/Zoom;
-            rect.Height = this.textRecHeight/Zoom;
+            rect.Width = this.textRecWidth / scale.Width/Zoom;
+            rect.Height = this.textRecHeight / scale.Height/Zoom;
             return rect;
         }
 

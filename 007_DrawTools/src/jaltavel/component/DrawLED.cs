@@ -530,8 +530,8 @@ namespace eboxdraw.component
             string[] Ps = new string[4];
             for (int i = 0; i < Ps.Length; i++)
             {
-                // This one divides by scale only, not Zoom, unlike GetRightJsonStr.
-                Ps[i] = (diodeRight[i].X - xMin) / scale.Width + "," + (diodeRight[i].Y - yMin) / scale.Height;
+                // Divided by scale and Zoom, as in GetRightJsonStr.
+                Ps[i] = (diodeRight[i].X - xMin) / scale.Width / Zoom + "," + (diodeRight[i].Y - yMin) / scale.Height / Zoom;
             }
             json.Points = Ps;
             json.Stroke = StrokeWidth / Zoom;

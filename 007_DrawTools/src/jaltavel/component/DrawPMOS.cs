@@ -611,10 +611,10 @@ namespace eboxdraw.component
             float ymin = DrawUtil.yMin;
             #region points
             // Here the location is divided only by the scale, while the width and height are
-            // divided only by Zoom.
+            // divided by the scale and Zoom.
             r.Location = (textLocation.X - xmin) / scale.Width + "," + (textLocation.Y - ymin) / scale.Height;
-            r.Width = textRecWidth / Zoom;
-            r.Height = textRecHeight / Zoom;
+            r.Width = textRecWidth / scale.Width / Zoom;
+            r.Height = textRecHeight / scale.Height / Zoom;
             #endregion
             return r;
         }
