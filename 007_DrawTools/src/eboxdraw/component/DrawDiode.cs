@@ -30,7 +30,7 @@ namespace eboxdraw.component
                 return new PointF(diodeLeft[0].X / Zoom, diodeLeft[0].Y / Zoom);
             }
             set{
-                location = value;
+                location = new PointF(value.X * Zoom, value.Y * Zoom);
             }
         }
         //文字编辑器使用

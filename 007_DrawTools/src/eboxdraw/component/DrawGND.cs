@@ -31,7 +31,7 @@ namespace eboxdraw.component
                 // reads.
                 return new PointF(gndTop[0].X / Zoom, gndTop[0].Y / Zoom);
             }
-            set { location = value; }
+            set { location = new PointF(value.X * Zoom, value.Y * Zoom); }
         }
 
         // 线值

@@ -37,7 +37,7 @@ namespace eboxdraw.component
             }
             set
             {
-                this.location = value;
+                this.location = new PointF(value.X * Zoom, value.Y * Zoom);
             }
         }
         [DisplayName("线值")]

@@ -24,12 +24,12 @@ namespace eboxdraw.component
         [DisplayName("二极管位置")]
         public PointF Location
         {
-            // The getter reads diodeLeft[0], the live left end; the setter stores value unscaled
+            // The getter reads diodeLeft[0], the live left end; the setter stores value zoomed
             // and affects nothing until Init.
             get { return new PointF(diodeLeft[0].X / Zoom, diodeLeft[0].Y / Zoom); }
             set
             {
-                location = value;
+                location = new PointF(value.X * Zoom, value.Y * Zoom);
             }
         }
         /// <summary>
