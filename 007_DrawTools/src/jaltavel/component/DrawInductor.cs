@@ -182,9 +182,17 @@ namespace eboxdraw.component
             textRecHeight = 4 * l;
             textLocation = new PointF(p.X - 2 * l, p.Y - 6 * l);
 
-            // A rebuilt symbol that was already rotated queues its full angle, so the next Draw
-            // turns the fresh points back into place.
-            if (angle != 0)
+            // A rebuilt symbol that was already rotated is turned back into place: quarter turns
+            // are replayed here one step at a time, any other angle is queued for the next Draw.
+            if (angle > 0 && angle % 90 == 0)
+            {
+                for (int a = 0; a < angle; a += 90)
+                {
+                    RotateQuarter();
+                }
+                this.changAngle = 0;
+            }
+            else if (angle != 0)
             {
                 this.changAngle = angle;
             }
@@ -576,23 +584,41 @@ namespace eboxdraw.component
             //最初始的电感线 和 其他线的关系
             rectEllipse.Clear();
             //左右放置  比如电感中4个半圆的情况 
-            if (inductorP[2].Y == inductorP[3].Y)
+            if (Math.Abs(inductorP[3].Y - inductorP[2].Y) < Math.Abs(inductorP[3].X - inductorP[2].X))
             {
                 for (int i = 2; i < inductorP.Length - 2; i++)
                 {
-                    rect = new RectangleF(inductorP[i], new SizeF(2 * l, 2 * l));
+                    rect = new RectangleF(new PointF(Math.Min(inductorP[i].X, inductorP[i + 1].X), inductorP[1].Y - l), new SizeF(2 * l, 2 * l));
                     rectEllipse.Add(rect);
                 }
             }
             //上下放置  比如电感中4个半圆的情况 
-            else if (inductorP[2].X == inductorP[3].X)
+            else if (Math.Abs(inductorP[3].X - inductorP[2].X) < Math.Abs(inductorP[3].Y - inductorP[2].Y))
             {
                 for (int i = 2; i < inductorP.Length - 2; i++)
                 {
-                    rect = new RectangleF(new PointF(inductorP[i].X, inductorP[i].Y - 2 * l), new SizeF(2 * l, 2 * l));
+                    rect = new RectangleF(new PointF(inductorP[1].X - l, Math.Min(inductorP[i].Y, inductorP[i + 1].Y)), new SizeF(2 * l, 2 * l));
                     rectEllipse.Add(rect);
                 }
             }
+        }
+
+        /// <summary>
+        /// Turns the points and caption one 90-degree step about inductorP[0], as Draw does for a
+        /// 90 step.
+        /// </summary>
+        private void RotateQuarter()
+        {
+            for (int i = 1; i < inductorP.Length; i++)
+            {
+                inductorP[i] = DrawUtil.getRoatePoint2(inductorP[0], inductorP[i], 90);
+            }
+            InitRectEllipse();
+            startAngle -= 90;
+            textLocation = DrawUtil.getRoatePoint2(inductorP[0], new PointF(textLocation.X + textRecWidth, textLocation.Y), 90);
+            var temp = textRecWidth;
+            textRecWidth = textRecHeight;
+            textRecHeight = temp;
         }
         #endregion
     }
