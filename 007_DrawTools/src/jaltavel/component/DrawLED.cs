@@ -549,9 +549,8 @@ namespace eboxdraw.component
             JsonRect json = new JsonRect();
             var xMin = DrawUtil.xMin;
             var yMin = DrawUtil.yMin;
-            // The location is divided by scale only, while width and height are also divided by
-            // Zoom.
-            json.location = (textLocation.X - xMin) / scale.Width + "," + (textLocation.Y - yMin) / scale.Height;
+            // The location, width and height are all divided by scale and Zoom.
+            json.location = (textLocation.X - xMin) / scale.Width / Zoom + "," + (textLocation.Y - yMin) / scale.Height / Zoom;
             json.width = textRecWidth / scale.Width / Zoom;
             json.height = textRecHeight / scale.Height / Zoom;
             return json;
@@ -568,10 +567,10 @@ namespace eboxdraw.component
             var xMin = DrawUtil.xMin;
             var yMin = DrawUtil.yMin;
             json.Location = (textLocation.X - xMin) / scale.Width + "," + (textLocation.Y - yMin) / scale.Height;
-            // Width and height are divided by Zoom only, with no scale, while the location uses
-            // scale but not Zoom.
-            json.Width = textRecWidth / DrawObj.Zoom;
-            json.Height = textRecHeight / DrawObj.Zoom;
+            // Width and height are divided by scale and Zoom, while the location uses scale but
+            // not Zoom.
+            json.Width = textRecWidth / scale.Width / DrawObj.Zoom;
+            json.Height = textRecHeight / scale.Height / DrawObj.Zoom;
 
             return json;
         }
