@@ -225,7 +225,8 @@ namespace eboxdraw.component
                         for (int i = 1; i < topP.Length; i++)
                         {
                             topP[i] = DrawUtil.getRoatePoint2(topP[0], topP[i], changAngle);
-                            downP[i] = DrawUtil.getRoatePoint2(topP[0], downP[i], changAngle);
+                            if (downP != null)
+                                downP[i] = DrawUtil.getRoatePoint2(topP[0], downP[i], changAngle);
                         }
                         centerP = DrawUtil.getRoatePoint2(topP[0], centerP, changAngle);
                         // Only the circle's position follows the rotated centre. Its size stays 2l
@@ -337,6 +338,8 @@ namespace eboxdraw.component
 
             circleR.X += ofx;
             circleR.Y += ofy;
+            centerP.X += ofx;
+            centerP.Y += ofy;
 
         }
         /// <summary>
@@ -504,6 +507,7 @@ namespace eboxdraw.component
             textRecWidth = textRecWidth * newscale.Width / oldscale.Width;
             textRecHeight = textRecHeight * newscale.Height / oldscale.Height;
             location = RecalcPoint(location, newscale, oldscale, p);
+            centerP = RecalcPoint(centerP, newscale, oldscale, p);
             textLocation = RecalcPoint(textLocation, newscale, oldscale, p);
             RecalcStrokeWidth(newscale, oldscale);
             Invalidate();
