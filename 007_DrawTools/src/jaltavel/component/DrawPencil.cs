@@ -374,7 +374,7 @@ namespace eboxdraw.component
                 // Stored coordinates are offsets from DrawUtil.xMin, divided by the scale and by
                 // Zoom. For example, X=250, xMin=50, scale.Width=2 and Zoom=1 give 100.
                 _lp[i].X = (_lp[i].X - xmin) / scale.Width / Zoom;
-                _lp[i].Y = (_lp[i].Y - ymin) / scale.Width / Zoom;
+                _lp[i].Y = (_lp[i].Y - ymin) / scale.Height / Zoom;
 
                 _strP[i] = _lp[i].X + "," + _lp[i].Y;
             }
