@@ -203,6 +203,30 @@ namespace ebox.tests.rigolds
 
         [Theory]
         [MemberData(nameof(Models))]
+        public void ChannelOnAtOpenShowsItsOwnSettings(string model)
+        {
+            // CH2 is on at the scope with a scale of its own; the console opens on the CH1 tab
+            string address = Scope.AddressOf(model);
+            Scpi(address, ":CHAN2:SCAL 2");
+            Scpi(address, ":CHAN2:DISP 1");
+            try
+            {
+                using (var scope = new Scope(model))
+                {
+                    ComboBox scale = scope.Get<ComboBox>("CH2VerScaleComboBox");
+                    Pump(() => scale.Text == "2V", 3000);
+                    Assert.Equal("2V", scale.Text);
+                }
+            }
+            finally
+            {
+                Scpi(address, ":CHAN2:DISP 0");
+                Scpi(address, ":CHAN2:SCAL 1");
+            }
+        }
+
+        [Theory]
+        [MemberData(nameof(Models))]
         public void MeasurementComesBackIntoItsTextBox(string model)
         {
             using (var scope = new Scope(model))
