@@ -69,6 +69,29 @@ namespace ebox.tests.rigolds
         }
 
         [Fact]
+        public void ThirdScaleStepWithA10XProbeIs50mV()
+        {
+            using (var scope = new Scope("DS2202A"))
+            {
+                ComboBox scale = scope.Get<ComboBox>("CH1VerScaleComboBox");
+                try
+                {
+                    scope.Select("CH1RatioComboBox", "10X");
+                    Pump(() => false, 1100);
+                    // the third step is 50 mV/div with a 10X probe (the console's label list for 10X)
+                    scale.SelectedIndex = 2;
+                    Pump(() => Num(scope.Address, ":CHAN1:SCAL?") != 1, 3000);
+                    Assert.Equal(0.05, Num(scope.Address, ":CHAN1:SCAL?"));
+                }
+                finally
+                {
+                    Scpi(scope.Address, ":CHAN1:PROB 1");
+                    Scpi(scope.Address, ":CHAN1:SCAL 1");
+                }
+            }
+        }
+
+        [Fact]
         public void XYModePlotsCH2AgainstCH1()
         {
             using (var scope = new Scope("DS2202A"))
