@@ -152,6 +152,23 @@ namespace ebox.tests.gen
         }
 
         [Fact]
+        public void RigolDG4000SendsTheAmplitudeAsTyped()
+        {
+            Form form = Open(new RigolDG4000(DG4000, "DG4102"));
+            try
+            {
+                Pump(() => Get<GroupBox>(form, "FormGroupBox").Enabled && Get<TextBox>(form, "AmplTextBox0").Text != "");
+                // 3 V typed: the RMS box shows 1.061 V, and the amplitude box keeps 3 (not 1.061 × 2.828)
+                Get<TextBox>(form, "AmplTextBox0").Text = "3";
+                Assert.Equal("1.061", Get<TextBox>(form, "AmplRmsTextBox0").Text);
+                Assert.Equal("3", Get<TextBox>(form, "AmplTextBox0").Text);
+                Click(form, "RefreshDGParaButton");
+                Expect(DG4000, ":SOUR1:VOLT?", "3");
+            }
+            finally { Close(form); }
+        }
+
+        [Fact]
         public void SiglentDG2042XKeysAndSettingsReachTheGenerator()
         {
             Form form = Open(new SiglentDG2042X(SDG2042X, "SDG2042X"));
