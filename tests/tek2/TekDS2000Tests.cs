@@ -297,6 +297,20 @@ namespace ebox.tests.tek2
         }
 
         [Fact]
+        public void MSO2000SendsTheScaleChosenAtProbeRatio10()
+        {
+            using (var scope = new Scope("MSO2024B"))
+            {
+                // at 10X the second step of the list is 50mV, which is 0.05 V a division
+                scope.Select("CH1RatioComboBox", "10X");
+                Pump(() => Query(scope.Port, "CH1:PRObe?") == "10", 5000);
+                scope.Select("CH1VerScaleComboBox", "50mV");
+                Pump(() => Query(scope.Port, "CH1:SCAle?") == "0.05", 5000);
+                Assert.Equal("0.05", Query(scope.Port, "CH1:SCAle?"));
+            }
+        }
+
+        [Fact]
         public void MSO2000ReadsTheChannelSettingsBackIntoItsBoxes()
         {
             // the read-back fills the boxes of the channel it asked for: coupling and bandwidth of CH1
