@@ -101,6 +101,14 @@ namespace ebox.tests.core
         }
 
         [Fact]
+        public void NegativePhaseRoundsToTheNearestDegree()
+        {
+            // -10.9 degrees is -10°54′, packed -10.54
+            Assert.Equal(-11, AngleRadian.ConvertRadiansToDegrees(-10.9 * Math.PI / 180, 0));
+            Assert.Equal(11, AngleRadian.ConvertRadiansToDegrees(10.9 * Math.PI / 180, 0));
+        }
+
+        [Fact]
         public void DatabaseStoresAndReadsModules()
         {
             DBUtil db = DBUtil.Instance();
