@@ -356,6 +356,40 @@ namespace ebox.tests.formsproject
         }
 
         [Fact]
+        public void LibaryFileUpdateKeepsTheChosenZip()
+        {
+            string src = Path.Combine(TestEnv.Dir, "libary-src");
+            Directory.CreateDirectory(src);
+            File.WriteAllText(Path.Combine(src, "lab_module.json"), "[{\"Id\":8,\"ModuleType\":1,\"ModuleName\":\"电容网络\"}]");
+            string zip = Path.Combine(Directory.CreateDirectory(Path.Combine(TestEnv.Dir, "chosen")).FullName, "my-libary.zip");
+            File.Delete(zip);
+            IOUtil.ForZipFile(src, zip);
+            DM.LibaryPath = Path.Combine(TestEnv.Dir, "libary-file") + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(DM.LibaryPath);
+            using (var form = new UpLibaryForm())
+            using (var timer = new Timer { Interval = 300 })
+            {
+                form.Show();
+                // Mono's open dialog: the file name box (it holds the designer's "openFileDialog") takes the path, then Open
+                timer.Tick += (s, e) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                    if (dialog == null) return;
+                    timer.Stop();
+                    dialog.Controls.OfType<ComboBox>().Single(c => c.Text == "openFileDialog").Text = zip;
+                    dialog.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+                };
+                timer.Start();
+                FormsProjectTests.Find<Button>(form, "button2").PerformClick();
+                Label label = FormsProjectTests.Find<Label>(form, "label1");
+                Assert.True(WebStandIn.Pump(() => label.Text.StartsWith("更新")));
+                Assert.Equal("更新成功！", label.Text);
+            }
+            Assert.True(File.Exists(zip));
+            Assert.Equal(new[] { "电容网络" }, DBUtil.Instance().GetCmptModules().Select(m => m.ModuleName));
+        }
+
+        [Fact]
         public void ExperimentIsUploadedOutsideLocalMode()
         {
             DM.User = new EboxUser { Id = "7", UserName = "tester", UserAccount = "tester" };
