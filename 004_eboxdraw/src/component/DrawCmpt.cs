@@ -238,7 +238,8 @@ namespace eboxdraw.component
                     if (File.Exists(file))
                     {
                         PointF imgpoint = DrawConvert.ToPointF(eimg.Location);
-                        g.DrawImage(System.Drawing.Image.FromFile(file), new RectangleF(imgpoint.X * Squre, imgpoint.Y * Squre, eimg.Width * Squre, eimg.Height * Squre));
+                        using (System.Drawing.Image img = System.Drawing.Image.FromFile(file))
+                            g.DrawImage(img, new RectangleF(imgpoint.X * Squre, imgpoint.Y * Squre, eimg.Width * Squre, eimg.Height * Squre));
                     }
                 }
             }
