@@ -91,6 +91,12 @@ namespace ebox.tests.makecmpt
             }
         }
 
+        public void Key(Keys k)
+        {
+            typeof(DrawArea).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(Area, new object[] { new Message(), k });
+        }
+
         public JObject Save(string path)
         {
             Form.SaveFile(path);
@@ -258,6 +264,67 @@ namespace ebox.tests.makecmpt
                 string again = path + ".2.json";
                 ed.Save(again);
                 Assert.Equal(File.ReadAllText(path), File.ReadAllText(again));
+            }
+        }
+
+        [Fact]
+        public void OpenedSymbolTurnsThroughFourDirectionsInsideItsBox()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "mk-" + Guid.NewGuid().ToString("N") + ".json");
+            using (var ed = new Editor())
+            {
+                ed.Tool("Rectangle");
+                ed.Drag(100, 100, 200, 140);
+                ed.Save(path);
+            }
+            using (var ed = new Editor())
+            {
+                ed.Form.OpenFile(path);
+                var cmpt = (DrawCmpt)ed.Area.GraphicsList[0];
+                // Ctrl+D turns it a quarter at a time; the 5 by 2 body stays at its corner (40,40),
+                // standing 2 by 5 when upright.
+                foreach (var (dir, w, h) in new[] { (CmptDirect.UP, 40, 100), (CmptDirect.RIGHT, 100, 40), (CmptDirect.DOWN, 40, 100), (CmptDirect.LEFT, 100, 40) })
+                {
+                    cmpt.Selected = true;
+                    ed.Key(Keys.Control | Keys.D);
+                    Assert.Equal(dir, cmpt.Direct);
+                    using (var bmp = new System.Drawing.Bitmap(200, 200))
+                    {
+                        using (var g = System.Drawing.Graphics.FromImage(bmp))
+                        {
+                            g.Clear(System.Drawing.Color.White);
+                            cmpt.Draw(g);
+                        }
+                        var ink = (from x in Enumerable.Range(0, 200) from y in Enumerable.Range(0, 200)
+                                   where bmp.GetPixel(x, y).ToArgb() != System.Drawing.Color.White.ToArgb() select (x, y)).ToList();
+                        Assert.InRange(ink.Min(p => p.x), 38, 42);
+                        Assert.InRange(ink.Min(p => p.y), 38, 42);
+                        Assert.InRange(ink.Max(p => p.x), 38 + w, 42 + w);
+                        Assert.InRange(ink.Max(p => p.y), 38 + h, 42 + h);
+                    }
+                }
+            }
+        }
+
+        [Fact]
+        public void InductorTurnedHalfWayKeepsItsArcsOnItsLeads()
+        {
+            using (var ed = new Editor())
+            {
+                ed.Tool("Inductor");
+                ed.Click(100, 200);
+                for (int i = 0; i < 2; i++)
+                {
+                    ed.Area.GraphicsList[0].Selected = true;
+                    ed.Key(Keys.Control | Keys.D);
+                    Assert.True(ed.Ink() > 0);
+                }
+                JObject json = ed.Save(Path.GetTempFileName());
+                Func<JToken, float> y = p => float.Parse(((string)p).Split(',')[1], System.Globalization.CultureInfo.InvariantCulture);
+                float lead = y(json["lines"][0]["points"][0]);
+                Assert.Equal(4, json["arcs"].Count());
+                foreach (JToken a in json["arcs"])
+                    Assert.Equal(lead, y(a["location"]) + (float)a["height"] / 2, 3);
             }
         }
     }
