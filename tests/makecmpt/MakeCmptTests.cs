@@ -327,5 +327,35 @@ namespace ebox.tests.makecmpt
                     Assert.Equal(lead, y(a["location"]) + (float)a["height"] / 2, 3);
             }
         }
+
+        [Fact]
+        public void DiodeCaptionIsSavedAtTheSamePlaceWhenZoomed()
+        {
+            // The caption's place from the diode's lead, in grid units, as saved at zoom 1 or 1.2.
+            Func<bool, (float, float)> caption = zoomed =>
+            {
+                using (var ed = new Editor())
+                {
+                    ed.Tool("Diode");
+                    ed.Click(100, 200);
+                    DrawObj d = ed.Area.GraphicsList[0];
+                    d.GetType().GetProperty("Text").SetValue(d, "D1");
+                    MethodInfo wheel = typeof(DrawArea).GetMethod("OnMouseWheel", BindingFlags.NonPublic | BindingFlags.Instance);
+                    if (zoomed) wheel.Invoke(ed.Area, new object[] { new MouseEventArgs(MouseButtons.None, 0, 100, 200, 120) });
+                    try
+                    {
+                        JObject json = ed.Save(Path.GetTempFileName());
+                        Func<JToken, float[]> xy = p => ((string)p).Split(',').Select(v => float.Parse(v, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+                        float[] lead = xy(json["lines"][0]["points"][0]), text = xy(json["texts"].Single()["Location"]);
+                        return ((float)Math.Round(text[0] - lead[0], 3), (float)Math.Round(text[1] - lead[1], 3));
+                    }
+                    finally
+                    {
+                        if (zoomed) wheel.Invoke(ed.Area, new object[] { new MouseEventArgs(MouseButtons.None, 0, 100, 200, -120) });
+                    }
+                }
+            };
+            Assert.Equal(caption(false), caption(true));
+        }
     }
 }
