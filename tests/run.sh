@@ -18,7 +18,9 @@ for dir in */; do
   area=${dir%/}
   [ "$area" = bin ] || [ "$area" = obj ] && continue
   out=$(mktemp)
-  (cd bin/Debug && exec mono xunit.console.exe ebox.tests.dll -noappdomain -parallel none -namespace "ebox.tests.$area" "$@") > "$out" 2>&1 &
+  # Mono's file dialogs keep their last folder in $HOME/.mono: each area starts with a home of its own
+  home=$(mktemp -d)
+  (cd bin/Debug && HOME=$home exec mono xunit.console.exe ebox.tests.dll -noappdomain -parallel none -namespace "ebox.tests.$area" "$@") > "$out" 2>&1 &
   pid=$!
   tail -f --pid=$pid "$out" &
   for ((t = 0; t < 1200; t++)); do
@@ -34,7 +36,7 @@ for dir in */; do
   wait $pid 2>/dev/null
   sleep 1
   line=$(grep -E "Total: [0-9]+" "$out" | tail -1)
-  rm -f "$out"
+  rm -rf "$out" "$home"
   if [ -z "$line" ]; then echo "$area: no test summary"; rc=1; continue; fi
   n=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$line")
   [ "$n" = 0 ] && continue
