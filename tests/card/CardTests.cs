@@ -126,6 +126,14 @@ namespace ebox.tests.card
         }
 
         [Fact]
+        public void CardPluggedInAfterTheClientStartedIsFound()
+        {
+            // the serial link was made while no card was plugged in: it holds no port name
+            typeof(CardSerialContext).GetField("devPortName", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, "");
+            Assert.Equal(Tuple.Create("采集卡测试成功", MessageState.INFO), Run().Last());
+        }
+
+        [Fact]
         public void SilentCardReportsTheFailureAndEnablesTheItem()
         {
             Signal("STOP");
