@@ -43,7 +43,7 @@ namespace ebox.tests.panel
 
                 var seen = new List<float>();
                 knob.KnobChangeValue += (s, e) => seen.Add(e.Value);
-                // As the consoles' wheel handlers do (TekTBS1000.5.cs): wheel down adds one step, up takes one.
+                // As the consoles' wheel handlers do (TekTBS1000.VerticalMeasure.cs): wheel down adds one step, up takes one.
                 knob.MouseWheel += (s, e) => knob.Value += e.Delta > 0 ? -knob.StepValue : knob.StepValue;
                 for (int i = 0; i < 3; i++)
                     Raise(knob, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 5, 5, -120));

@@ -1,8 +1,8 @@
 namespace Elnoren.Tool
 {
     /// <summary>
-    /// The same helpers under the name the jaltavel shapes import; static members and the shared
-    /// xMin/yMin come from Ebox.Tool.DrawUtil.
+    /// The same helpers under the name the capacitor, inductor, LED, PMOS and pencil shapes
+    /// import; static members and the shared xMin/yMin come from Ebox.Tool.DrawUtil.
     /// </summary>
     public class DrawUtil : Ebox.Tool.DrawUtil
     {
