@@ -29,7 +29,6 @@ namespace capturecard.serial
         private static ConcurrentQueue<TCPMessage> SendQueue = new ConcurrentQueue<TCPMessage>();
         public Action<TCPMessage> Response;
 
-        private bool isLock = true;
         private object o = new object();
         private EvdeniaDGContext()
         {
@@ -49,9 +48,7 @@ namespace capturecard.serial
                     {
                         if (SendQueue.IsEmpty)
                         {
-                            isLock = true;
                             sendArt.WaitOne();
-                            isLock = false;
                         }
                         TCPMessage tmsg = null;
                         SendQueue.TryDequeue(out tmsg);

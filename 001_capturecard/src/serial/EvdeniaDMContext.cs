@@ -40,9 +40,7 @@ namespace capturecard.serial
                         // every enqueue.
                         if (SendQueue.IsEmpty)
                         {
-                            isLock = true;
                             sendArt.WaitOne();
-                            isLock = false;
 
                         }
                         TCPMessage TempValue = null;
@@ -189,8 +187,6 @@ namespace capturecard.serial
                 return false;
             }
         }
-
-        bool isLock = true;
 
         static SerialPort serialPort;
         static EvdeniaDMContext context;

@@ -41,9 +41,7 @@ namespace capturecard.serial
                         // every message it adds.
                         if (SendQueue.IsEmpty)
                         {
-                            isLock = true;
                             sendArt.WaitOne();
-                            isLock = false;
 
                         }
                         TCPMessage TempValue = null;
@@ -193,8 +191,6 @@ namespace capturecard.serial
                 return false;
             }
         }
-
-        bool isLock = true;
 
         static SerialPort serialPort;
         static EvdeniaDPContext context;

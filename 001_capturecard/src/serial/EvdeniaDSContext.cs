@@ -34,7 +34,6 @@ namespace capturecard.serial
         public Action<TCPMessage> Response;
 
         private Timer timer;
-        private bool isLock = true;
         private object o = new object();
         private EvdeniaDSContext()
         {
@@ -80,9 +79,7 @@ namespace capturecard.serial
                     {
                         if (SendQueue.IsEmpty)
                         {
-                            isLock = true;
                             sendArt.WaitOne();
-                            isLock = false;
                         }
                         TCPMessage tmsg = null;
                         SendQueue.TryDequeue(out tmsg);
