@@ -156,10 +156,12 @@ namespace capturecard.serial
                     serialPort.Write(strdata + "\r\n");
                 }
 
-                // This wait has no timeout, so a command that draws no reply blocks the calling
-                // thread here indefinitely.
+                // The first reply byte is awaited for at most 3 s; a command that draws no reply
+                // gives false.
+                DateTime end = DateTime.Now.AddSeconds(3);
                 while (serialPort.BytesToRead == 0)
                 {
+                    if (DateTime.Now > end) return false;
                     Thread.Sleep(1);
                 }
                 // After the first byte arrives, the reply is assumed complete within 50 ms; a

@@ -172,14 +172,15 @@ namespace capturecard.serial
                 {
                     serialPort.Write(strdata + "\r\n");
                 }
-                // Waits with no timeout for the first reply byte, so a silent instrument blocks
-                // this thread and the whole queue behind it.
+                // The first reply byte is awaited for at most 3 s; a silent instrument gives false.
+                DateTime end = DateTime.Now.AddSeconds(3);
                 while (serialPort.BytesToRead == 0)
                 {
+                    if (DateTime.Now > end) return false;
                     Thread.Sleep(1);
                 }
 
-                //可以是读数，可以是读序号//收发都在一个线程里面，回读不超时，要不会对后续指令甚至回读造成影响
+                //可以是读数，可以是读序号//收发都在一个线程里面，回读首字节最多等3秒，超时返回失败，迟到的回复由下次发送前的清空缓存丢弃
                 Thread.Sleep(50);       //等待驱动返回字符串(解决ZWV读取命令会不完整)          
                 byte[] byteValue = new byte[serialPort.BytesToRead];
                 serialPort.Read(byteValue, 0, byteValue.Length);

@@ -196,8 +196,10 @@ namespace capturecard.serial
                     serialPort.Write(strdata + "\r\n");
 
                 }
+                DateTime end = DateTime.Now.AddSeconds(3);
                 while (serialPort.BytesToRead == 0)
                 {
+                    if (DateTime.Now > end) return false;
                     Thread.Sleep(5);
                 }
                 Thread.Sleep(50);
@@ -389,8 +391,10 @@ namespace capturecard.serial
                     serialPort.Write(cmd + "\r\n");
                 }
                 var retList = new List<byte>();
+                DateTime end = DateTime.Now.AddSeconds(3);
                 while (serialPort.BytesToRead == 0)
                 {
+                    if (DateTime.Now > end) return -1;
                     Thread.Sleep(50);
                 }
                 byte[] tmpArr = new byte[serialPort.BytesToRead];
@@ -495,8 +499,10 @@ namespace capturecard.serial
 
 
 
+                DateTime end = DateTime.Now.AddSeconds(3);
                 while (serialPort.BytesToRead == 0)
                 {
+                    if (DateTime.Now > end) return new byte[] { };
                     Thread.Sleep(50);
                 }
                 List<byte> retList = new List<byte>();
@@ -511,8 +517,10 @@ namespace capturecard.serial
                 // chunk is awaited before the header is parsed.
                 if (!temp.Contains("#"))
                 {
+                    end = DateTime.Now.AddSeconds(3);
                     while (serialPort.BytesToRead == 0)
                     {
+                        if (DateTime.Now > end) return new byte[] { };
                         Thread.Sleep(50);
                     }
                     tmpArr = new byte[serialPort.BytesToRead];
