@@ -90,14 +90,15 @@ namespace ebox.tests.serial
     public class SerialTests : IClassFixture<SerialStandIns>
     {
         /// <summary>One request through MessageContext as the consoles send it, and its reply.</summary>
-        internal static TCPMessage Call(short api, byte[] data)
+        internal static TCPMessage Call(short api, byte[] data, int timeout = 10)
         {
             TCPMessage req = TCPMessage.ReqMessageEbox(Convert.ToInt32(DM.Ebox.Id), api, data, true);
+            req.Timeout = timeout;
             TCPMessage resp = null;
             ManualResetEventSlim done = new ManualResetEventSlim();
             req.Response += r => { resp = r; done.Set(); };
             MessageContext.Instance.Send(req);
-            Assert.True(done.Wait(15000), "no reply to api " + api);
+            Assert.True(done.Wait((timeout + 5) * 1000), "no reply to api " + api);
             Assert.NotNull(resp);
             return resp;
         }
@@ -132,6 +133,43 @@ namespace ebox.tests.serial
             Assert.Equal(new[] { "DS", "示波器", "GWINSTEK", "ttyGDS", "GW,GDS-1102B,GES000001,V1.00" }, records[0]);
             Assert.Equal(new[] { "DG", "信号源", "GWINSTEK", "ttyMFG", "GW,MFG-2230,GEM000001,V1.00" }, records[1]);
             Assert.Equal(2, records.Length);
+        }
+
+        [Fact]
+        public void SilentInstrumentsAreGivenUp()
+        {
+            // a pty nobody answers on, configured for a USB id of each search list ahead of the stand-ins
+            Process silent = Process.Start(new ProcessStartInfo("python3", "-c \"import os,pty,time; m,s=pty.openpty(); os.symlink(os.ttyname(s),'ttySilent'); print(1,flush=True); time.sleep(600)\"") { UseShellExecute = false, WorkingDirectory = TestEnv.Dir, RedirectStandardOutput = true });
+            try
+            {
+                Assert.NotNull(silent.StandardOutput.ReadLine());
+                Assert.True(ConfigUtil.Save("SerialPort", "VID_FFFF&PID_0002", "ttySilent"));
+                EvdeniaDSContext.Instance.SetEvdeniaResources(new List<string> { "VID_FFFF&PID_0002", "VID_2184&PID_0031" });
+                EvdeniaDGContext.Instance.SetEvdeniaResources(new List<string> { "VID_FFFF&PID_0002", "VID_2184&PID_0032" });
+                EvdeniaDMContext.Instance.SetEvdeniaDMResources(new List<string> { "VID_FFFF&PID_0002" });
+                EvdeniaDPContext.Instance.SetEvdeniaDPResources(new List<string> { "VID_FFFF&PID_0002" });
+                // the search gives each silent probe up and still lists the stand-ins
+                string reply = Call(500, Encoding.UTF8.GetBytes("InstrumentSearch"), 20).DataToString;
+                Assert.Equal(new[] { "ttyGDS", "ttyMFG" }, reply.Split(';').Where(r => r.Contains("GWINSTEK")).Select(r => r.Split('_')[3]));
+
+                // the silent scope's screen comes back blank, its wave read (no reply asked) ends, and the queue goes on
+                byte[] bmp = MsgPackUtils.Deserialize<Dictionary<string, byte[]>>(Call(610, Request("ttySilent", "DS_SCREEN")).Data)["SCREEN"];
+                using (Bitmap img = (Bitmap)Image.FromStream(new MemoryStream(bmp)))
+                    Assert.Equal(Color.Black.ToArgb(), img.GetPixel(300, 240).ToArgb());
+                MessageContext.Instance.Send(TCPMessage.ReqMessageEbox(Convert.ToInt32(DM.Ebox.Id), 610, Request("ttySilent", "DS_WAVE_DATA,CHAN1"), false));
+                Assert.Equal(new[] { "0;DS_GET_CHAN;CH1;1\n" }, Replies(610, "ttyGDS", "DS_GET_CHAN,CH1"));
+            }
+            finally
+            {
+                EvdeniaDSContext.Instance.SetEvdeniaResources(new List<string> { "VID_2184&PID_0031" });
+                EvdeniaDGContext.Instance.SetEvdeniaResources(new List<string> { "VID_2184&PID_0032" });
+                EvdeniaDMContext.Instance.SetEvdeniaDMResources(new List<string>());
+                EvdeniaDPContext.Instance.SetEvdeniaDPResources(new List<string>());
+                ConfigUtil.Save("SerialPort", "VID_FFFF&PID_0002", null);
+                if (!silent.HasExited) silent.Kill();
+                silent.WaitForExit();
+                File.Delete(Path.Combine(TestEnv.Dir, "ttySilent"));
+            }
         }
 
         [Fact]
