@@ -437,7 +437,7 @@ namespace alrera
                 UI_verScaleComboBox[k].Text = CurrverScaleComboBox[k].Length > 0 ? CurrverScaleComboBox[k] : "1V";
 
             for (int k = 0; k < UI_verOffsetTextBox.Count(); k++)
-                UI_verOffsetTextBox[k].Text = CurrverScaleComboBox[k].Length > 0 ? CurrverScaleComboBox[k] : "0V";
+                UI_verOffsetTextBox[k].Text = CurrverOffsetComboBox[k].Length > 0 ? CurrverOffsetComboBox[k] : "0V";
 
             // Assigning Text on a combo box selects the matching item when one exists. It fires
             // VerChanCheckboxChange, since the handler is already attached.

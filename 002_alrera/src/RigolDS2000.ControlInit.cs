@@ -295,9 +295,9 @@ namespace alrera
              }
              for (var i = 0; i < UI_verOffsetTextBox.Count(); i++)
              {
-                 if (CurrverScaleComboBox[i].Length > 0)
+                 if (CurrverOffsetComboBox[i].Length > 0)
                  {
-                     UI_verOffsetTextBox[i].Text = CurrverScaleComboBox[i];
+                     UI_verOffsetTextBox[i].Text = CurrverOffsetComboBox[i];
                  }
                  else
                  {

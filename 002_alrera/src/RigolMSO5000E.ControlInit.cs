@@ -201,11 +201,11 @@ namespace alrera
             }
             for (int k = 0; k < UI_verOffsetTextBox.Count(); k++)
             {
-                // The offset box is filled from the saved vertical scale string, not from a saved
-                // offset. It falls back to "0V" only when that scale string is empty.
-                if (CurrverScaleComboBox[k].Length > 0)
+                // The offset box is filled from the saved offset string. It falls back to "0V"
+                // only when that string is empty.
+                if (CurrverOffsetComboBox[k].Length > 0)
                 {
-                    UI_verOffsetTextBox[k].Text = CurrverScaleComboBox[k];
+                    UI_verOffsetTextBox[k].Text = CurrverOffsetComboBox[k];
                 }
                 else
                 {
