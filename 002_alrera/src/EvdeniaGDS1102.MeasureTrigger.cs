@@ -559,8 +559,7 @@ namespace alrera
                 string[] strarry = { "EDGE", "PULS", "RUNT", "WIND", "VID", "PATT", "SHOL", "RS232", "IIC", "SPI" };
                 int itmp = UI_trigTypeComboBox[0].SelectedIndex;
                 CurrTrigTypeComboBox[0] = (string)UI_trigTypeComboBox[0].SelectedItem;
-                // The trigger type is sent under DS_RUNSTATE, unlike the other trigger settings.
-                SetDSProperty("DS_RUNSTATE", strarry[itmp]);
+                SetDSProperty("DS_TRIG_TYPE", strarry[itmp]);
                 RefreshStatusText("设置【触发类型】为" + UI_trigTypeComboBox[0].Items[itmp].ToString());
             }
             if ((sender == UI_trigSourceComboBox[0]) && (EventStatusEnable == 1))
