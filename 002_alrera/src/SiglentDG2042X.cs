@@ -534,7 +534,7 @@ namespace alrera
                     RigolDGProperty sp = UI_symmetrytextBox[index].Tag as RigolDGProperty;
                     String symmetrytextBox_str = UI_symmetrytextBox[index].Text;
                     sp.SetValue(symmetrytextBox_str, false);
-                    SetDGProperty("DG_SET_RAMP", setOutPutChan + ",DUTY", UI_symmetrytextBox[index].Text);
+                    SetDGProperty("DG_SET_RAMP", setOutPutChan + ",SYM", UI_symmetrytextBox[index].Text);
                 }
             }
             // This runs even when no field was sent, so the mirrored screen updates after every
