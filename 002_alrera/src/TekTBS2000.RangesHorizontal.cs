@@ -778,9 +778,9 @@ namespace alrera
             else
             {
                 // The throttle is checked before the sender test, so any call within 1000 units of
-                // GetTimestamp is dropped and any accepted call resets the timestamp. The first
-                // call only arms it.
-                if (InstrumentCovert.GetTimestamp() - VerStateTimeStamp < 1000) return;
+                // GetTimestamp is dropped, its switch set back as it was (the click has already
+                // flipped it), and any accepted call resets the timestamp. The first call only arms it.
+                if (InstrumentCovert.GetTimestamp() - VerStateTimeStamp < 1000) { ((SwitchButton)sender).Checked = !((SwitchButton)sender).Checked; return; }
 
                 VerStateTimeStamp = InstrumentCovert.GetTimestamp();
 
