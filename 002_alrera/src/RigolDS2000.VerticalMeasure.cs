@@ -134,8 +134,8 @@ namespace alrera
 		/// <summary>
 		/// Debounces channel on/off clicks. The first event after start only moves
 		/// VerStateTimeStamp from 0 to 1 and is swallowed. After that, any event within 1000 ms of
-		/// the last accepted one is dropped. Because 1 is far in the past, the second event always
-		/// passes.
+		/// the last accepted one is dropped and its switch set back. Because 1 is far in the past,
+		/// the second event always passes.
 		/// </summary>
 		private void VerChanStatueChange(object sender, EventArgs args)
 		{
@@ -148,6 +148,7 @@ namespace alrera
             }
             else if ((InstrumentCovert.GetTimestamp() - VerStateTimeStamp) < 1000)
             {
+                ((SwitchButton)sender).Checked = !((SwitchButton)sender).Checked;
                 return;
             }
             else

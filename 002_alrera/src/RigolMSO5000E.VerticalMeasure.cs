@@ -32,6 +32,7 @@ namespace alrera
             //时间戳判定，限定时间间隔为1000ms,防止误操作
             if ((InstrumentCovert.GetTimestamp() - VerStateTimeStamp) < 1000)
             {
+                ((SwitchButton)sender).Checked = !((SwitchButton)sender).Checked;
                 return;
             }
 

@@ -933,7 +933,7 @@ namespace alrera
         }
         /// <summary>
         /// Channel on/off handler. Toggles closer than 1000 ms to the last accepted one are
-        /// ignored.
+        /// ignored, and the switch they flipped is set back.
         /// </summary>
         private void VerChanStatueChange(object sender, EventArgs args)
         {
@@ -945,6 +945,7 @@ namespace alrera
 	        {
 		        if (InstrumentCovert.GetTimestamp() - VerStateTimeStamp < 1000)
 		        {
+			        ((SwitchButton)sender).Checked = !((SwitchButton)sender).Checked;
 			        return;
 		        }
 		        VerStateTimeStamp = InstrumentCovert.GetTimestamp();
