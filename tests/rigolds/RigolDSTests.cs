@@ -198,6 +198,19 @@ namespace ebox.tests.rigolds
                 Assert.Equal("2V", scale.Text);
                 // and CH2 is streamed from then on
                 Assert.NotEmpty(y2);
+
+                // two clicks, each as soon as the switch can be clicked (the second within the second): the switch shows what the scope has
+                SwitchButton ch2 = scope.Get<SwitchButton>("CH2SwitchButton");
+                Thread.Sleep(1100);
+                for (int i = 0; i < 2; i++)
+                {
+                    Pump(() => scope.Get<Panel>("DSTouchScreen_Panel").Enabled, 5000);
+                    Pump(() => false, 200);
+                    scope.Click("CH2SwitchButton");
+                }
+                Func<string> disp = () => Encoding.ASCII.GetString(Scpi(scope.Address, ":CHAN2:DISP?")).Trim();
+                Pump(() => disp() == (ch2.Checked ? "1" : "0"), 5000);
+                Assert.Equal(ch2.Checked ? "1" : "0", disp());
             }
         }
 

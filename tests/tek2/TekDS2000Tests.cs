@@ -193,6 +193,18 @@ namespace ebox.tests.tek2
                 Pump(() => Query(scope.Port, "SELect:CH2?") == "1" && scope.Get<List<float>>("y2").Count > 0, 20000);
                 Assert.Equal("1", Query(scope.Port, "SELect:CH2?"));
                 Assert.NotEmpty(scope.Get<List<float>>("y2"));
+
+                // two clicks, each as soon as the switch can be clicked (the second within the second): the switch shows what the scope has
+                SwitchButton ch2 = scope.Get<SwitchButton>("CH2SwitchButton");
+                Thread.Sleep(1100);
+                for (int i = 0; i < 2; i++)
+                {
+                    Pump(() => scope.Get<Panel>("DSTouchScreen_Panel").Enabled, 5000);
+                    Pump(() => false, 200);
+                    typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ch2, new object[] { EventArgs.Empty });
+                }
+                Pump(() => Query(scope.Port, "SELect:CH2?") == (ch2.Checked ? "1" : "0"), 5000);
+                Assert.Equal(ch2.Checked ? "1" : "0", Query(scope.Port, "SELect:CH2?"));
             }
         }
 
