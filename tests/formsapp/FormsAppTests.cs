@@ -155,13 +155,14 @@ namespace ebox.tests.formsapp
                 Label label = Find<Label>(form, "label1");
                 Assert.True(WebStandIn.Pump(() => label.Text.StartsWith("更新")));
                 Assert.Equal("更新成功！共2个实验项目", label.Text);
+                // the download is deleted after the worker's last step, so the form stays open until then
+                Assert.True(WebStandIn.Pump(() => Directory.GetFiles(TestEnv.Dir, "*.zip").Length == 0));
             }
             var pros = DBUtil.Instance().GetProjectInfos(null);
             Assert.Equal(new[] { "共射放大电路", "RC滤波" }, pros.Select(p => p.ProName));
             Assert.Equal("p1.pdf", pros[0].GuideBook);
             Assert.Equal("guide", File.ReadAllText(DM.TheoryPath + "p1.pdf"));
             Assert.False(File.Exists(DM.TheoryPath + "old.pdf"));
-            Assert.Empty(Directory.GetFiles(TestEnv.Dir, "*.zip"));
         }
     }
 }

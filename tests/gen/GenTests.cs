@@ -262,9 +262,9 @@ namespace ebox.tests.gen
 
             // close: refresh off, no more frames
             Assert.Equal("0", EquipControl.IsRefreshDS);
-            Pump(() => false, 800);
-            int after = frames;
-            Pump(() => false, 1500);
+            // requests queued before the close may still come back; then the frames stop
+            int after, rounds = 0;
+            do { after = frames; Pump(() => false, 1500); } while (frames != after && ++rounds < 10);
             DM.ReceiveDSImageDataEvent -= count;
             Assert.Equal(after, frames);
         }
