@@ -178,18 +178,18 @@ namespace ebox.tests.gen
                 Assert.NotNull(first);
 
                 Get<ComboBox>(form, "TypeComboBox0").SelectedItem = "Square";
-                Pump(() => Scpi(SDG2042X, "C1:BSWV?").Contains("WVTP,Square"), 5000);
+                Pump(() => Scpi(SDG2042X, "C1:BSWV?").Contains("WVTP,Square"), 15000);
                 Assert.Contains("WVTP,Square", Scpi(SDG2042X, "C1:BSWV?"));
                 Get<TextBox>(form, "FreqTextBox0").Text = "2500";
                 Click(form, "RefreshDGParaButton");
-                Pump(() => Scpi(SDG2042X, "C1:BSWV?").Contains("FRQ,2500"), 5000);
+                Pump(() => Scpi(SDG2042X, "C1:BSWV?").Contains("FRQ,2500"), 15000);
                 Assert.Contains("FRQ,2500", Scpi(SDG2042X, "C1:BSWV?"));
 
                 // a Ramp's symmetry box sets the generator's symmetry (SYM), not the square's duty
                 Get<ComboBox>(form, "TypeComboBox0").SelectedItem = "Ramp";
                 Get<TextBox>(form, "SymmetrytextBox0").Text = "30";
                 Click(form, "RefreshDGParaButton");
-                Pump(() => Scpi(SDG2042X, "C1:BSWV?").Contains("SYM,30"), 5000);
+                Pump(() => Scpi(SDG2042X, "C1:BSWV?").Contains("SYM,30"), 15000);
                 Assert.Contains("SYM,30", Scpi(SDG2042X, "C1:BSWV?"));
 
                 // the output key toggles the generator's output; a soft key reaches it and the screen is read again

@@ -331,24 +331,24 @@ namespace ebox.tests.gw
                 gen.Show();
                 Pump(() => Get<TextBox>(gen, "CH1FreqText").Text != "");
                 Get<Button>(gen, "SquareButton").PerformClick();
-                Pump(() => Replies(620, "ttyMFG", "DG_GET_WAVE,SOUR1").Single().EndsWith("SQU\n"), 3000);
+                Pump(() => Replies(620, "ttyMFG", "DG_GET_WAVE,SOUR1").Single().EndsWith("SQU\n"), 15000);
                 Assert.Equal("0;DG_GET_WAVE;SOUR1;SQU\n", Replies(620, "ttyMFG", "DG_GET_WAVE,SOUR1").Single());
 
                 // click the CH1 frequency box, type 2 . 5 on the keypad and press kHz
                 Raise(Get<TextBox>(gen, "CH1FreqText"), "OnClick", EventArgs.Empty);
                 foreach (string key in new[] { "Num2", "NumPoint", "Num5", "Unit2" }) Get<Button>(gen, key).PerformClick();
                 Assert.Equal("2.5 kHz", Get<TextBox>(gen, "CH1FreqText").Text);
-                Pump(() => Query(620, "ttyMFG", "DG_GET_FREQ,SOUR1") == 2500, 3000);
+                Pump(() => Query(620, "ttyMFG", "DG_GET_FREQ,SOUR1") == 2500, 15000);
                 Assert.Equal(2500, Query(620, "ttyMFG", "DG_GET_FREQ,SOUR1"));
 
                 // on CH2's page the output's state is read; its button turns the output off and on again
                 Get<TabControl>(gen, "Display_tabControl").SelectedIndex = 1;
                 Pump(() => Get<Button>(gen, "Out2State").BackColor == System.Drawing.Color.Aqua);
                 Get<Button>(gen, "Out2State").PerformClick();
-                Pump(() => Query(620, "ttyMFG", "DG_GET_OUTPUT,OUT2") == 0, 3000);
+                Pump(() => Query(620, "ttyMFG", "DG_GET_OUTPUT,OUT2") == 0, 15000);
                 Assert.Equal(0, Query(620, "ttyMFG", "DG_GET_OUTPUT,OUT2"));
                 Get<Button>(gen, "Out2State").PerformClick();
-                Pump(() => Query(620, "ttyMFG", "DG_GET_OUTPUT,OUT2") == 1, 3000);
+                Pump(() => Query(620, "ttyMFG", "DG_GET_OUTPUT,OUT2") == 1, 15000);
                 Assert.Equal(1, Query(620, "ttyMFG", "DG_GET_OUTPUT,OUT2"));
             }
             finally

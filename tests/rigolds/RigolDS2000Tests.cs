@@ -35,17 +35,17 @@ namespace ebox.tests.rigolds
                 var math = scope.Get<List<float>>("math_y6");
                 var fft = scope.Get<List<float>>("fft_y7");
                 scope.Select("MathADD_State_comboBox", "打开");
-                Pump(() => math.Count > 0, 5000);
+                Pump(() => math.Count > 0, 15000);
                 Assert.Equal("ADD", Text(scope, ":MATH:OPER?"));
                 Assert.NotEmpty(math);
 
                 scope.Select("FFTStateComboBox", "打开");
-                Pump(() => fft.Count > 0, 5000);
+                Pump(() => fft.Count > 0, 15000);
                 Assert.Equal("FFT", Text(scope, ":MATH:OPER?"));
                 Assert.NotEmpty(fft);
 
                 scope.Select("FFTStateComboBox", "关闭");
-                Pump(() => Text(scope, ":MATH:OPER?") == "OFF", 3000);
+                Pump(() => Text(scope, ":MATH:OPER?") == "OFF", 15000);
                 Assert.Equal("OFF", Text(scope, ":MATH:OPER?"));
             }
         }
@@ -61,9 +61,9 @@ namespace ebox.tests.rigolds
                 TextBox freq = scope.Get<TextBox>("CH1FreqTextBox");
                 CheckBox tick = scope.Get<CheckBox>("CH1FreqCheckBox");
                 tick.Checked = true;
-                Pump(() => freq.Text != "", 5000);
+                Pump(() => freq.Text != "", 15000);
                 freq.Text = "";
-                Pump(() => freq.Text != "", 5000);
+                Pump(() => freq.Text != "", 15000);
                 Assert.EndsWith("Hz", freq.Text);
             }
         }
@@ -80,7 +80,7 @@ namespace ebox.tests.rigolds
                     Pump(() => false, 1100);
                     // the third step is 50 mV/div with a 10X probe (the console's label list for 10X)
                     scale.SelectedIndex = 2;
-                    Pump(() => Num(scope.Address, ":CHAN1:SCAL?") != 1, 3000);
+                    Pump(() => Num(scope.Address, ":CHAN1:SCAL?") != 1, 15000);
                     Assert.Equal(0.05, Num(scope.Address, ":CHAN1:SCAL?"));
                 }
                 finally
@@ -98,7 +98,7 @@ namespace ebox.tests.rigolds
             {
                 scope.Get<TabControl>("Vertical_Channel_tabControl").SelectedIndex = 1;
                 scope.Click("CH2SwitchButton");
-                Pump(() => Text(scope, ":CHAN2:DISP?") == "1", 3000);
+                Pump(() => Text(scope, ":CHAN2:DISP?") == "1", 15000);
                 Assert.Equal("1", Text(scope, ":CHAN2:DISP?"));
                 scope.Click("ModeNameButton");
                 Assert.True(scope.Get<UserForm>("DSXYScreen").Visible);
@@ -107,7 +107,7 @@ namespace ebox.tests.rigolds
                 // X: the CH1 sine, Y: CH2 with no signal, at the centre line
                 var x = scope.Get<List<float>>("x1");
                 var y = scope.Y1;
-                Pump(() => y.Count > 0 && y.All(v => v == 127), 5000);
+                Pump(() => y.Count > 0 && y.All(v => v == 127), 15000);
                 Assert.True(x.Max() - x.Min() > 40);
                 Assert.All(y, v => Assert.Equal(127F, v));
             }

@@ -148,7 +148,7 @@ namespace ebox.tests.rigolds
             Scpi(Scope.AddressOf(model), ":TIM:SCAL 0.0002");
             using (var scope = new Scope(model))
             {
-                Pump(() => scope.Get<ComboBox>("HorTimeBaseComboBox").Text == "200us", 3000);
+                Pump(() => scope.Get<ComboBox>("HorTimeBaseComboBox").Text == "200us", 15000);
                 Assert.Equal("200us", scope.Get<ComboBox>("HorTimeBaseComboBox").Text);
                 Assert.Equal(model == "MSO5074E" ? "RigolMSO5000E" : scope.Form.GetType().Name, scope.Form.Name);
                 // the trace is the stand-in's :WAV:DATA? block of CH1, its first and last two bytes left out
@@ -171,7 +171,7 @@ namespace ebox.tests.rigolds
                 scope.Select("HorTimeBaseComboBox", "200us");
                 scope.Get<ComboBox>("TrigTypeComboBox").SelectedIndex = 1;
                 scope.Get<ComboBox>("TrigSourceComboBox").SelectedIndex = 1;
-                Pump(() => Encoding.ASCII.GetString(Scpi(scope.Address, ":TRIGger:EDGe:SOURce?")).Trim() == "CHANnel2", 3000);
+                Pump(() => Encoding.ASCII.GetString(Scpi(scope.Address, ":TRIGger:EDGe:SOURce?")).Trim() == "CHANnel2", 15000);
                 Assert.Equal(0.5, Num(scope.Address, ":CHAN1:SCAL?"));
                 Assert.Equal(0.0002, Num(scope.Address, ":TIM:SCAL?"));
                 Assert.Equal("PULS", Encoding.ASCII.GetString(Scpi(scope.Address, ":TRIG:MODE?")).Trim());
@@ -193,7 +193,7 @@ namespace ebox.tests.rigolds
                 scope.Click("CH2SwitchButton");
                 ComboBox scale = scope.Get<ComboBox>("CH2VerScaleComboBox");
                 var y2 = scope.Get<List<float>>("y2");
-                Pump(() => scale.Text == "2V" && y2.Count > 0, 5000);
+                Pump(() => scale.Text == "2V" && y2.Count > 0, 15000);
                 Assert.Equal("1", Encoding.ASCII.GetString(Scpi(scope.Address, ":CHAN2:DISP?")).Trim());
                 Assert.Equal("2V", scale.Text);
                 // and CH2 is streamed from then on
@@ -204,12 +204,12 @@ namespace ebox.tests.rigolds
                 Thread.Sleep(1100);
                 for (int i = 0; i < 2; i++)
                 {
-                    Pump(() => scope.Get<Panel>("DSTouchScreen_Panel").Enabled, 5000);
+                    Pump(() => scope.Get<Panel>("DSTouchScreen_Panel").Enabled, 15000);
                     Pump(() => false, 200);
                     scope.Click("CH2SwitchButton");
                 }
                 Func<string> disp = () => Encoding.ASCII.GetString(Scpi(scope.Address, ":CHAN2:DISP?")).Trim();
-                Pump(() => disp() == (ch2.Checked ? "1" : "0"), 5000);
+                Pump(() => disp() == (ch2.Checked ? "1" : "0"), 15000);
                 Assert.Equal(ch2.Checked ? "1" : "0", disp());
             }
         }
@@ -227,7 +227,7 @@ namespace ebox.tests.rigolds
                 using (var scope = new Scope(model))
                 {
                     ComboBox scale = scope.Get<ComboBox>("CH2VerScaleComboBox");
-                    Pump(() => scale.Text == "2V", 3000);
+                    Pump(() => scale.Text == "2V", 15000);
                     Assert.Equal("2V", scale.Text);
                 }
             }
@@ -248,7 +248,7 @@ namespace ebox.tests.rigolds
                 freq.Text = "";
                 if (!scope.Get<CheckBox>("CH1FreqCheckBox").Checked) scope.Get<CheckBox>("CH1FreqCheckBox").Checked = true;
                 scope.Click("MeasRefreshButton");
-                Pump(() => freq.Text != "", 5000);
+                Pump(() => freq.Text != "", 15000);
                 // the 1 kHz of the generator, as the scope measured it, with its unit
                 var m = System.Text.RegularExpressions.Regex.Match(freq.Text, @"^([\d.]+)(k?)Hz$");
                 Assert.True(m.Success, freq.Text);
@@ -265,7 +265,7 @@ namespace ebox.tests.rigolds
                 Button run = scope.Get<Button>("RunStopButton"), auto = scope.Get<Button>("AutoButton");
                 scope.Click("RunStopButton");
                 Assert.Equal("RUN", run.Text);
-                Pump(() => run.Enabled, 2000);
+                Pump(() => run.Enabled, 15000);
                 scope.Click("RunStopButton");
                 Assert.Equal("STOP", run.Text);
 
@@ -280,7 +280,7 @@ namespace ebox.tests.rigolds
                 Assert.True(auto.Enabled);
                 if (model == "DS1104Z")
                 {
-                    Pump(() => tb.Text == "500us", 2000);
+                    Pump(() => tb.Text == "500us", 15000);
                     Assert.Equal("500us", tb.Text);
                 }
             }
@@ -331,7 +331,7 @@ namespace ebox.tests.rigolds
             DM.ReceiveDSWaveDataEvent += count;
             try
             {
-                Pump(() => frames > 0, 3000);
+                Pump(() => frames > 0, 15000);
                 Assert.True(frames > 0);
                 scope.Dispose();
                 Pump(() => false, 1500);

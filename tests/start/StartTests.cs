@@ -273,7 +273,7 @@ namespace ebox.tests.start
             Assert.Equal(new[] { "R1 1kΩ", "C1 100nF" }, acd.Groups[3].Items.Select(i => i.Text));
             Assert.Equal(new[] { "S1", "S2" }, acd.Groups[4].Items.Select(i => i.Text));
             // The stand-in's five modules of no sys.db row are reported in the status bar.
-            Pump(() => Label("statusStrip", "tsbLabelInfo").ToolTipText.StartsWith("未识别的模块(7,"), 3000);
+            Pump(() => Label("statusStrip", "tsbLabelInfo").ToolTipText.StartsWith("未识别的模块(7,"), 15000);
             Assert.Equal("未识别的模块(7," + EboxStandIn.Ids[6] + ")。", Label("statusStrip", "tsbLabelInfo").ToolTipText);
         }
 

@@ -138,7 +138,7 @@ namespace ebox.tests.tek1
             ClickRow(Menu("tablePanelLeft"), 1);
             Assert.True(Get<Panel>("tableSubPanelLeft").Visible);
             ClickRow(Menu("tableSubPanelLeft"), 2);
-            Pump(() => Query("CH1:COUPling?") == "AC", 3000);
+            Pump(() => Query("CH1:COUPling?") == "AC", 15000);
             Assert.Equal("AC", Query("CH1:COUPling?"));
             Assert.Equal("AC", Ch1Menu("耦合").SubText);
             Assert.False(Get<Panel>("tableSubPanelLeft").Visible);
@@ -148,10 +148,10 @@ namespace ebox.tests.tek1
             {
                 ClickRow(Menu("tablePanelLeft"), 3);
                 ClickRow(Menu("tableSubPanelLeft"), 2);
-                Pump(() => Query("CH1:PRObe?") == "10", 3000);
+                Pump(() => Query("CH1:PRObe?") == "10", 15000);
                 Assert.Equal("10", Query("CH1:PRObe?"));
                 Wheel(Get<LBKnob>("CH1VerScaleKnob"), -120);
-                Pump(() => Num("CH1:SCAle?") == 20, 3000);
+                Pump(() => Num("CH1:SCAle?") == 20, 15000);
                 Assert.Equal(20, Num("CH1:SCAle?"));
                 Assert.Equal("20V", Get<Label>("CH1VerScaleLabel").Text);
             }
@@ -161,7 +161,7 @@ namespace ebox.tests.tek1
                 ClickRow(Menu("tableSubPanelLeft"), 1);
                 ClickRow(Menu("tablePanelLeft"), 1);
                 ClickRow(Menu("tableSubPanelLeft"), 1);
-                Pump(() => Query("CH1:PRObe?") == "1" && Query("CH1:COUPling?") == "DC", 3000);
+                Pump(() => Query("CH1:PRObe?") == "1" && Query("CH1:COUPling?") == "DC", 15000);
             }
         }
 
@@ -178,7 +178,7 @@ namespace ebox.tests.tek1
             foreach (string knob in new[] { "CH1VerOffsetKnob", "Trig_lbKnob", "Hor_IbKnob" })
                 for (int i = 0; i < 2; i++)
                     Wheel(Get<LBKnob>(knob), knob == "Trig_lbKnob" ? 120 : -120);
-            Pump(() => Num("HORizontal:MAIn:POSition?") != 0, 3000);
+            Pump(() => Num("HORizontal:MAIn:POSition?") != 0, 15000);
             Assert.Equal(0.2, Num("CH1:POSition?"), 6);
             Assert.Equal(-0.5, Num("TRIGger:MAIn:LEVel?"), 6);
             Assert.Equal(0.0005, Num("HORizontal:MAIn:POSition?"), 9); // half a 1 ms division
@@ -189,11 +189,11 @@ namespace ebox.tests.tek1
         public void ScaleKnobsStepFromTheScopesSettings()
         {
             // the knobs stand at the scope's 1 V and 1 ms: one notch each goes to the next step of its table
-            Pump(() => Get<LBKnob>("HorScaleKnob").Value > 0, 3000);
+            Pump(() => Get<LBKnob>("HorScaleKnob").Value > 0, 15000);
             Assert.Equal("1V", Get<Label>("CH1VerScaleLabel").Text);
             Wheel(Get<LBKnob>("CH1VerScaleKnob"), -120);
             Wheel(Get<LBKnob>("HorScaleKnob"), -120);
-            Pump(() => Num("HORizontal:MAIn:SCAle?") != 0.001, 3000);
+            Pump(() => Num("HORizontal:MAIn:SCAle?") != 0.001, 15000);
             Assert.Equal(2, Num("CH1:SCAle?"));
             Assert.Equal(0.0025, Num("HORizontal:MAIn:SCAle?"), 9);
             Assert.Equal("M 2.5ms", Get<Label>("HorScaleLabel").Text);

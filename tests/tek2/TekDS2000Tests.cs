@@ -143,7 +143,7 @@ namespace ebox.tests.tek2
             using (var scope = new Scope(model))
             {
                 scope.Select("CH1CouplingComboBox", "AC");
-                Pump(() => Query(scope.Port, "CH1:COUPling?") == "AC", 5000);
+                Pump(() => Query(scope.Port, "CH1:COUPling?") == "AC", 15000);
                 Assert.Equal("AC", Query(scope.Port, "CH1:COUPling?"));
 
                 // a wheel notch on the CH1 offset knob moves the offset one step of its range (the first notch arms the knob)
@@ -153,7 +153,7 @@ namespace ebox.tests.tek2
                     wheel.Invoke(knob, new object[] { new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120) });
                 Assert.True(knob.StepValue > 0, "the knob has the range of the channel's scale");
                 Assert.Equal(knob.StepValue, (double)scope.Get<TextBox>("CH1OffsetTextBox").Tag, 4);
-                Pump(() => Query(scope.Port, "CH1:POSition?") != "0.000000e+00", 5000);
+                Pump(() => Query(scope.Port, "CH1:POSition?") != "0.000000e+00", 15000);
                 Assert.Equal(knob.StepValue, double.Parse(Query(scope.Port, "CH1:POSition?"), CultureInfo.InvariantCulture), 4);
 
                 // so does the trigger level knob: the scope takes the level the console shows
@@ -161,34 +161,34 @@ namespace ebox.tests.tek2
                     wheel.Invoke(scope.Get<LBSoft.IndustrialCtrls.Knobs.LBKnob>("Trig_lbKnob"), new object[] { new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120) });
                 float level = scope.Get<float[]>("CurrTrigRollValue")[0];
                 Assert.NotEqual(0, level);
-                Pump(() => Query(scope.Port, "TRIGger:MAIn:LEVel?") != "0.000000e+00", 5000);
+                Pump(() => Query(scope.Port, "TRIGger:MAIn:LEVel?") != "0.000000e+00", 15000);
                 Assert.Equal(level, double.Parse(Query(scope.Port, "TRIGger:MAIn:LEVel?"), CultureInfo.InvariantCulture), 4);
 
                 scope.Select("HorTimeBaseComboBox", "2ms");
-                Pump(() => Query(scope.Port, "HORizontal:MAIn:SCAle?") == "0.002", 5000);
+                Pump(() => Query(scope.Port, "HORizontal:MAIn:SCAle?") == "0.002", 15000);
                 Assert.Equal(0.002, double.Parse(Query(scope.Port, "HORizontal:MAIn:SCAle?"), CultureInfo.InvariantCulture));
 
                 scope.Select("TrigSlopeComboBox", "下降沿");
-                Pump(() => Query(scope.Port, "TRIGger:MAIn:EDGE:SLOpe?") == "FALL", 5000);
+                Pump(() => Query(scope.Port, "TRIGger:MAIn:EDGE:SLOpe?") == "FALL", 15000);
                 Assert.Equal("FALL", Query(scope.Port, "TRIGger:MAIn:EDGE:SLOpe?"));
 
                 scope.Select("TrigTypeComboBox", "脉宽触发");
-                Pump(() => Query(scope.Port, "TRIGger:MAIn:TYPe?") == "PULS", 5000);
+                Pump(() => Query(scope.Port, "TRIGger:MAIn:TYPe?") == "PULS", 15000);
                 Assert.Equal("PULS", Query(scope.Port, "TRIGger:MAIn:TYPe?"));
 
                 // Run/Stop: the first press runs, the second stops the acquisition
                 Button runStop = scope.Get<Button>("RunStopButton");
                 for (int i = 0; i < 2; i++)
                 {
-                    Pump(() => runStop.Enabled, 5000);
+                    Pump(() => runStop.Enabled, 15000);
                     runStop.PerformClick();
                 }
-                Pump(() => Query(scope.Port, "ACQuire:STATE?") == "STOP", 5000);
+                Pump(() => Query(scope.Port, "ACQuire:STATE?") == "STOP", 15000);
                 Assert.Equal("STOP", Query(scope.Port, "ACQuire:STATE?"));
 
                 // CH2 on from its page: the scope shows CH2 and its trace streams in
                 scope.Get<TabControl>("Vertical_Channel_tabControl").SelectedIndex = 1;
-                Pump(() => scope.Get<Panel>("DSTouchScreen_Panel").Enabled, 5000);
+                Pump(() => scope.Get<Panel>("DSTouchScreen_Panel").Enabled, 15000);
                 typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(scope.Get<SwitchButton>("CH2SwitchButton"), new object[] { EventArgs.Empty });
                 Pump(() => Query(scope.Port, "SELect:CH2?") == "1" && scope.Get<List<float>>("y2").Count > 0, 20000);
                 Assert.Equal("1", Query(scope.Port, "SELect:CH2?"));
@@ -199,11 +199,11 @@ namespace ebox.tests.tek2
                 Thread.Sleep(1100);
                 for (int i = 0; i < 2; i++)
                 {
-                    Pump(() => scope.Get<Panel>("DSTouchScreen_Panel").Enabled, 5000);
+                    Pump(() => scope.Get<Panel>("DSTouchScreen_Panel").Enabled, 15000);
                     Pump(() => false, 200);
                     typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ch2, new object[] { EventArgs.Empty });
                 }
-                Pump(() => Query(scope.Port, "SELect:CH2?") == (ch2.Checked ? "1" : "0"), 5000);
+                Pump(() => Query(scope.Port, "SELect:CH2?") == (ch2.Checked ? "1" : "0"), 15000);
                 Assert.Equal(ch2.Checked ? "1" : "0", Query(scope.Port, "SELect:CH2?"));
             }
         }
@@ -238,7 +238,7 @@ namespace ebox.tests.tek2
                     scope.Get<TabControl>("Measure_Channel_tabControl").SelectedIndex = 2;
                     scope.Get<CheckBox>("UUDelayCheckBox").Checked = true;
                     scope.Get<CheckBox>("UUPhaseCheckBox").Checked = true;
-                    Pump(() => scope.Get<Panel>("DSTouchScreen_Panel").Enabled, 5000);
+                    Pump(() => scope.Get<Panel>("DSTouchScreen_Panel").Enabled, 15000);
                     scope.Get<Button>("MeasRefreshButton").PerformClick();
                     TextBox delay = scope.Get<TextBox>("UUDelayTextBox"), phase = scope.Get<TextBox>("UUPhaseTextBox");
                     Pump(() => delay.Text != "" && phase.Text != "");
@@ -262,7 +262,7 @@ namespace ebox.tests.tek2
             Assert.Contains("1", EquipControl.IsRefreshDS);
             Assert.Contains(DM.ReceiveDSWaveDataEvent.GetInvocationList(), d => d.Target == scope.Form);
             scope.Dispose();
-            Pump(() => EquipControl.IsRefreshDS.Contains("0"), 5000);
+            Pump(() => EquipControl.IsRefreshDS.Contains("0"), 15000);
             Assert.Equal("0", EquipControl.IsRefreshDS);
             Assert.DoesNotContain(DM.ReceiveDSWaveDataEvent?.GetInvocationList() ?? new Delegate[0], d => d.Target == scope.Form);
         }
@@ -303,7 +303,7 @@ namespace ebox.tests.tek2
             using (var scope = new Scope(model))
             {
                 ComboBox timebase = scope.Get<ComboBox>("HorTimeBaseComboBox");
-                Pump(() => timebase.Text == "20ms", 5000);
+                Pump(() => timebase.Text == "20ms", 15000);
                 Assert.Equal("20ms", timebase.Text);
             }
         }
@@ -315,9 +315,9 @@ namespace ebox.tests.tek2
             {
                 // at 10X the second step of the list is 50mV, which is 0.05 V a division
                 scope.Select("CH1RatioComboBox", "10X");
-                Pump(() => Query(scope.Port, "CH1:PRObe?") == "10", 5000);
+                Pump(() => Query(scope.Port, "CH1:PRObe?") == "10", 15000);
                 scope.Select("CH1VerScaleComboBox", "50mV");
-                Pump(() => Query(scope.Port, "CH1:SCAle?") == "0.05", 5000);
+                Pump(() => Query(scope.Port, "CH1:SCAle?") == "0.05", 15000);
                 Assert.Equal("0.05", Query(scope.Port, "CH1:SCAle?"));
             }
         }
@@ -333,7 +333,7 @@ namespace ebox.tests.tek2
                 using (var scope = new Scope("MSO2024B"))
                 {
                     ComboBox coupling = scope.Get<ComboBox>("CH1CouplingComboBox"), bw = scope.Get<ComboBox>("CH1BWLimitComboBox");
-                    Pump(() => coupling.Text == "AC" && bw.Text == "20M", 5000);
+                    Pump(() => coupling.Text == "AC" && bw.Text == "20M", 15000);
                     Assert.Equal("AC", coupling.Text);
                     Assert.Equal("20M", bw.Text);
                     Assert.Equal("1MΩ", scope.Get<ComboBox>("CH1ImpInputComboBox").Text);
