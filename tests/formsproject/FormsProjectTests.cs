@@ -345,6 +345,8 @@ namespace ebox.tests.formsproject
                 Label label = FormsProjectTests.Find<Label>(form, "label1");
                 Assert.True(WebStandIn.Pump(() => label.Text.StartsWith("更新")));
                 Assert.Equal("更新成功！", label.Text);
+                // the download is deleted after the worker's last step, so the form stays open until then
+                Assert.True(WebStandIn.Pump(() => Directory.GetFiles(DM.TempPath, "*.zip").Length == 0));
             }
             Assert.False(File.Exists(DM.LibaryPath + "old.json"));
             Assert.True(File.Exists(DM.LibaryPath + "resistor.json"));
@@ -352,7 +354,6 @@ namespace ebox.tests.formsproject
             CmptInfo info = DBUtil.Instance().GetCmptInfo("123456");
             Assert.Equal("R5", info.Mts.Single().DisplayName);
             Assert.Equal("resistor.json", info.Mts.Single().Item.ItemFile);
-            Assert.Empty(Directory.GetFiles(DM.TempPath, "*.zip"));
         }
 
         [Fact]

@@ -270,17 +270,19 @@ namespace ebox.tests.gw
             {
                 // the save dialog is answered with its default name in the program folder, the message after it closed
                 var answer = new System.Windows.Forms.Timer { Interval = 200 };
+                bool told = false;
                 answer.Tick += (o, e) =>
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                         if (f.Text == "Save As") ((Button)f.AcceptButton).PerformClick();
-                        else if (f.Text == "信息提示") f.Close();
+                        else if (f.Text == "信息提示") { f.Close(); told = true; }
                 };
                 answer.Start();
                 try
                 {
                     Get<Button>(scope.Form, "DSScreen").PerformClick();
-                    Pump(() => Get<Button>(scope.Form, "DSScreen").Enabled && Directory.GetFiles(TestEnv.Dir, "DS*").Length > 0 && Application.OpenForms.Count == 1);
+                    // the message comes after the file is written
+                    Pump(() => told && Get<Button>(scope.Form, "DSScreen").Enabled && Application.OpenForms.Count == 1);
                 }
                 finally
                 {

@@ -35,12 +35,12 @@ namespace ebox.tests.rigolds
                 var math = scope.Get<List<float>>("math_y6");
                 var fft = scope.Get<List<float>>("fft_y7");
                 scope.Select("MathADD_State_comboBox", "打开");
-                Pump(() => math.Count > 0, 15000);
+                Pump(() => math.Count > 0 && Text(scope, ":MATH:OPER?") == "ADD", 15000);
                 Assert.Equal("ADD", Text(scope, ":MATH:OPER?"));
                 Assert.NotEmpty(math);
 
                 scope.Select("FFTStateComboBox", "打开");
-                Pump(() => fft.Count > 0, 15000);
+                Pump(() => fft.Count > 0 && Text(scope, ":MATH:OPER?") == "FFT", 15000);
                 Assert.Equal("FFT", Text(scope, ":MATH:OPER?"));
                 Assert.NotEmpty(fft);
 
@@ -107,9 +107,11 @@ namespace ebox.tests.rigolds
                 // X: the CH1 sine, Y: CH2 with no signal, at the centre line
                 var x = scope.Get<List<float>>("x1");
                 var y = scope.Y1;
-                Pump(() => y.Count > 0 && y.All(v => v == 127), 15000);
-                Assert.True(x.Max() - x.Min() > 40);
-                Assert.All(y, v => Assert.Equal(127F, v));
+                // each CH1 frame fills the lists with the CH1 trace before the XY pairs replace it: one XY frame is kept
+                List<float> xy = null;
+                Pump(() => y.Count > 0 && y.All(v => v == 127) && (xy = x.ToList()) != null, 15000);
+                Assert.NotNull(xy);
+                Assert.True(xy.Max() - xy.Min() > 40);
             }
         }
 

@@ -263,6 +263,8 @@ namespace ebox.tests.rigolds
             using (var scope = new Scope(model))
             {
                 Button run = scope.Get<Button>("RunStopButton"), auto = scope.Get<Button>("AutoButton");
+                bool autoDisabled = false;
+                auto.EnabledChanged += (s, e) => autoDisabled |= !auto.Enabled;
                 scope.Click("RunStopButton");
                 Assert.Equal("RUN", run.Text);
                 Pump(() => run.Enabled, 15000);
@@ -274,7 +276,7 @@ namespace ebox.tests.rigolds
                 Scpi(scope.Address, ":TIM:SCAL 0.0005");
                 scope.Click("AutoButton");
                 Assert.Equal("Run/Stop", run.Text);
-                Assert.False(auto.Enabled);
+                Assert.True(autoDisabled);
                 ComboBox tb = scope.Get<ComboBox>("HorTimeBaseComboBox");
                 Pump(() => auto.Enabled, 9000);
                 Assert.True(auto.Enabled);
@@ -312,13 +314,16 @@ namespace ebox.tests.rigolds
             using (SaveAs(path))
             {
                 scope.Click("DSScreen");
-                Pump(() => File.Exists(path) && scope.Get<Button>("DSScreen").Enabled, 10000);
+                // the button comes back before the file is written: wait for the JPEG's end marker
+                Pump(() => scope.Get<Button>("DSScreen").Enabled && File.Exists(path) && File.ReadAllBytes(path) is byte[] b && b.Length > 2 && b[b.Length - 1] == 0xD9, 15000);
                 byte[] jpeg = File.ReadAllBytes(path);
                 Assert.Equal(new byte[] { 0xFF, 0xD8 }, jpeg.Take(2));
                 // the stand-in's 800x480 screen
                 using (Image img = Image.FromFile(path))
                     Assert.Equal(new Size(800, 480), img.Size);
             }
+            // Mono's file dialog can hang closing over a folder with images in it (its thumbnail thread)
+            File.Delete(path);
         }
 
         [Theory]

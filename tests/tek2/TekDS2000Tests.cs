@@ -286,13 +286,15 @@ namespace ebox.tests.tek2
                 };
                 timer.Start();
                 scope.Get<Button>("DSScreen").PerformClick();
-                Pump(() => scope.Get<Button>("DSScreen").Enabled && File.Exists(file), 15000);
+                Pump(() => scope.Get<Button>("DSScreen").Enabled && File.Exists(file) && File.ReadAllBytes(file) is byte[] b && b.Length > 2 && b[b.Length - 1] == 0xD9, 15000);
                 using (var img = System.Drawing.Image.FromFile(file))
                 {
                     Assert.Equal(System.Drawing.Imaging.ImageFormat.Jpeg.Guid, img.RawFormat.Guid);
                     Assert.Equal(new System.Drawing.Size(800, 480), img.Size);  // the stand-in's screen
                 }
             }
+            // Mono's file dialog can hang closing over a folder with images in it (its thumbnail thread)
+            File.Delete(file);
         }
 
         [Theory]
