@@ -49,12 +49,13 @@ namespace ebox.tests.rigolds
         {
             var m = System.Text.RegularExpressions.Regex.Match(File.ReadAllText(Path.Combine(TestEnv.Dir, "config.ini")),
                 System.Text.RegularExpressions.Regex.Escape(address) + @"=TCPIP0::([^:]+)::(\d+)::SOCKET");
+            // a setting is followed by *OPC?, so it is applied when this returns (each call has its own connection)
+            if (!query.Contains("?")) query += ";*OPC?";
             using (var tcp = new TcpClient(m.Groups[1].Value, int.Parse(m.Groups[2].Value)))
             {
                 var s = tcp.GetStream();
                 byte[] q = Encoding.ASCII.GetBytes(query + "\n");
                 s.Write(q, 0, q.Length);
-                if (!query.Contains("?")) return new byte[0];
                 var buf = new MemoryStream();
                 tcp.ReceiveTimeout = 5000;
                 int b;

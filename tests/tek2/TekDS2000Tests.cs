@@ -48,12 +48,13 @@ namespace ebox.tests.tek2
         /// <summary>One SCPI line straight to the stand-in scope; a query's reply (a block read whole).</summary>
         private static byte[] Scpi(int port, string line)
         {
+            // a setting is followed by *OPC?, so it is applied when this returns (each call has its own connection)
+            if (!line.Contains("?")) line += ";*OPC?";
             using (var tcp = new TcpClient("127.0.0.1", port))
             {
                 NetworkStream s = tcp.GetStream();
                 byte[] q = Encoding.ASCII.GetBytes(line + "\n");
                 s.Write(q, 0, q.Length);
-                if (!line.Contains("?")) return new byte[0];
                 tcp.ReceiveTimeout = 5000;
                 var buf = new List<byte>();
                 for (int b; (b = s.ReadByte()) >= 0;)
