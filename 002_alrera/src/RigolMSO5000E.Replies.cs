@@ -417,9 +417,8 @@ namespace alrera
         }
 
         /// <summary>
-        /// This loop has the same record handling, but horizontal replies are not handled here. It
-        /// also runs every case directly on this thread, except the vertical scale and offset
-        /// cases.
+        /// This loop has the same record handling, but horizontal replies are not handled here.
+        /// Each case updates the controls on the UI thread through Invoke.
         /// </summary>
         private void CheckDSReturnValueDataThreadEx()
         {
@@ -449,36 +448,39 @@ namespace alrera
                                     string tmpFunState = "";
                                     int itemChx = (Convert.ToInt16(strArray[2].Replace("CH", "")) - 1);
                                     tmpFunState = InstrumentCovert.MeasDataToCheckError(strArray[3], out strFinal);
-                                    if (tmpFunState == "MeasError")
+                                    this.Invoke((Action)(() =>
                                     {
-                                        CurrSwitchButtonStatue[itemChx] = false;
-                                        UI_switchbutton[itemChx].Checked = CurrSwitchButtonStatue[itemChx];
-                                    }
-
-                                    if (tmpFunState == "ok")
-                                    {
-                                        if (strFinal.Contains("1"))
-                                        {
-                                            CurrSwitchButtonStatue[itemChx] = true;
-                                            UI_switchbutton[itemChx].Checked = CurrSwitchButtonStatue[itemChx];
-                                        }
-                                        else
+                                        if (tmpFunState == "MeasError")
                                         {
                                             CurrSwitchButtonStatue[itemChx] = false;
                                             UI_switchbutton[itemChx].Checked = CurrSwitchButtonStatue[itemChx];
                                         }
-                                        // Only a successful channel reply resets the wave display
-                                        // parameters. An error reply leaves them as they were.
-                                        SetBeginDSWaveDisplayPara("0", "0", "0");
-                                    }
 
-                                    if (itemChx == 0)
-                                        DSTouchScreen.m_SySisDispCH1Lable = UI_switchbutton[itemChx].Checked;
-                                    if (itemChx == 1)
-                                        DSTouchScreen.m_SySisDispCH2Lable = UI_switchbutton[itemChx].Checked;
-                                    DSTouchScreen.m_SySisDispCH3Lable = false;
-                                    DSTouchScreen.m_SySisDispCH4Lable = false;
-                                    DSTouchScreen.f_Left_Refresh();
+                                        if (tmpFunState == "ok")
+                                        {
+                                            if (strFinal.Contains("1"))
+                                            {
+                                                CurrSwitchButtonStatue[itemChx] = true;
+                                                UI_switchbutton[itemChx].Checked = CurrSwitchButtonStatue[itemChx];
+                                            }
+                                            else
+                                            {
+                                                CurrSwitchButtonStatue[itemChx] = false;
+                                                UI_switchbutton[itemChx].Checked = CurrSwitchButtonStatue[itemChx];
+                                            }
+                                            // Only a successful channel reply resets the wave display
+                                            // parameters. An error reply leaves them as they were.
+                                            SetBeginDSWaveDisplayPara("0", "0", "0");
+                                        }
+
+                                        if (itemChx == 0)
+                                            DSTouchScreen.m_SySisDispCH1Lable = UI_switchbutton[itemChx].Checked;
+                                        if (itemChx == 1)
+                                            DSTouchScreen.m_SySisDispCH2Lable = UI_switchbutton[itemChx].Checked;
+                                        DSTouchScreen.m_SySisDispCH3Lable = false;
+                                        DSTouchScreen.m_SySisDispCH4Lable = false;
+                                        DSTouchScreen.f_Left_Refresh();
+                                    }));
                                     break;
 
                                 }
@@ -491,16 +493,19 @@ namespace alrera
                                     string tmpFunState = "";
                                     int itemChx = (Convert.ToInt16(strArray[2].Replace("CH", "")) - 1);
                                     tmpFunState = InstrumentCovert.MeasDataToCheckError(strArray[3], out strFinal);
-                                    if (tmpFunState == "MeasError")
+                                    this.Invoke((Action)(() =>
                                     {
-                                        CurrCouplingComboBox[itemChx] = "DC";
-                                    }
+                                        if (tmpFunState == "MeasError")
+                                        {
+                                            CurrCouplingComboBox[itemChx] = "DC";
+                                        }
 
-                                    if (tmpFunState == "ok")
-                                    {
-                                        CurrCouplingComboBox[itemChx] = strFinal;
-                                        UI_couplingComboBox[itemChx].Text = strFinal;
-                                    }
+                                        if (tmpFunState == "ok")
+                                        {
+                                            CurrCouplingComboBox[itemChx] = strFinal;
+                                            UI_couplingComboBox[itemChx].Text = strFinal;
+                                        }
+                                    }));
                                     break;
                                 }
                             #endregion
@@ -512,18 +517,21 @@ namespace alrera
                                     string tmpFunState = "";
                                     int itemChx = (Convert.ToInt16(strArray[2].Replace("CH", "")) - 1);
                                     tmpFunState = InstrumentCovert.MeasDataToCheckError(strArray[3], out strFinal);
-
-
-                                    if (tmpFunState == "MeasError")
+                                    this.Invoke((Action)(() =>
                                     {
-                                        CurrBWLimitComboBox[itemChx] = "OFF";
-                                    }
 
-                                    if (tmpFunState == "ok")
-                                    {
-                                        CurrBWLimitComboBox[itemChx] = strFinal;
-                                        UI_bwLimitComboBox[itemChx].Text = strFinal;
-                                    }
+
+                                        if (tmpFunState == "MeasError")
+                                        {
+                                            CurrBWLimitComboBox[itemChx] = "OFF";
+                                        }
+
+                                        if (tmpFunState == "ok")
+                                        {
+                                            CurrBWLimitComboBox[itemChx] = strFinal;
+                                            UI_bwLimitComboBox[itemChx].Text = strFinal;
+                                        }
+                                    }));
                                     break;
                                 }
                             #endregion
@@ -535,18 +543,21 @@ namespace alrera
                                     string tmpFunState = "";
                                     int itemChx = (Convert.ToInt16(strArray[2].Replace("CH", "")) - 1);
                                     tmpFunState = InstrumentCovert.MeasDataToCheckError(strArray[3], out strFinal);
-                                    if (tmpFunState == "MeasError")
+                                    this.Invoke((Action)(() =>
                                     {
-                                        CurrRatioComboBox[itemChx] = "1X";
-                                    }
+                                        if (tmpFunState == "MeasError")
+                                        {
+                                            CurrRatioComboBox[itemChx] = "1X";
+                                        }
 
-                                    if (tmpFunState == "ok")
-                                    {
-                                        string str1XUnit = "";
-                                        CurrRatioComboBox[itemChx] = strFinal;
-                                        GetRatioForControlOrUI(0, strFinal, out str1XUnit, 1);
-                                        UI_ratioComboBox[itemChx].Text = str1XUnit;
-                                    }
+                                        if (tmpFunState == "ok")
+                                        {
+                                            string str1XUnit = "";
+                                            CurrRatioComboBox[itemChx] = strFinal;
+                                            GetRatioForControlOrUI(0, strFinal, out str1XUnit, 1);
+                                            UI_ratioComboBox[itemChx].Text = str1XUnit;
+                                        }
+                                    }));
                                     break;
                                 }
                             #endregion
@@ -557,21 +568,24 @@ namespace alrera
                                     string tmpFunState = "";
                                     int itemChx = (Convert.ToInt16(strArray[2].Replace("CH", "")) - 1);
                                     tmpFunState = InstrumentCovert.MeasDataToCheckError(strArray[3], out strFinal);
-                                    if (tmpFunState == "MeasError")
+                                    this.Invoke((Action)(() =>
                                     {
-                                        CurrImpInputComboBox[itemChx] = "1MΩ";
-                                    }
+                                        if (tmpFunState == "MeasError")
+                                        {
+                                            CurrImpInputComboBox[itemChx] = "1MΩ";
+                                        }
 
-                                    if (tmpFunState == "ok")
-                                    {
-                                        string strUiImp = "";
-                                        CurrImpInputComboBox[itemChx] = strFinal;
-                                        GetImpInputForControlOrUI(0, strFinal, out strUiImp, 1);
-                                        UI_impInputComboBox[itemChx].Text = strUiImp;
-                                        ImpChangeRefreshScaleUIControls(itemChx);
-                                        VerScaleChangeRefreshUIControls(itemChx, 0);
-                                        VerScaleAndOffsetChangeRefreshTrigUIControls(itemChx, 0);
-                                    }
+                                        if (tmpFunState == "ok")
+                                        {
+                                            string strUiImp = "";
+                                            CurrImpInputComboBox[itemChx] = strFinal;
+                                            GetImpInputForControlOrUI(0, strFinal, out strUiImp, 1);
+                                            UI_impInputComboBox[itemChx].Text = strUiImp;
+                                            ImpChangeRefreshScaleUIControls(itemChx);
+                                            VerScaleChangeRefreshUIControls(itemChx, 0);
+                                            VerScaleAndOffsetChangeRefreshTrigUIControls(itemChx, 0);
+                                        }
+                                    }));
                                     break;
                                 }
                             #endregion
@@ -583,26 +597,29 @@ namespace alrera
                                     string tmpFunState = "";
                                     int itemChx = (Convert.ToInt16(strArray[2].Replace("CH", "")) - 1);
                                     tmpFunState = InstrumentCovert.MeasDataToCheckError(strArray[3], out strFinal);
-
-                                    if (tmpFunState == "MeasError")
+                                    this.Invoke((Action)(() =>
                                     {
-                                        CurrInvertComboBox[itemChx] = "OFF";
-                                    }
 
-                                    if (tmpFunState == "ok")
-                                    {
-                                        string strUiInvert = "";
-                                        CurrInvertComboBox[itemChx] = strFinal;
-                                        if (strFinal.Contains("0"))
+                                        if (tmpFunState == "MeasError")
                                         {
-                                            strUiInvert = "OFF";
+                                            CurrInvertComboBox[itemChx] = "OFF";
                                         }
-                                        else
+
+                                        if (tmpFunState == "ok")
                                         {
-                                            strUiInvert = "ON";
+                                            string strUiInvert = "";
+                                            CurrInvertComboBox[itemChx] = strFinal;
+                                            if (strFinal.Contains("0"))
+                                            {
+                                                strUiInvert = "OFF";
+                                            }
+                                            else
+                                            {
+                                                strUiInvert = "ON";
+                                            }
+                                            UI_verInvertComboBox[itemChx].Text = strUiInvert;
                                         }
-                                        UI_verInvertComboBox[itemChx].Text = strUiInvert;
-                                    }
+                                    }));
                                     break;
                                 }
                             #endregion
