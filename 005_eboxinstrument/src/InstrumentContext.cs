@@ -1479,42 +1479,32 @@ namespace eboxinstrument
                     switch (retV[0])
                     {
                         case "DMAdc":
-                            // These cases look up WVTP in DM replies, so they return "" unless the
-                            // reply has that key.
-                            if (siglentPara.ContainsKey("WVTP")) retStr = siglentPara["WVTP"];
-                            else retStr = "";
+                            // The meter replies with the bare number, which these cases take as it is.
+                            retStr = tmpData;
                             break;
                         case "DMAac":
-                            if (siglentPara.ContainsKey("WVTP")) retStr = siglentPara["WVTP"];
-                            else retStr = "";
+                            retStr = tmpData;
                             break;
                         case "DMVdc":
-                            if (siglentPara.ContainsKey("WVTP")) retStr = siglentPara["WVTP"];
-                            else retStr = "";
+                            retStr = tmpData;
                             break;
                         case "DMVac":
-                            if (siglentPara.ContainsKey("WVTP")) retStr = siglentPara["WVTP"];
-                            else retStr = "";
+                            retStr = tmpData;
                             break;
                         case "DMDiode":
-                            if (siglentPara.ContainsKey("WVTP")) retStr = siglentPara["WVTP"];
-                            else retStr = "";
+                            retStr = tmpData;
                             break;
                         case "DMPeriod":
-                            if (siglentPara.ContainsKey("WVTP")) retStr = siglentPara["WVTP"];
-                            else retStr = "";
+                            retStr = tmpData;
                             break;
                         case "DMFreq":
-                            if (siglentPara.ContainsKey("WVTP")) retStr = siglentPara["WVTP"];
-                            else retStr = "";
+                            retStr = tmpData;
                             break;
                         case "DMCap":
-                            if (siglentPara.ContainsKey("WVTP")) retStr = siglentPara["WVTP"];
-                            else retStr = "";
+                            retStr = tmpData;
                             break;
                         case "DMTemp":
-                            if (siglentPara.ContainsKey("WVTP")) retStr = siglentPara["WVTP"];
-                            else retStr = "";
+                            retStr = tmpData;
                             break;
 
                     }
@@ -1533,26 +1523,20 @@ namespace eboxinstrument
                     switch (retV[0])
                     {
                         case "DPOutA":
-                            // These cases look up WVTP in DP replies, so they return "" unless the
-                            // reply has that key.
-                            if (siglentPara.ContainsKey("WVTP")) retStr = siglentPara["WVTP"];
-                            else retStr = "";
+                            // The supply replies with the bare number, which these cases take as it is.
+                            retStr = tmpData;
                             break;
                         case "DPOutV":
-                            if (siglentPara.ContainsKey("WVTP")) retStr = siglentPara["WVTP"];
-                            else retStr = "";
+                            retStr = tmpData;
                             break;
                         case "DPOutW":
-                            if (siglentPara.ContainsKey("WVTP")) retStr = siglentPara["WVTP"];
-                            else retStr = "";
+                            retStr = tmpData;
                             break;
                         case "DPAset":
-                            if (siglentPara.ContainsKey("WVTP")) retStr = siglentPara["WVTP"];
-                            else retStr = "";
+                            retStr = tmpData;
                             break;
                         case "DPVset":
-                            if (siglentPara.ContainsKey("WVTP")) retStr = siglentPara["WVTP"];
-                            else retStr = "";
+                            retStr = tmpData;
                             break;
                     }
                 }
