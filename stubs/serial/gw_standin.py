@@ -203,7 +203,8 @@ class Scope(Instrument):
         return para.encode() + b'#' + str(len(size)).encode() + size.encode() + data
 
     def screen(self):
-        """800x480 RGB565 screen run-length coded as (count, colour) int16 pairs, as '#5' + length + data."""
+        """800x480 RGB565 screen run-length coded as (count, colour) int16 pairs, as a block: '#', the number of
+        length digits, the length, the data."""
         w, h = 800, 480
         px = [0] * (w * h)
         for x in range(0, w, 8):  # dotted graticule: 10 x 8 divisions of 80 x 50 pixels
@@ -228,7 +229,8 @@ class Scope(Instrument):
             runs.append(struct.pack('<hH', j - i, px[i]))
             i = j
         data = b''.join(runs)
-        return b'#5' + ('%05d' % len(data)).encode() + data
+        size = str(len(data))
+        return b'#' + str(len(size)).encode() + size.encode() + data
 
     def measure(self, item):
         src = str(self.get(':MEASure:SOURce1', 'CH1'))

@@ -266,36 +266,47 @@ namespace ebox.tests.gw
         [Fact]
         public void ScopeScreenshotIsSaved()
         {
-            using (var scope = new Scope())
+            // at 50 kHz the trace makes the screen block longer than 99999 bytes, so its length has six digits
+            Replies(620, "ttyMFG", "DG_SET_FREQ,SOUR1,50000");
+            try
             {
-                // the save dialog is answered with its default name in the program folder, the message after it closed
-                var answer = new System.Windows.Forms.Timer { Interval = 200 };
-                bool told = false;
-                answer.Tick += (o, e) =>
+                using (var scope = new Scope())
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                        if (f.Text == "Save As") ((Button)f.AcceptButton).PerformClick();
-                        else if (f.Text == "信息提示") { f.Close(); told = true; }
-                };
-                answer.Start();
-                try
-                {
-                    Get<Button>(scope.Form, "DSScreen").PerformClick();
-                    // the message comes after the file is written
-                    Pump(() => told && Get<Button>(scope.Form, "DSScreen").Enabled && Application.OpenForms.Count == 1);
+                    // the save dialog is answered with its default name in the program folder, the message after it closed
+                    var answer = new System.Windows.Forms.Timer { Interval = 200 };
+                    bool told = false;
+                    answer.Tick += (o, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                            if (f.Text == "Save As") ((Button)f.AcceptButton).PerformClick();
+                            else if (f.Text == "信息提示") { f.Close(); told = true; }
+                    };
+                    answer.Start();
+                    try
+                    {
+                        Get<Button>(scope.Form, "DSScreen").PerformClick();
+                        // the message comes after the file is written
+                        Pump(() => told && Get<Button>(scope.Form, "DSScreen").Enabled && Application.OpenForms.Count == 1);
+                    }
+                    finally
+                    {
+                        answer.Stop();
+                    }
+                    // the stand-in's 800x480 screen with CH1's yellow trace
+                    string saved = Directory.GetFiles(TestEnv.Dir, "DS*").Single();
+                    using (var img = new Bitmap(saved))
+                    {
+                        Assert.Equal(new Size(800, 480), img.Size);
+                        Assert.Contains(Enumerable.Range(0, 480).Select(y => img.GetPixel(300, y)), c => c.R > 180 && c.G > 180 && c.B < c.R - 60);
+                        // the whole block is read: the trace's lower half is there too
+                        Assert.Contains(Enumerable.Range(250 * 800, 50 * 800).Select(i => img.GetPixel(i % 800, i / 800)), c => c.R > 180 && c.G > 180 && c.B < c.R - 60);
+                    }
+                    File.Delete(saved);
                 }
-                finally
-                {
-                    answer.Stop();
-                }
-                // the stand-in's 800x480 screen with CH1's yellow trace
-                string saved = Directory.GetFiles(TestEnv.Dir, "DS*").Single();
-                using (var img = new Bitmap(saved))
-                {
-                    Assert.Equal(new Size(800, 480), img.Size);
-                    Assert.Contains(Enumerable.Range(0, 480).Select(y => img.GetPixel(300, y)), c => c.R > 180 && c.G > 180 && c.B < c.R - 60);
-                }
-                File.Delete(saved);
+            }
+            finally
+            {
+                Replies(620, "ttyMFG", "DG_SET_FREQ,SOUR1,1000");
             }
         }
 

@@ -310,9 +310,9 @@ namespace capturecard.serial
         /// <returns></returns>
         private int EvdeniaGetImageSize(byte[] data)
         {
-            // The header is expected to be '#' followed by a width digit and then five ASCII
-            // digits of length; bytes 2 through 6 are decoded.
-            byte[] arrData = data.Take(7).ToArray();
+            // The header is '#' followed by a width digit and then that many ASCII digits of
+            // length; with a width of 5, bytes 2 through 6 are decoded.
+            byte[] arrData = data.Take(2 + data[1] - 48).ToArray();
             arrData = arrData.Skip(2).ToArray();
 
             String imgSize = "";
@@ -415,7 +415,7 @@ namespace capturecard.serial
                 int breakFlag = 0;
                 // The read continues until header, data and terminator are in, or until 10
                 // consecutive empty polls (about 200 ms of silence) have passed.
-                while (retList.Count < dataLen + 7 + 1)
+                while (retList.Count < dataLen + retList[1] - 48 + 2 + 1)
                 {
                     if (serialPort.BytesToRead == 0)
                     {
@@ -428,6 +428,7 @@ namespace capturecard.serial
                     }
                     else
                     {
+                        breakFlag = 0;
                         tmpArr = new byte[serialPort.BytesToRead];
                         serialPort.Read(tmpArr, 0, tmpArr.Length);
                         retList.AddRange(tmpArr);
@@ -546,6 +547,7 @@ namespace capturecard.serial
                         }
                         else
                         {
+                            breakFlag = 0;
                             tmpArr = new byte[serialPort.BytesToRead];
                             serialPort.Read(tmpArr, 0, tmpArr.Length);
                             retList.AddRange(tmpArr);
