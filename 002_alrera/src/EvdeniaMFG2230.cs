@@ -176,9 +176,8 @@ namespace alrera
                             TriaButton.Enabled = true;
                             NoiseButton.Enabled = true;
 
+                            retTypeUpdateCH1WaveButtonUIColor();
                         }));
-
-                        retTypeUpdateCH1WaveButtonUIColor();
 
                         break;
 
@@ -192,9 +191,8 @@ namespace alrera
                             PulseButton.Enabled = true;
                             TriaButton.Enabled = true;
                             NoiseButton.Enabled = true;
+                            retTypeUpdateCH2WaveButtonUIColor();
                         }));
-
-                        retTypeUpdateCH2WaveButtonUIColor();
 
                         break;
                     case 2:
@@ -208,9 +206,8 @@ namespace alrera
                             PulseButton.Enabled = true;
                             TriaButton.Enabled = false;
                             NoiseButton.Enabled = false;
+                            retTypeUpdatePulseWaveButtonUIColor();
                         }));
-
-                        retTypeUpdatePulseWaveButtonUIColor();
 
                         break;
 
@@ -898,8 +895,8 @@ namespace alrera
         }
 
         /// <summary>
-        /// Marshals through Invoke because InitPageUIState reaches it from a worker task. When
-        /// called on the UI thread, Invoke runs the delegate directly.
+        /// Marshals through Invoke so a worker thread can call it. When called on the UI thread,
+        /// Invoke runs the delegate directly.
         /// </summary>
         private void SetCH1PictureBoxName(String name)
         {
@@ -2678,8 +2675,9 @@ namespace alrera
             // "Hz" and spaces are stripped so a box that still shows its unit parses again.
             String strSetValue = EvdeniaMfgPageState.MCurrSelectTextBox.Text.Replace("Hz", "").Replace(" ", "");
 
-            // An empty entry cancels: the box is restored, edit mode ends, and nothing is sent.
-            if (strSetValue == null || strSetValue.Length == 0)
+            // An empty entry, or one that is no number (a lone "-" or "."), cancels: the box is
+            // cleared, edit mode ends, and nothing is sent.
+            if (strSetValue == null || strSetValue.Length == 0 || !double.TryParse(strSetValue, out _))
             {
                 EvdeniaMfgPageState.MCurrSelectTextBox.Text = "";
                 EvdeniaMfgPageState.MCurrSelectTextBox.BackColor = SystemColors.Control;
@@ -2716,7 +2714,7 @@ namespace alrera
         {
             String strSetValue = EvdeniaMfgPageState.MCurrSelectTextBox.Text.Replace("kHz", "").Replace(" ", "");
 
-            if (strSetValue == null || strSetValue.Length == 0)
+            if (strSetValue == null || strSetValue.Length == 0 || !double.TryParse(strSetValue, out _))
             {
                 EvdeniaMfgPageState.MCurrSelectTextBox.Text = "";
                 EvdeniaMfgPageState.MCurrSelectTextBox.BackColor = SystemColors.Control;
@@ -2751,7 +2749,7 @@ namespace alrera
         {
             String strSetValue = EvdeniaMfgPageState.MCurrSelectTextBox.Text.Replace("S", "").Replace(" ", "");
 
-            if (strSetValue == null || strSetValue.Length == 0)
+            if (strSetValue == null || strSetValue.Length == 0 || !double.TryParse(strSetValue, out _))
             {
                 EvdeniaMfgPageState.MCurrSelectTextBox.Text = "";
                 EvdeniaMfgPageState.MCurrSelectTextBox.BackColor = SystemColors.Control;
@@ -2780,7 +2778,7 @@ namespace alrera
         {
             String strSetValue = EvdeniaMfgPageState.MCurrSelectTextBox.Text.Replace("Vpp", "").Replace(" ", "");
 
-            if (strSetValue == null || strSetValue.Length == 0)
+            if (strSetValue == null || strSetValue.Length == 0 || !double.TryParse(strSetValue, out _))
             {
                 EvdeniaMfgPageState.MCurrSelectTextBox.Text = "";
                 EvdeniaMfgPageState.MCurrSelectTextBox.BackColor = SystemColors.Control;
@@ -2817,7 +2815,7 @@ namespace alrera
         {
             String strSetValue = EvdeniaMfgPageState.MCurrSelectTextBox.Text.Replace("V", "").Replace(" ", "");
 
-            if (strSetValue == null || strSetValue.Length == 0)
+            if (strSetValue == null || strSetValue.Length == 0 || !double.TryParse(strSetValue, out _))
             {
                 EvdeniaMfgPageState.MCurrSelectTextBox.Text = "";
                 EvdeniaMfgPageState.MCurrSelectTextBox.BackColor = SystemColors.Control;
@@ -2864,7 +2862,7 @@ namespace alrera
         {
             String strSetValue = EvdeniaMfgPageState.MCurrSelectTextBox.Text.Replace("°", "").Replace(" ", "");
 
-            if (strSetValue == null || strSetValue.Length == 0)
+            if (strSetValue == null || strSetValue.Length == 0 || !double.TryParse(strSetValue, out _))
             {
                 EvdeniaMfgPageState.MCurrSelectTextBox.Text = "";
                 EvdeniaMfgPageState.MCurrSelectTextBox.BackColor = SystemColors.Control;

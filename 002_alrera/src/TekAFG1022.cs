@@ -136,8 +136,8 @@ namespace alrera
                                 PulseButton.Enabled = true;
                                 ArbButton.Enabled = true;
                                 NoiseButton.Enabled = true;
+                                retTypeUpdateCH1WaveButtonUIColor();
                             }));
-                            retTypeUpdateCH1WaveButtonUIColor();
                         }
                         break;
                     case 1:
@@ -150,8 +150,8 @@ namespace alrera
                                 PulseButton.Enabled = true;
                                 ArbButton.Enabled = true;
                                 NoiseButton.Enabled = true;
+                                retTypeUpdateCH2WaveButtonUIColor();
                             }));
-                            retTypeUpdateCH2WaveButtonUIColor();
                         }
                         break;
                 }
@@ -590,8 +590,8 @@ namespace alrera
         //////////////////////////////////////////////////////////////////////////////
         private void SetCH1PictureBoxName(string name)
         {
-            // Invoke lets this be called from the task started in InitPageUIState; on the UI
-            // thread the change runs directly.
+            // Invoke lets this be called from a worker thread; on the UI thread the change runs
+            // directly.
             this.Invoke(new Action(() =>
             {
                 CH1PictureBoxText.Text = name;
@@ -1441,7 +1441,7 @@ namespace alrera
         private void Unit1_Click(object sender, EventArgs e)
         {
             string str = TekAFGPageState.MCurrSelectTextBox.Text.Replace("Hz", "").Replace(" ", "");
-            if (str == null || str.Length <= 0)
+            if (str == null || str.Length <= 0 || !double.TryParse(str, out _))
             {
                 TekAFGPageState.MCurrSelectTextBox.Text = "";
                 TekAFGPageState.MCurrSelectTextBox.BackColor = SystemColors.Control;
@@ -1466,7 +1466,7 @@ namespace alrera
         private void Unit2_Click(object sender, EventArgs e)
         {
             string str = TekAFGPageState.MCurrSelectTextBox.Text.Replace("kHz", "").Replace(" ", "");
-            if (str == null || str.Length <= 0)
+            if (str == null || str.Length <= 0 || !double.TryParse(str, out _))
             {
                 TekAFGPageState.MCurrSelectTextBox.Text = "";
                 TekAFGPageState.MCurrSelectTextBox.BackColor = SystemColors.Control;
@@ -1490,7 +1490,7 @@ namespace alrera
         private void Unit3_Click(object sender, EventArgs e)
         {
             string str = TekAFGPageState.MCurrSelectTextBox.Text.Replace("S", "").Replace(" ", "");
-            if (str == null || str.Length <= 0)
+            if (str == null || str.Length <= 0 || !double.TryParse(str, out _))
             {
                 TekAFGPageState.MCurrSelectTextBox.Text = "";
                 TekAFGPageState.MCurrSelectTextBox.BackColor = SystemColors.Control;
@@ -1510,7 +1510,7 @@ namespace alrera
         private void Unit4_Click(object sender, EventArgs e)
         {
             string str = TekAFGPageState.MCurrSelectTextBox.Text.Replace("Vpp", "").Replace(" ", "");
-            if (str == null || str.Length <= 0)
+            if (str == null || str.Length <= 0 || !double.TryParse(str, out _))
             {
                 TekAFGPageState.MCurrSelectTextBox.Text = "";
                 TekAFGPageState.MCurrSelectTextBox.BackColor = SystemColors.Control;
@@ -1533,7 +1533,7 @@ namespace alrera
         private void Unit5_Click(object sender, EventArgs e)
         {
             string str = TekAFGPageState.MCurrSelectTextBox.Text.Replace("V", "").Replace(" ", "");
-            if (str == null || str.Length <= 0)
+            if (str == null || str.Length <= 0 || !double.TryParse(str, out _))
             {
                 TekAFGPageState.MCurrSelectTextBox.Text = "";
                 TekAFGPageState.MCurrSelectTextBox.BackColor = SystemColors.Control;
@@ -1564,7 +1564,7 @@ namespace alrera
         private void Unit8_Click(object sender, EventArgs e)
         {
             string str = TekAFGPageState.MCurrSelectTextBox.Text.Replace("°", "").Replace(" ", "");
-            if (str == null || str.Length <= 0)
+            if (str == null || str.Length <= 0 || !double.TryParse(str, out _))
             {
                 TekAFGPageState.MCurrSelectTextBox.Text = "";
                 TekAFGPageState.MCurrSelectTextBox.BackColor = SystemColors.Control;
@@ -1683,7 +1683,7 @@ namespace alrera
             if (TekAFGPageState.MCurrSelectTextBoxIsUpdata)
             {
                 // Each press prepends another "-", so pressing twice gives "--5", which the unit
-                // keys cannot parse.
+                // keys cannot parse, so they clear the box and send nothing.
                 TekAFGPageState.MCurrSelectTextBox.Text = "-" + strText;
             }
         }

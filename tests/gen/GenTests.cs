@@ -224,6 +224,11 @@ namespace ebox.tests.gen
                 Click(form, "Num5");
                 Click(form, "Unit2");
                 Expect(AFG1022, "SOUR1:FREQ?", "2500");
+                // a lone sign is no number: the unit key clears the box and sends nothing
+                Click(form, "CH1FreqText");
+                Click(form, "NumSign");
+                Click(form, "Unit2");
+                Assert.Equal("", Get<TextBox>(form, "CH1FreqText").Text);
                 Click(form, "Out1State");
                 Expect(AFG1022, "OUTP1:STAT?", "ON");
                 Click(form, "Out1State");

@@ -315,6 +315,8 @@ namespace ebox.tests.gw
         {
             Replies(620, "ttyMFG", "DG_WAVE,SOUR1,SIN", "DG_SET_FREQ,SOUR1,1000", "DG_SET_VOLTage,SOUR1,2");
             var gen = new EvdeniaMFG2230("ttyMFG", "MFG-2230");
+            // a control touched off the UI thread throws, as it does under a debugger
+            Control.CheckForIllegalCrossThreadCalls = true;
             try
             {
                 gen.Show();
@@ -329,6 +331,7 @@ namespace ebox.tests.gw
             }
             finally
             {
+                Control.CheckForIllegalCrossThreadCalls = false;
                 gen.Close();
                 Pump(() => false, 300);
             }
@@ -353,6 +356,10 @@ namespace ebox.tests.gw
                 Assert.Equal("2.5 kHz", Get<TextBox>(gen, "CH1FreqText").Text);
                 Pump(() => Query(620, "ttyMFG", "DG_GET_FREQ,SOUR1") == 2500, 15000);
                 Assert.Equal(2500, Query(620, "ttyMFG", "DG_GET_FREQ,SOUR1"));
+                // a sign pressed twice is no number: the unit key clears the box and sends nothing
+                Raise(Get<TextBox>(gen, "CH1FreqText"), "OnClick", EventArgs.Empty);
+                foreach (string key in new[] { "NumSign", "NumSign", "Unit2" }) Get<Button>(gen, key).PerformClick();
+                Assert.Equal("", Get<TextBox>(gen, "CH1FreqText").Text);
 
                 // on CH2's page the output's state is read; its button turns the output off and on again
                 Get<TabControl>(gen, "Display_tabControl").SelectedIndex = 1;
